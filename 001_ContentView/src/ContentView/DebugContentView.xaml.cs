@@ -1,0 +1,13 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace Renvenia.FenroLix.ContentView
+{
+    public partial class DebugContentView : UserControl
+    {
+        public DebugContentView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using System.Windows.Controls;
+
+namespace Renvenia.FenroLix
+{
+    public partial class RenveniaDebugView : UserControl
+    {
+        public RenveniaDebugView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using System.Windows;
+
+namespace Renvenia.SoltaLor
+{
+    public class RenveniaScrollWindow : RenveniaWindow
+    {
+        //#########################
+        //|     Konstruktoren     |
+        //#########################
+        public RenveniaScrollWindow()
+        {
+
+        }
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace Renvenia.RenveniaKommunikation
+{
+    public interface IKommunikationsAuftrag
+    {
+        void SchreibeDatenInDatenbank();
+        RenveniaUebertragungsEinheit ErzeugeUebertragungseinheit();
+    }
+}

@@ -1,0 +1,18 @@
+using Renvenia.View;
+
+namespace Renvenia.Command
+{
+    /// <summary>
+    /// 打开批次页面Command入口
+    /// </summary>
+    public class OpenChargeViewCommand : OpenViewCommand
+    {
+        /// <summary>
+        /// 构建新的视图
+        /// </summary>
+        protected override System.Windows.FrameworkElement createNewView()
+        {
+            return new ChargenView();
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using System.Windows.Controls;
+
+namespace Ressourcen
+{
+    public partial class AnzeigeAnalogEinheit : UserControl
+    {
+        public AnzeigeAnalogEinheit()
+        {
+            InitializeComponent();
+        }
+    }
+}
