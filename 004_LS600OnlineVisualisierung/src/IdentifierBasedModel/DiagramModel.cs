@@ -7,9 +7,7 @@ using Renvenia.Converter;
 using Renvenia.Historie;
 using Renvenia.RenveniaBasics;
 using Renvenia.FenroLix;
-using Renvenia.Extern.Communication;
-using Renvenia.Extern.Linker;
-using Renvenia.Extern.Zugriffsfunktionen;
+using Extern.Zugriffsfunktionen;
 
 namespace Renvenia.Model
 {

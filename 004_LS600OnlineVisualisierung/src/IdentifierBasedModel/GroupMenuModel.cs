@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Renvenia.RenveniaBasics;
-using Renvenia.Extern.Communication;
-using Renvenia.Extern.Zugriffsfunktionen;
+using Extern.Zugriffsfunktionen;
 
 namespace Renvenia.Model
 {

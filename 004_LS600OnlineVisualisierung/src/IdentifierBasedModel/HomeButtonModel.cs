@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Renvenia.RenveniaBasics;
-using Renvenia.Extern.Communication;
 
 namespace Renvenia.Model
 {

@@ -6,7 +6,7 @@ namespace Renvenia.ViewModel
     using System.Windows.Input;
     using System.Windows.Media;
 
-    using Extern.KonfigSystemIO.SystemIO;
+    using static Extern.KonfigSystemIO.SystemIO;
 
     using Renvenia.Command;
     using Renvenia.RenveniaBasics;

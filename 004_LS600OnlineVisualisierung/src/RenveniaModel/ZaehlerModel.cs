@@ -1,10 +1,6 @@
-using Renvenia.RenveniaDom;
 using Renvenia.SoltaLor;
 using Renvenia.RenveniaBasics;
-using Renvenia.RenveniaDatenVerwaltung.Speicherung;
 using Renvenia.RenveniaKommunikation;
-using Renvenia.RenveniaLaufzeitDaten;
-using Renvenia.RenveniaSystem;
 
 
 namespace Renvenia.Model

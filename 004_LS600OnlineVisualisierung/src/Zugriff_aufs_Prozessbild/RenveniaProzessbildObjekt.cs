@@ -1,5 +1,4 @@
 using Renvenia.SoltaLor;
-using Renvenia.SoltaLor.RenveniaRahmenElement;
 using System;
 using System.Windows;
 using Extern.KonfigSystemIO;

@@ -1,5 +1,4 @@
 using Renvenia.RenveniaBasics;
-using Renvenia.SoltaLor.Datenverwaltung;
 using System.Collections.Generic;
 
 namespace Renvenia.Model

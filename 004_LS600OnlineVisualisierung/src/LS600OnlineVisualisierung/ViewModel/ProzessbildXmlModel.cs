@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Windows.Browser;
 using Renvenia.RenveniaBasics;
-using Renvenia.SoltaLor.Datenverwaltung;
 
 namespace Renvenia.Model
 {

@@ -1,7 +1,7 @@
 using System.Collections.ObjectModel;
 
 using Renvenia.RenveniaBasics;
-using Extern.KonfigSystemIO.SystemIO;
+using static Extern.KonfigSystemIO.SystemIO;
 using System.Windows.Controls;
 using System.Windows;
 

@@ -1,6 +1,6 @@
 using System.Windows.Controls;
 using System.Windows;
-using Extern.KonfigSystemIO.SystemIO;
+using static Extern.KonfigSystemIO.SystemIO;
 
 using Renvenia.RenveniaBasics;
 

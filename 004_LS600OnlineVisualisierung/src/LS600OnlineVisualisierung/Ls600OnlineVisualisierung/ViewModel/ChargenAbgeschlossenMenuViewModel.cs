@@ -8,7 +8,7 @@ using System.Text.RegularExpressions;
 
 
 using Renvenia.RenveniaBasics;
-using Renvenia.RenveniaBasics.Bedienbild;
+using static Renvenia.RenveniaBasics.Bedienbild;
 using Renvenia.Model;
 
 using Renvenia.View;

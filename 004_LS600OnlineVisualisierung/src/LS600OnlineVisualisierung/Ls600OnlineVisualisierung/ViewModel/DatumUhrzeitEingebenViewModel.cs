@@ -9,7 +9,7 @@ using System.Windows.Controls;
 using Renvenia.Model;
 using Renvenia.Command;
 using Renvenia.RenveniaBasics;
-using Renvenia.RenveniaBasics.Bedienbild;
+using static Renvenia.RenveniaBasics.Bedienbild;
 using Renvenia.View;
 
 namespace Renvenia.ViewModel

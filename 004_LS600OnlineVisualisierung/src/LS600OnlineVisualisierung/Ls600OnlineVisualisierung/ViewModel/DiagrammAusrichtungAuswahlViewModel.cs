@@ -8,10 +8,10 @@ using System.Windows.Media;
 
 using Renvenia.Command;
 using Renvenia.RenveniaBasics;
-using Renvenia.RenveniaBasics.Bedienbild;
+using static Renvenia.RenveniaBasics.Bedienbild;
 using Renvenia.Model;
 
-using Extern.KonfigSystemIO.SystemIO;
+using static Extern.KonfigSystemIO.SystemIO;
 
 namespace Renvenia.ViewModel
 {

@@ -5,7 +5,7 @@ using System.Windows.Data;
 using System.Windows.Input;
 
 using Renvenia.RenveniaBasics;
-using Renvenia.RenveniaBasics.Bedienbild;
+using static Renvenia.RenveniaBasics.Bedienbild;
 using Renvenia.Model;
 
 using Renvenia.View;
@@ -14,7 +14,7 @@ using Renvenia.Command;
 
 using Renvenia.FenroLix;
 
-using Extern.KonfigSystemIO.SystemIO;
+using static Extern.KonfigSystemIO.SystemIO;
 
 
 namespace Renvenia.ViewModel

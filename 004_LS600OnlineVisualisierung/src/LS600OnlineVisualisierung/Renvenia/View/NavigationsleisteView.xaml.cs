@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 
-using Microsoft.Expression.Interactivity.Core;
 
 namespace Renvenia.View
 {

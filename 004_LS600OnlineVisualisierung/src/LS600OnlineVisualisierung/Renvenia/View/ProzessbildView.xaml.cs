@@ -11,7 +11,7 @@ using System.Windows.Data;
 using Renvenia.ProzessbildObjekte;
 using Renvenia.ViewModel;
 using Renvenia.RenveniaBasics;
-using Extern.KonfigSystemIO.SystemIO;
+using static Extern.KonfigSystemIO.SystemIO;
 using Extern.Zugriffsfunktionen;
 
 

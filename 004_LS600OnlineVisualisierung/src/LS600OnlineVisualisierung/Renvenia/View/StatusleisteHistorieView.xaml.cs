@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
-using Extern.KonfigSystemIO.SystemIO;
+using static Extern.KonfigSystemIO.SystemIO;
 
 namespace Renvenia.View
 {

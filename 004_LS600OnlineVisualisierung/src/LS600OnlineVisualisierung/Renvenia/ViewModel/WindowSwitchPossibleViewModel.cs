@@ -8,7 +8,7 @@ using System.Windows.Resources;
 using System.Windows.Markup;
 using System.Windows;
 using System.Windows.Media;
-using Extern.KonfigSystemIO.SystemIO;
+using static Extern.KonfigSystemIO.SystemIO;
 
 namespace Renvenia.ViewModel
 {

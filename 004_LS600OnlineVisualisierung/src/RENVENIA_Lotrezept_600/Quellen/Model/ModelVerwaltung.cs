@@ -4,19 +4,12 @@ using System.Threading;
 using System.Windows;
 using System.ComponentModel;
 
-using Renvenia.RenveniaDatenVerwaltung.Model;
-using Renvenia.RenveniaDatenVerwaltung.Model.TransferObjects;
-using Renvenia.RenveniaDatenVerwaltung.Model.Helper;
 
 using Renvenia.RenveniaKommunikation;
-using Renvenia.RenveniaKommunikation.Helpers;
-using Renvenia.RenveniaKommunikation.JsonParser.ParserObjekte;
-using Renvenia.RenveniaKommunikation.JsonParser;
 using Renvenia.RenveniaKommunikation.DebugView;
 
 using Renvenia.FenroLix;
 using Renvenia.RenveniaBasics;
-using Renvenia.RenveniaModel;
 
 namespace Renvenia.Model
 {

@@ -4,18 +4,9 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 
 using System.Runtime.Serialization.Json;
-using System.Json;
 using System.IO.IsolatedStorage;
 using Renvenia.RenveniaBasics;
-using Renvenia.RenveniaKommunikation.JsonParser;
 
-using ImageTools.IO.Gif;
-using ImageTools.IO.Ico;
-using ImageTools.IO.Jpeg;
-using ImageTools.IO.Png;
-using ImageTools.IO.Bmp;
-using ImageTools;
-using Renvenia.RenveniaModel;
 
 namespace Renvenia.Model
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using Renvenia.FenroLix;
-using Renvenia.RenveniaGrafikLib.GraphicAssist;
 using Renvenia.RenveniaBasics;
 
 namespace Renvenia.Historie.Verarbeitung

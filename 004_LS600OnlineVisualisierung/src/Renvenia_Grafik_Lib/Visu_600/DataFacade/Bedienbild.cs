@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.Serialization;
-using Extern.KonfigSystemIO.SystemIO;
+using static Extern.KonfigSystemIO.SystemIO;
 
 namespace Renvenia.RenveniaBasics
 {

@@ -5,13 +5,11 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 
-using Renvenia.IMP.DatenVerwaltungsLib;
 using Extern.KonfigSystemIO;
 using ImageTools;
 using ImageTools.IO.Bmp;
 using ImageTools.IO.Jpeg;
 using System.IO;
-using Renvenia.IMP;
 using Renvenia.RenveniaBasics;
 using Renvenia.SoltaLor;
 using Renvenia.FenroLix;

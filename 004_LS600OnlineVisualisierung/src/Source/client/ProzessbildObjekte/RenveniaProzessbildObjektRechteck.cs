@@ -6,7 +6,6 @@ using System.Windows.Resources;
 using System.Text;
 using System.Windows.Markup;
 
-using Renvenia.IMP;
 using Extern.KonfigSystemIO;
 using Renvenia.Converter;
 using Renvenia.RenveniaBasics;

@@ -6,11 +6,9 @@ using System.Windows.Resources;
 using System.Text;
 using System.Windows.Markup;
 
-using Renvenia.IMP;
 using Extern.KonfigSystemIO;
 using Renvenia.Converter;
 using Extern.Zugriffsfunktionen;
-using Renvenia.IMP.DatenVerwaltungsLib;
 using Renvenia.RenveniaBasics;
 using Renvenia.SoltaLor;
 using Renvenia.RenveniaDatenbank;

@@ -11,14 +11,11 @@ using System.ComponentModel;
 
 using Renvenia.Model;
 using Renvenia.RenveniaBasics;
-using Renvenia.RenveniaPanel;
-using RenveniaBildMakroLibrary;
-using Renvenia.Extern.KonfigSystemIO;
+using Extern.KonfigSystemIO;
 using System.Windows.Resources;
-using ImageTools;
 using Renvenia.Command;
 using System.Windows.Input;
-using TAlarmArt = Renvenia.Extern.KonfigSystemIO.SystemIO.TAlarmArt;
+using TAlarmArt = Extern.KonfigSystemIO.SystemIO.TAlarmArt;
 
 namespace Renvenia.ViewModel
 {

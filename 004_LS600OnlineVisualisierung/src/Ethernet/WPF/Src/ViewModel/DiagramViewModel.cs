@@ -9,9 +9,6 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Windows.Input;
 
-using ImageTools;
-using ImageTools.IO.Bmp;
-using ImageTools.IO.Jpeg;
 using System.Windows.Resources;
 using System.Windows.Threading;
 

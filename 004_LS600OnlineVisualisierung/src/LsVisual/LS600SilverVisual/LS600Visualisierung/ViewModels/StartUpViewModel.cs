@@ -5,7 +5,6 @@ using System.Windows.Ink;
 using System.Windows.Media.Animation;
 using Renvenia.StartUp;
 using System.ComponentModel;
-using Renvenia.Model.Common;
 
 namespace Renvenia.ViewModel
 {

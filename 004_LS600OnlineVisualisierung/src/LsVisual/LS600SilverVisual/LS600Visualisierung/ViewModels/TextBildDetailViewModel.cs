@@ -7,8 +7,6 @@ using System.Windows.Media.Animation;
 using Renvenia.Model;
 using System.ComponentModel;
 using Renvenia.RenveniaBasics;
-using Renvenia.RenveniaBasics.Ressource;
-using Renvenia.Model.Common;
 using Renvenia.StartUp;
 
 namespace Renvenia.ViewModel

@@ -1,5 +1,5 @@
 using System.ComponentModel;
-using Extern.KonfigSystemIO.SystemIO;
+using static Extern.KonfigSystemIO.SystemIO;
 using Renvenia.Command;
 using Renvenia.Model;
 using System.Windows;

@@ -4,7 +4,7 @@ using Renvenia.RenveniaBasics;
 using Renvenia.Command;
 using Renvenia.Model;
 
-using Extern.KonfigSystemIO.SystemIO;
+using static Extern.KonfigSystemIO.SystemIO;
 
 namespace Renvenia.ViewModel
 {

@@ -4,13 +4,12 @@ using System.Linq;
 using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Shapes;
-using Renvenia.Controls;
 using Renvenia.RenveniaBasics;
 using Renvenia.FenroLix;
 using Renvenia.Model;
 using System.ComponentModel;
 using System.Windows;
-using Extern.KonfigSystemIO.SystemIO;
+using static Extern.KonfigSystemIO.SystemIO;
 using System.Windows.Threading;
 
 namespace Renvenia.ViewModel

@@ -6,12 +6,11 @@ using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Media.Imaging;
-using Extern.KonfigSystemIO.SystemIO;
-using ImageTools;
+using static Extern.KonfigSystemIO.SystemIO;
 using Renvenia.Command;
 using Renvenia.Converter;
 using Renvenia.RenveniaBasics;
-using Renvenia.RenveniaBasics.Bedienbild;
+using static Renvenia.RenveniaBasics.Bedienbild;
 using Renvenia.Model;
 using Renvenia.View;
 

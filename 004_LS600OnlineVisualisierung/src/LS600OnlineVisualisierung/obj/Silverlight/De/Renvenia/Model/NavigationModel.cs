@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Renvenia.RenveniaBasics;
-using Renvenia.RenveniaDatenVerwaltung;
 using Renvenia.SoltaLor;
 using Extern.Zugriffsfunktionen;
 
