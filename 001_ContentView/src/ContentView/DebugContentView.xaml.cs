@@ -8,6 +8,7 @@ namespace Renvenia.FenroLix.ContentView
         public DebugContentView()
         {
             InitializeComponent();
+            ((DebugContentViewModel)Resources["ViewModel"]).LayoutGrid = ContentGrid;
         }
     }
 }
