@@ -1,7 +1,6 @@
 // Stand-in für Mitglieder der Silverlight-Laufzeit, die WPF unter anderem Namen oder gar nicht hat:
 // Application.RootVisual, Application.Host.Source, DesignerProperties.IsInDesignTool,
 // Deployment.Current.Dispatcher und BitmapImage.SetSource(Stream).
-using System.ComponentModel;
 using System.IO;
 using System.Windows.Browser;
 using System.Windows.Interop;
@@ -35,18 +34,6 @@ namespace System.Windows
         }
     }
 
-    /// <summary>Eigene Klasse, damit Modelle sie ohne die WPF-Oberflächenbibliotheken laden können</summary>
-    public static class DesignerPropertiesErweiterung
-    {
-        extension(DesignerProperties)
-        {
-            public static bool IsInDesignTool
-            {
-                get { return LicenseManager.UsageMode == LicenseUsageMode.Designtime; }
-            }
-        }
-    }
-
     public class Deployment
     {
         public static readonly Deployment Current = new Deployment();
@@ -66,6 +53,21 @@ namespace System.Windows.Interop
         public Uri Source
         {
             get { return HtmlPage.Document.DocumentUri; }
+        }
+    }
+}
+
+/// <summary>
+/// Eigene Klasse im globalen Namensraum: so finden alle Aufrufer das Mitglied, und Modelle laden sie
+/// ohne die WPF-Oberflächenbibliotheken
+/// </summary>
+public static class DesignerPropertiesErweiterung
+{
+    extension(System.ComponentModel.DesignerProperties)
+    {
+        public static bool IsInDesignTool
+        {
+            get { return System.ComponentModel.LicenseManager.UsageMode == System.ComponentModel.LicenseUsageMode.Designtime; }
         }
     }
 }

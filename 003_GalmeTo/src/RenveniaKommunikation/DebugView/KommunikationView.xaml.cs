@@ -14,28 +14,28 @@ namespace Renvenia.RenveniaKommunikation.DebugView
 
         private void TextBox_TextChanged(object sender, TextChangedEventArgs e)
         {
-            storybordBargraphAuftraegeGesammtValue.Begin();
-            storybordBargraphVerhaeltnisMaximal.Begin();
+            ((Storyboard)Resources["storybordBargraphAuftraegeGesammtValue"]).Begin(this);
+            ((Storyboard)Resources["storybordBargraphVerhaeltnisMaximal"]).Begin(this);
         }
 
         private void TextBox_TextChanged_1(object sender, TextChangedEventArgs e)
         {
-            storybordBargraphVerhaeltnisValue.Begin();
+            ((Storyboard)Resources["storybordBargraphVerhaeltnisValue"]).Begin(this);
         }
 
         private void TextBox_TextChanged_2(object sender, TextChangedEventArgs e)
         {
-            storyboardBargraphModelsValue.Begin();
+            ((Storyboard)Resources["storyboardBargraphModelsValue"]).Begin(this);
         }
 
         private void Datendurchsatz_TextChanged(object sender, TextChangedEventArgs e)
         {
-            needleStoryboard.Begin();
+            ((Storyboard)Resources["needleStoryboard"]).Begin(this);
         }
 
         private void EinheitenGesamt_TextChanged(object sender, TextChangedEventArgs e)
         {
-            storybordBargraphAnzahlUebertragungseinheiten.Begin();
+            ((Storyboard)Resources["storybordBargraphAnzahlUebertragungseinheiten"]).Begin(this);
         }
 
 

@@ -1,0 +1,72 @@
+using Renvenia.RenveniaBasics;
+using Renvenia.RenveniaKommunikation;
+
+namespace Renvenia.RenveniaDatenbank
+{
+    /// <summary>
+    /// Zugang der Modelle zur Datenbank: liest Werte sofort aus der Datenbank und lässt fehlende Werte
+    /// und Prozesswerte über den Identifier-Pool vom Gerät nachladen.
+    /// </summary>
+    public class RenveniaDatenWaechterSingleton
+    {
+        public static readonly RenveniaDatenWaechterSingleton Instance = new RenveniaDatenWaechterSingleton();
+
+        private readonly RenveniaDatenbankSchnittstelle m_Datenbank = new RenveniaDatenbankSchnittstelle();
+        private readonly RenveniaHttpPost m_HttpPost = new RenveniaHttpPost();
+        private RenveniaIdentifierPool m_IdentifierPool;
+
+        private RenveniaDatenWaechterSingleton()
+        {
+        }
+
+        public RenveniaDatenbankSchnittstelle GetDatenbankInstanz()
+        {
+            return m_Datenbank;
+        }
+
+        /// <summary>
+        /// Füllt das Paar aus der Datenbank. Fehlt der Wert oder ist er ein Prozesswert, wird er beim Gerät
+        /// angefordert, sofern dessen Modul bekannt ist. Ein fehlender Wert ist ungültig.
+        /// </summary>
+        public void LeseId(RenveniaIdWertPaar paar)
+        {
+            bool vorhanden = m_Datenbank.LeseId(paar);
+            if (!vorhanden)
+            {
+                paar.WertIstGueltig = false;
+            }
+
+            if ((!vorhanden || paar.Id.IsProzesswert()) && RenveniaModultabelle.Instance.getModul(paar.Id.ModulAdresse) != null)
+            {
+                lock (this)
+                {
+                    if (m_IdentifierPool == null)
+                    {
+                        m_IdentifierPool = new RenveniaIdentifierPool();
+                    }
+                }
+                m_IdentifierPool.PushId(new RenveniaIdWertPaar(paar.Id, "", null, false));
+            }
+        }
+
+        /// <summary>
+        /// Schreibt den Wert nur in die lokale Datenbank
+        /// </summary>
+        public void SchreibeId(RenveniaIdWertPaar paar)
+        {
+            SchreibeId(paar, false);
+        }
+
+        /// <summary>
+        /// Schreibt den Wert in die Datenbank und, wenn anGeraet, auch an das Gerät
+        /// </summary>
+        public void SchreibeId(RenveniaIdWertPaar paar, bool anGeraet)
+        {
+            m_Datenbank.SchreibeId(paar);
+            if (anGeraet)
+            {
+                m_HttpPost.postToDevice(paar);
+            }
+        }
+    }
+}
