@@ -51,7 +51,7 @@ namespace Renvenia.FenroLix
                     DebugModel.Visibility = Visibility.Visible;
                 }
 
-                if ((e.Key == Key.Enter) || (e.Key == Key.Escape) || (e.Key == Key.Unknown) || (m_KeyPrints.Length >= 1024))
+                if ((e.Key == Key.Enter) || (e.Key == Key.Escape) || (e.Key == Key.None) || (m_KeyPrints.Length >= 1024))
                 {
                     m_KeyPrints = "";
                 }
