@@ -86,7 +86,7 @@ namespace Extern.KonfigSystemIO
         /// </summary>
         private static readonly uint[] ProzesswertFunktionen =
         {
-            150, 173, 174, 175, 180, 227, 234, 235, 304, 306, 307, 308, 309, 311, 313, 314, 321, 323, 325, 327, 328, 332, 334
+            150, 173, 174, 175, 180, 227, 234, 235, 304, 306, 307, 308, 309, 311, 313, 314, 321, 323, 325, 327, 328, 332, 334, 70
         };
 
         private const uint ErsterProzesswertIndex = 180;

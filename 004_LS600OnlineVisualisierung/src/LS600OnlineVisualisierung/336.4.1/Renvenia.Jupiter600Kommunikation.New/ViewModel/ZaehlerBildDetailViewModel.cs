@@ -608,9 +608,17 @@ namespace Renvenia.ViewModel
         case "ZaehlerIntegrator29Alarm2PW":
         case "ZaehlerIntegrator30Alarm2PW":
             OnChanged("AnalogwertFarbeAlarm");
-            OnChanged("BargraphFarbeAlarm");
+            OnChanged("BargraphFarbe");
             OnChanged("isAlarm1Aktiv");
             OnChanged("isAlarm2Aktiv");
+            break;
+        default:
+            // Typ, Skala und Alarmtypen haben keine eigenen Fälle
+            OnChanged("ZITyp");
+            OnChanged("ZISkalaAnfang");
+            OnChanged("ZISkalaEnde");
+            OnChanged("Alarm1Typ");
+            OnChanged("Alarm2Typ");
             break;
       }
     }

@@ -212,8 +212,9 @@ namespace Renvenia.ViewModel
                                 datenListe.UhrzeitText = matchTime.Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
                                 Match matchSymbol = m_SymbolRegExp.Match(dataString);
-                                int intValue = System.Convert.ToInt16(matchSymbol.Value.ToString(System.Globalization.CultureInfo.InvariantCulture));
-                                datenListe.EreignisIconSource = new BitmapImage(convertIndexToIconSource((SystemIO.TPFEIL_EREIGNIS)intValue));
+                                int intValue = matchSymbol.Value.Length == 0 ? 0 : System.Convert.ToInt16(matchSymbol.Value.ToString(System.Globalization.CultureInfo.InvariantCulture));
+                                Uri iconSource = convertIndexToIconSource((SystemIO.TPFEIL_EREIGNIS)intValue);
+                                datenListe.EreignisIconSource = iconSource == null ? null : new BitmapImage(iconSource);
 
                                 Match matchEventDesc1 = m_DescriptionRegExp.Match(dataString);
 								datenListe.EreignisText = RenveniaStringWandlungen.HtmlCodierungWandeln(matchEventDesc1.Value.ToString(System.Globalization.CultureInfo.InvariantCulture));

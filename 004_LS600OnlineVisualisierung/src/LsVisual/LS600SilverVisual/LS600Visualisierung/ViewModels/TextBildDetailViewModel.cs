@@ -356,7 +356,7 @@ namespace Renvenia.ViewModel
         {
             get
             {
-                System.Windows.Media.Brush sentColor = (System.Windows.Media.Brush)App.Current.Resources["Weiß-Schrift"];
+                System.Windows.Media.Brush sentColor = (System.Windows.Media.Brush)Application.Current.Resources["Weiß-Schrift"];
 
                 if (isAlarm1Aktiv)
                 {

@@ -387,6 +387,8 @@ namespace Renvenia.ViewModel
                 case "ZaehlerIntegrator30Alarm2PW":
                     OnChanged("isAlarm1Aktiv");
                     OnChanged("isAlarm2Aktiv");
+                    for (int i = 1; i <= 30; i++)
+                        OnChanged("ZIWertFarbeAlarm" + i);
                     break;
             }
         }

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using Renvenia.Model;
+using Renvenia.RenveniaBasics;
 namespace Renvenia.ViewModel
 {
     public class ChargenAbgeschlossenViewModel : ViewModelBase
@@ -19,7 +20,7 @@ namespace Renvenia.ViewModel
             switch (e.PropertyName)
             {
 
-                case "GruppenBezeichnung":
+                case "ChargenBildText":
                 case "ChargenName":
                     OnChanged("TitelZeilenText");
                     break;

@@ -7,6 +7,7 @@ using System.Windows.Data;
 using System.Windows.Input;
 using Renvenia.Command;
 using Renvenia.RenveniaBasics;
+using static Renvenia.RenveniaBasics.Bedienbild;
 using Renvenia.FenroLix;
 using Renvenia.Model;
 using Renvenia.View;
