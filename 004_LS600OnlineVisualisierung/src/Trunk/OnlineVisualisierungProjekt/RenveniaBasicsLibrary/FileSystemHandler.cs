@@ -124,7 +124,7 @@ namespace Renvenia.RenveniaBasics
 
         public void clear()
         {
-            using (IsolatedStorageFile isolatedStore = IsolatedStorageFile.GetUserStoreForApplication())
+            using (IsolatedStorageFile isolatedStore = IsolatedStorageFile.GetUserStoreForAssembly())
             {
                 isolatedStore.Remove();
             }
@@ -140,7 +140,7 @@ namespace Renvenia.RenveniaBasics
             bool bDateiIstVorhanden = false;
             try
             {
-                using (IsolatedStorageFile isolatedStore = IsolatedStorageFile.GetUserStoreForApplication())
+                using (IsolatedStorageFile isolatedStore = IsolatedStorageFile.GetUserStoreForAssembly())
                 {
                     bDateiIstVorhanden =  isolatedStore.FileExists(strDateiName);
                 }
@@ -161,7 +161,7 @@ namespace Renvenia.RenveniaBasics
         {
             try
             {
-                using (IsolatedStorageFile isolatedStore = IsolatedStorageFile.GetUserStoreForApplication())
+                using (IsolatedStorageFile isolatedStore = IsolatedStorageFile.GetUserStoreForAssembly())
                 {
                     if(isDateiVorhanden(fileName))
                     {
@@ -207,7 +207,7 @@ namespace Renvenia.RenveniaBasics
             {
                 try
                 {
-                    using (IsolatedStorageFile isolatedStore = IsolatedStorageFile.GetUserStoreForApplication())
+                    using (IsolatedStorageFile isolatedStore = IsolatedStorageFile.GetUserStoreForAssembly())
                     {
                         if (isDateiVorhanden(fileName))
                         {
@@ -249,7 +249,7 @@ namespace Renvenia.RenveniaBasics
 
                 try
                 {
-                    using (IsolatedStorageFile isolatedStore = IsolatedStorageFile.GetUserStoreForApplication())
+                    using (IsolatedStorageFile isolatedStore = IsolatedStorageFile.GetUserStoreForAssembly())
                     {
                         if (isDateiVorhanden(fileName))
                         {
