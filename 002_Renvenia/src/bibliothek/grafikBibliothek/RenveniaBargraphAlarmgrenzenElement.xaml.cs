@@ -496,27 +496,27 @@ namespace Renvenia.SoltaLor
                 case Alarmtyp.KEIN_ALARM:
                     break;
                 case Alarmtyp.MIN_ALARM:
-                    bargraphAlarmgrenzenElement.AlarmpfeilMinLinksPosition.TranslateY = 7 - ctalarmmarkeTranslateY;
+                    bargraphAlarmgrenzenElement.AlarmpfeilMinLinksPosition.Y = 7 - ctalarmmarkeTranslateY;
                     break;
                 case Alarmtyp.MAX_ALARM:
                 case Alarmtyp.GEREINIGTES_WASSER:
                 case Alarmtyp.GEREINIGTES_WASSER_VORALARM:
                 case Alarmtyp.USP:
                 case Alarmtyp.USP_VORALARM:
-                    bargraphAlarmgrenzenElement.AlarmpfeilMaxLinksPosition.TranslateY = -1 * ctalarmmarkeTranslateY;
+                    bargraphAlarmgrenzenElement.AlarmpfeilMaxLinksPosition.Y = -1 * ctalarmmarkeTranslateY;
                     break;
                 case Alarmtyp.ALARMFENSTER:
                     double obereLimitOben = bargraphAlarmgrenzenElement.getAlarmmarkePosition(alarm1Grenzwert + alarm1Fensterbreite / 2, skalierungMin, skalierungMax);
                     double untereLimitUnten = bargraphAlarmgrenzenElement.getAlarmmarkePosition(alarm1Grenzwert - alarm1Fensterbreite / 2, skalierungMin, skalierungMax);
-                    bargraphAlarmgrenzenElement.AlarmpfeilMinLinksPosition.TranslateY = 7 - obereLimitOben;
-                    bargraphAlarmgrenzenElement.AlarmpfeilMaxLinksPosition.TranslateY = -1 * untereLimitUnten;
+                    bargraphAlarmgrenzenElement.AlarmpfeilMinLinksPosition.Y = 7 - obereLimitOben;
+                    bargraphAlarmgrenzenElement.AlarmpfeilMaxLinksPosition.Y = -1 * untereLimitUnten;
             
                     break;
                 case Alarmtyp.ALARMFENSTER_INVERS:
                     double obereLimitUnten = bargraphAlarmgrenzenElement.getAlarmmarkePosition(alarm1Grenzwert - alarm1Fensterbreite / 2, skalierungMin, skalierungMax);
                     double untereLimitOben = bargraphAlarmgrenzenElement.getAlarmmarkePosition(alarm1Grenzwert + alarm1Fensterbreite / 2, skalierungMin, skalierungMax);
-                    bargraphAlarmgrenzenElement.AlarmpfeilMinLinksPosition.TranslateY = 7 - obereLimitUnten;
-                    bargraphAlarmgrenzenElement.AlarmpfeilMaxLinksPosition.TranslateY = -1 * untereLimitOben;
+                    bargraphAlarmgrenzenElement.AlarmpfeilMinLinksPosition.Y = 7 - obereLimitUnten;
+                    bargraphAlarmgrenzenElement.AlarmpfeilMaxLinksPosition.Y = -1 * untereLimitOben;
               
                     break;
                 default:
@@ -656,26 +656,26 @@ namespace Renvenia.SoltaLor
                 case Alarmtyp.KEIN_ALARM:
                     break;
                 case Alarmtyp.MIN_ALARM:
-                    bargraphAlarmgrenzenElement.AlarmpfeilMinRechtsPosition.TranslateY = 7 - ctalarmmarkeTranslateY;
+                    bargraphAlarmgrenzenElement.AlarmpfeilMinRechtsPosition.Y = 7 - ctalarmmarkeTranslateY;
                     break;
                 case Alarmtyp.MAX_ALARM:
                 case Alarmtyp.GEREINIGTES_WASSER:
                 case Alarmtyp.GEREINIGTES_WASSER_VORALARM:
                 case Alarmtyp.USP:
                 case Alarmtyp.USP_VORALARM:
-                    bargraphAlarmgrenzenElement.AlarmpfeilMaxRechtsPosition.TranslateY = -1 * ctalarmmarkeTranslateY;
+                    bargraphAlarmgrenzenElement.AlarmpfeilMaxRechtsPosition.Y = -1 * ctalarmmarkeTranslateY;
                     break;
                 case Alarmtyp.ALARMFENSTER:
                     double obereLimitOben = bargraphAlarmgrenzenElement.getAlarmmarkePosition(alarm2Grenzwert + alarm2Fensterbreite / 2, skalierungMin, skalierungMax);
                     double untereLimitUnten = bargraphAlarmgrenzenElement.getAlarmmarkePosition(alarm2Grenzwert - alarm2Fensterbreite / 2, skalierungMin, skalierungMax);
-                    bargraphAlarmgrenzenElement.AlarmpfeilMinRechtsPosition.TranslateY = 7 - obereLimitOben;
-                    bargraphAlarmgrenzenElement.AlarmpfeilMaxRechtsPosition.TranslateY = -1 * untereLimitUnten;
+                    bargraphAlarmgrenzenElement.AlarmpfeilMinRechtsPosition.Y = 7 - obereLimitOben;
+                    bargraphAlarmgrenzenElement.AlarmpfeilMaxRechtsPosition.Y = -1 * untereLimitUnten;
                     break;
                 case Alarmtyp.ALARMFENSTER_INVERS:
                     double obereLimitUnten = bargraphAlarmgrenzenElement.getAlarmmarkePosition(alarm2Grenzwert - alarm2Fensterbreite / 2, skalierungMin, skalierungMax);
                     double untereLimitOben = bargraphAlarmgrenzenElement.getAlarmmarkePosition(alarm2Grenzwert + alarm2Fensterbreite / 2, skalierungMin, skalierungMax);
-                    bargraphAlarmgrenzenElement.AlarmpfeilMinRechtsPosition.TranslateY = 7 - obereLimitUnten;
-                    bargraphAlarmgrenzenElement.AlarmpfeilMaxRechtsPosition.TranslateY = -1 * untereLimitOben;
+                    bargraphAlarmgrenzenElement.AlarmpfeilMinRechtsPosition.Y = 7 - obereLimitUnten;
+                    bargraphAlarmgrenzenElement.AlarmpfeilMaxRechtsPosition.Y = -1 * untereLimitOben;
                     break;
                 default:
                     break;
@@ -719,19 +719,7 @@ namespace Renvenia.SoltaLor
         /// <param name="callback">Methode, die den Trigger empfängt.</param>
         public void RegisterForNotification(string propertyName, FrameworkElement element, PropertyChangedCallback callback)
         {
-
-            //Bindet an das Property
-            Binding binding = new Binding(propertyName) { Source = element };
-
-            //Initialisiert das statische Property die Methode "callback"
-            DependencyProperty d = DependencyProperty.RegisterAttached(
-                "ListenAttached" + propertyName,
-                typeof(object),
-                typeof(UserControl),
-                new PropertyMetadata(callback));
-
-            //Setzt das statische Property
-            element.SetBinding(d, binding);
+            RenveniaObjektElement.RegisterForNotification(propertyName, element, callback);
         }
 
 

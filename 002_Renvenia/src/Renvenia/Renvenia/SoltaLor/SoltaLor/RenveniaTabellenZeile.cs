@@ -4,6 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Resources;
 
 namespace Renvenia.SoltaLor
@@ -82,7 +83,7 @@ namespace Renvenia.SoltaLor
                 /// <returns></returns>
                 public IEnumerator<UIElement> GetEnumerator()
                 {
-                        return m_SpaltenElementeCanvas.Children.GetEnumerator();
+                        return m_SpaltenElementeCanvas.Children.Cast<UIElement>().GetEnumerator();
                 }
 
 
