@@ -42,7 +42,7 @@ namespace Renvenia.SoltaLor
         public override int Message(RenveniaMessage NeueMessage)
         {
             int iRetVal = 0;
-            RenveniaMessageType m_Type = NeueMessage.Type;
+            RenveniaMessage.MessageType m_Type = NeueMessage.Type;
             iRetVal = base.Message(NeueMessage);
             return iRetVal;
         }

@@ -44,7 +44,7 @@ namespace Renvenia.ProzessbildObjekte
             Visibility = Visibility.Collapsed;
             Width = 0;
             Height = 0;
-            base.RenveniaRahmenArt = RenveniaBorderStyle.NO_BORDER;
+            base.RenveniaRahmenArt = RenveniaBorderStyle.NONE;
             this.Fill = new SolidColorBrush(Colors.Transparent);
 
             Canvas.SetTop(this, ProzessbildObjektReferenz.PositionY(ObjNr));

@@ -39,7 +39,7 @@ namespace Renvenia.ProzessbildObjekte
 
             RenveniaRahmenArt       = ProzessbildObjektReferenz.BorderStyle(        ObjNr   );
             this.RenveniaSchriftGroesse = ProzessbildObjektReferenz.SchriftGroesse( ObjNr   );
-            this.HorizontaleTextAusrichtung = (TextAlignment)ProzessbildObjektReferenz.HorizontaleAusrichtung(ObjNr);
+            this.HorizontaleTextAusrichtung = ProzessbildObjektReferenz.HorizontaleAusrichtung(ObjNr);
 
             if (ProzessbildObjektReferenz.ObjektTransparent(ObjNr))
                 this.Fill = new SolidColorBrush(System.Windows.Media.Colors.Transparent);

@@ -133,7 +133,7 @@ namespace Renvenia.ProzessbildObjekte
                 double fensterbreite = grenzwertMax - grenzwertMin;
                 double grenzwertMedian = grenzwertMin + (fensterbreite / 2);
 
-                this.Alarm1Alarmtyp = RenveniaBargraphAlarmgrenzenElement.Alarmtyp.Fenster;
+                this.Alarm1Alarmtyp = RenveniaBargraphAlarmgrenzenElement.Alarmtyp.ALARMFENSTER;
                 this.Alarm1Grenzwert = grenzwertMedian;
                 this.Alarm1Fensterbreite = fensterbreite;
             }
@@ -146,13 +146,13 @@ namespace Renvenia.ProzessbildObjekte
 
         public static RenveniaBargraphAlarmgrenzenElement.Alarmtyp convertAlarmttypGeraetToAlarmtypBargraph(Extern.KonfigSystemIO.SystemIO.TAlarmTyp alarmtypGeraet)
         {
-            RenveniaBargraphAlarmgrenzenElement.Alarmtyp alarmtypBargraph = RenveniaBargraphAlarmgrenzenElement.Alarmtyp.Aus;
+            RenveniaBargraphAlarmgrenzenElement.Alarmtyp alarmtypBargraph = RenveniaBargraphAlarmgrenzenElement.Alarmtyp.KEIN_ALARM;
 
             switch (alarmtypGeraet)
             {
-                case Extern.KonfigSystemIO.SystemIO.TAlarmTyp._alarmtyp_OFF: alarmtypBargraph = RenveniaBargraphAlarmgrenzenElement.Alarmtyp.Aus; break;
-                case Extern.KonfigSystemIO.SystemIO.TAlarmTyp._alarmtyp_MIN: alarmtypBargraph = RenveniaBargraphAlarmgrenzenElement.Alarmtyp.Min; break;
-                case Extern.KonfigSystemIO.SystemIO.TAlarmTyp._alarmtyp_MAX: alarmtypBargraph = RenveniaBargraphAlarmgrenzenElement.Alarmtyp.Max; break;
+                case Extern.KonfigSystemIO.SystemIO.TAlarmTyp._alarmtyp_OFF: alarmtypBargraph = RenveniaBargraphAlarmgrenzenElement.Alarmtyp.KEIN_ALARM; break;
+                case Extern.KonfigSystemIO.SystemIO.TAlarmTyp._alarmtyp_MIN: alarmtypBargraph = RenveniaBargraphAlarmgrenzenElement.Alarmtyp.MIN_ALARM; break;
+                case Extern.KonfigSystemIO.SystemIO.TAlarmTyp._alarmtyp_MAX: alarmtypBargraph = RenveniaBargraphAlarmgrenzenElement.Alarmtyp.MAX_ALARM; break;
                 default: break;
             }
 

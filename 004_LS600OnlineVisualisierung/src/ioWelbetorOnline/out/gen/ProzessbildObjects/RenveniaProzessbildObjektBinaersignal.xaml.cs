@@ -48,7 +48,7 @@ namespace Renvenia.ProzessbildObjekte
             RenveniaSchriftGroesse = ProzessbildObjektReferenz.SchriftGroesse(ObjNr);
             this.Text = "";
 
-            this.HorizontaleTextAusrichtung = (TextAlignment)ProzessbildObjektReferenz.HorizontaleAusrichtung(ObjNr);
+            this.HorizontaleTextAusrichtung = ProzessbildObjektReferenz.HorizontaleAusrichtung(ObjNr);
 
             //-----------------------
 
