@@ -248,6 +248,17 @@ namespace Renvenia.View
                         m_ProzessbildCanvas.Children.Add(currentObj.Graphics);
                 }
             }
+            else
+            {
+                //Noch ohne Layout: die Objekte nach der ersten Größenänderung hinzufügen
+                ProzessbildInhalt.SizeChanged += ProzessbildInhaltErstesLayout;
+            }
+        }
+
+        private void ProzessbildInhaltErstesLayout(object sender, SizeChangedEventArgs e)
+        {
+            ProzessbildInhalt.SizeChanged -= ProzessbildInhaltErstesLayout;
+            AddObjects();
         }
 
         
