@@ -1,3 +1,4 @@
+using System;
 using Renvenia.RenveniaBasics;
 using Renvenia.RenveniaKommunikation;
 
@@ -14,6 +15,7 @@ namespace Renvenia.RenveniaDatenbank
         private readonly RenveniaDatenbankSchnittstelle m_Datenbank = new RenveniaDatenbankSchnittstelle();
         private readonly RenveniaHttpPost m_HttpPost = new RenveniaHttpPost();
         private RenveniaIdentifierPool m_IdentifierPool;
+        private DateTime m_KonfigurationGueltigAb = DateTime.MinValue;
 
         private RenveniaDatenWaechterSingleton()
         {
@@ -26,7 +28,8 @@ namespace Renvenia.RenveniaDatenbank
 
         /// <summary>
         /// Füllt das Paar aus der Datenbank. Fehlt der Wert oder ist er ein Prozesswert, wird er beim Gerät
-        /// angefordert, sofern dessen Modul bekannt ist. Ein fehlender Wert ist ungültig.
+        /// angefordert, sofern dessen Modul bekannt ist; ebenso ein Wert, der vor der letzten Konfigurationsänderung
+        /// geladen wurde. Ein fehlender Wert ist ungültig.
         /// </summary>
         public void LeseId(RenveniaIdWertPaar paar)
         {
@@ -36,7 +39,7 @@ namespace Renvenia.RenveniaDatenbank
                 paar.WertIstGueltig = false;
             }
 
-            if ((!vorhanden || paar.Id.IsProzesswert()) && RenveniaModultabelle.Instance.getModul(paar.Id.ModulAdresse) != null)
+            if ((!vorhanden || paar.Id.IsProzesswert() || paar.Stempel.Stempel < m_KonfigurationGueltigAb) && RenveniaModultabelle.Instance.getModul(paar.Id.ModulAdresse) != null)
             {
                 lock (this)
                 {
@@ -47,6 +50,14 @@ namespace Renvenia.RenveniaDatenbank
                 }
                 m_IdentifierPool.PushId(new RenveniaIdWertPaar(paar.Id, "", null, false));
             }
+        }
+
+        /// <summary>
+        /// Die Konfiguration des Gerätes hat sich geändert: alle bis jetzt geladenen Werte werden beim nächsten Lesen neu angefordert
+        /// </summary>
+        public void KonfigurationGeaendert()
+        {
+            m_KonfigurationGueltigAb = DateTime.Now;
         }
 
         /// <summary>

@@ -62,11 +62,11 @@ namespace Renvenia.StartUp
                 m_InfopaketAuftrag.PushCgiString("/UE/getInfoPaket.xml");
                 myKomVerwaltung.AddAuftrag(m_InfopaketAuftrag);
 
-                m_InfopaketAuftrag.AuftragsStatus = RenveniaKommunikationsAuftrag.Status.Fertig;
+                m_InfopaketAuftrag.AuftragsStatus = RenveniaKommunikationsAuftrag.Status.FreigegebenFuerKommunikation;
             }
-            else if (m_InfopaketAuftrag.AuftragsStatus == RenveniaKommunikationsAuftrag.Status.Bearbeitet)
+            else if (m_InfopaketAuftrag.AuftragsStatus == RenveniaKommunikationsAuftrag.Status.KommunikationAbgeschlossen)
             {
-                if (m_InfopaketAuftrag.AuftragsFehler == RenveniaKommunikationsAuftrag.Fehler.Ok)
+                if (m_InfopaketAuftrag.AuftragsFehler == RenveniaKommunikationsAuftrag.Fehler.KeinFehler)
                 {
                     String infopaketString = m_InfopaketAuftrag.Antwort;
                     Regex adresseRegex = new Regex("(?<=modulAdresse=\")(?<Adresse>[0-9]{1,5})\" *modulSWVersion=\"(?<SWVersion>.*?)\" *Bedienstatus=\"(?<Bedienstatus>.*?)\" *LadeHinweisText=\"(?<LoadingKonfigText>.*?)\" *OptionBitsBasis=\"(?<OptionsbitsBasis>.*?)\" *ipAddressBasis=\"(?<IpAdresseBasis>.*?)(?=\")");
@@ -83,7 +83,7 @@ namespace Renvenia.StartUp
                         if (eBedienstatus == SystemIO.TBedienStatus.INITIALISIERUNGSPHASE)
                         {
                             // Wir verharren erst einmal noch in diesem Zustand.
-                            m_InfopaketAuftrag.AuftragsStatus = RenveniaKommunikationsAuftrag.Status.Fertig;
+                            m_InfopaketAuftrag.AuftragsStatus = RenveniaKommunikationsAuftrag.Status.FreigegebenFuerKommunikation;
                             returnValue = this;
 
                             // Zur Entlastung des Prozessors mal 0,5 Sekunde pausieren.
@@ -115,7 +115,7 @@ namespace Renvenia.StartUp
                             String softwareVersionString = match.Groups["SWVersion"].Value;
                             GeraeteSoftwareVersionUebernehmen(softwareVersionString);
 
-                            m_InfopaketAuftrag.AuftragsStatus = RenveniaKommunikationsAuftrag.Status.ErrorHandled;        // Das Infopaket ist nun keine Antwort mehr, die in der Datenbank gespeichert wird!
+                            m_InfopaketAuftrag.AuftragsStatus = RenveniaKommunikationsAuftrag.Status.Fertig;        // Das Infopaket ist nun keine Antwort mehr, die in der Datenbank gespeichert wird!
                             m_InfopaketAuftrag = null;
 
                             returnValue = new VersionsCheckState();
@@ -132,16 +132,16 @@ namespace Renvenia.StartUp
                 else // if Error != Ok
                 {
                     // Timeout or other Communication Error
-                    if (m_InfopaketAuftrag.AuftragsFehler == RenveniaKommunikationsAuftrag.Fehler.TcpTimeout)
+                    if (m_InfopaketAuftrag.AuftragsFehler == RenveniaKommunikationsAuftrag.Fehler.TimeOut)
                     {
                         Logger.Instance.Warn("Ethernet-Timeout beim Laden des Infopaketes.");
-                        m_InfopaketAuftrag.AuftragsStatus = RenveniaKommunikationsAuftrag.Status.ErrorHandled;
+                        m_InfopaketAuftrag.AuftragsStatus = RenveniaKommunikationsAuftrag.Status.Fertig;
                         returnValue = new ErrorState(DeviceUnavailableText);
                     }
                     else
                     {
                         Logger.Instance.Warn(m_InfopaketAuftrag.AuftragsFehler + " beim Laden des Infopakets.");
-                        m_InfopaketAuftrag.AuftragsStatus = RenveniaKommunikationsAuftrag.Status.ErrorHandled;
+                        m_InfopaketAuftrag.AuftragsStatus = RenveniaKommunikationsAuftrag.Status.Fertig;
                         returnValue = new ErrorState(WrongDeviceVersionText);
                     }
                 }

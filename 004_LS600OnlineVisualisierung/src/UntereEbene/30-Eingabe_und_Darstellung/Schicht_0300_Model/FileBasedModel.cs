@@ -60,7 +60,7 @@ namespace Renvenia.Model
                             auftrag.PushFileName(it.Value.FileName);
 
                             RenveniaKommunikationsVerwaltung.GetSchnittstelle.AddAuftrag(auftrag);
-                            auftrag.AuftragsStatus = RenveniaKommunikationsAuftrag.Status.ReadyToRun;
+                            auftrag.AuftragsStatus = RenveniaKommunikationsAuftrag.Status.FreigegebenFuerKommunikation;
 
                             auftrag.OnRenveniaAuftragsstatusAenderung += xmlAuftrag_OnRenveniaAuftragsstatusAenderung;
 
@@ -83,7 +83,7 @@ namespace Renvenia.Model
         {
             RenveniaKommunikationsAuftragXmlFile xmlAuftrag = sender as RenveniaKommunikationsAuftragXmlFile;
 
-            if (xmlAuftrag.AuftragsStatus == RenveniaKommunikationsAuftrag.Status.Dead)
+            if (xmlAuftrag.AuftragsStatus == RenveniaKommunikationsAuftrag.Status.KommunikationAbgeschlossen)
             {
                 if (xmlAuftrag.AuftragsFehler == RenveniaKommunikationsAuftrag.Fehler.KeinFehler)
                 {
@@ -113,7 +113,7 @@ namespace Renvenia.Model
                     Renvenia.FenroLix.Logger.Error(xmlAuftrag.AuftragsFehler + " bei " + xmlAuftrag.FileName);
                 }
 
-                xmlAuftrag.AuftragsStatus = RenveniaKommunikationsAuftrag.Status.AllesErledigt;
+                xmlAuftrag.AuftragsStatus = RenveniaKommunikationsAuftrag.Status.Fertig;
 
                 // Weil für diese XML Datei ein neuer Auftrag zuständig ist.
                 xmlAuftrag.OnRenveniaAuftragsstatusAenderung -= xmlAuftrag_OnRenveniaAuftragsstatusAenderung;
