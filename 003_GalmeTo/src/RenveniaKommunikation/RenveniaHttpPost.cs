@@ -54,6 +54,7 @@ namespace Renvenia.RenveniaKommunikation
                 string data = rId.Id.ToString() + "=" + rId.Wert;
 
                 WebClient myWebClient = new WebClient();
+                myWebClient.Encoding = System.Text.Encoding.UTF8;   // wie unter Silverlight
                 myWebClient.UploadStringCompleted += new UploadStringCompletedEventHandler(myWebClient_UploadStringCompleted);
                 myWebClient.UploadStringAsync(uri, data);
             }

@@ -42,7 +42,9 @@ namespace Renvenia.RenveniaKommunikation
         {
             if ((e.Error == null) && (e.Cancelled == false))
             {
-                Stream stream = e.Result;
+                Stream stream = new MemoryStream();   // die Antwort ist nicht immer rücksetzbar
+                RenveniaKommunikationsAuftrag.CopyStream(e.Result, stream);
+                stream.Seek(0, SeekOrigin.Begin);
                 RenveniaKommunikationsAuftragXmlFile auftrag = (RenveniaKommunikationsAuftragXmlFile)m_Auftrag;
                 auftrag.PushAntwort(stream);
             }

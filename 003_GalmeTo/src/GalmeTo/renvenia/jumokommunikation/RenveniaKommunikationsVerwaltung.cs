@@ -29,7 +29,16 @@ namespace Renvenia.RenveniaKommunikation
             }
         }
 
-        private static KommunikationView m_KommunikationsView = null;
+        // Als DispatcherObject (WindowsBase) gehalten: so lädt die Klasse auch dort, wo die WPF-Oberflächenbibliotheken fehlen (Tests unter Mono)
+        private static System.Windows.Threading.DispatcherObject m_KommunikationsView = null;
+
+        /// <summary>
+        /// Gibt an, ob die KommunikationsView (im GUI-Thread) erstellt wurde. Nur dann aktualisieren die Arbeitsthreads sie.
+        /// </summary>
+        public static bool KommunikationsViewErstellt
+        {
+            get { return m_KommunikationsView != null; }
+        }
 
         /// <summary>
         /// Liste mit allen Aufträgen zur Kommunikation mit den Geräten.
@@ -104,7 +113,8 @@ namespace Renvenia.RenveniaKommunikation
             AuftragAbschliessen();
             AbgeschlosseneAuftraegeLoeschen();
 
-            RefreshKommunikationsViewModel();
+            if (KommunikationsViewErstellt)
+                RefreshKommunikationsViewModel();
         }
 
 
@@ -320,7 +330,7 @@ namespace Renvenia.RenveniaKommunikation
                         m_KommunikationsView = new RenveniaKommunikation.DebugView.KommunikationView();
                     }
                 }
-                return m_KommunikationsView; 
+                return (RenveniaKommunikation.DebugView.KommunikationView)m_KommunikationsView; 
             }
         }
 

@@ -82,7 +82,8 @@ namespace Renvenia.RenveniaKommunikation
                 StreamReader MyStream = null;
                 try
                 {
-                    unzipStream = e.Result;
+                    unzipStream = new MemoryStream();   // die Antwort ist nicht immer rücksetzbar
+                    RenveniaKommunikationsAuftrag.CopyStream(e.Result, unzipStream);
                     unzipStream.Seek(0, SeekOrigin.Begin);
                     MemStream = new MemoryStream();
                     Ionic.Zlib.ZlibStream a = new Ionic.Zlib.ZlibStream(MemStream, Ionic.Zlib.CompressionMode.Decompress, true);

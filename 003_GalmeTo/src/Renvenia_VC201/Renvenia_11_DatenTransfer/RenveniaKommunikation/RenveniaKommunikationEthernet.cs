@@ -50,6 +50,7 @@ namespace Renvenia.RenveniaKommunikation
 
             Thread thread = new Thread(DatenDurchsatzberechnenThreat);
             thread.Name = "DatendurchsatzBerechnenThread"; // Name to identify Thread
+            thread.IsBackground = true;
             thread.Start();
 
             Logger.Trace("KommunikationEthernet gestartet...");
@@ -64,7 +65,8 @@ namespace Renvenia.RenveniaKommunikation
             {
                 FreieAuftraegeBearbeiten();
                 BeendeteUebertragungseinheitenLoeschen();
-                RefreshEthernetViewModel();
+                if (RenveniaKommunikationsVerwaltung.KommunikationsViewErstellt)
+                    RefreshEthernetViewModel();
                 Thread.Sleep(50);
             }
         }

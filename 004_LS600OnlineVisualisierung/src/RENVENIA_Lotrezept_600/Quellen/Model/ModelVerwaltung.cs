@@ -49,7 +49,8 @@ namespace Renvenia.Model
         private void work()
         {
             workModels();
-            RefreshKommunikationsViewModel();
+            if (RenveniaKommunikationsVerwaltung.KommunikationsViewErstellt)
+                RefreshKommunikationsViewModel();
         }
 
         private void workModels()
