@@ -197,7 +197,7 @@ namespace Renvenia.StartUp
         private static void EnableDebugWindow()
         {
             var attributes = ((FrameworkElement)((MainPage)Application.Current.RootVisual).RenveniaDebugFenster).Resources.Values;
-            var debugViewModel = (RenveniaDebugViewModel)((object[])attributes)[0];
+            var debugViewModel = (RenveniaDebugViewModel)System.Linq.Enumerable.First(System.Linq.Enumerable.Cast<object>(attributes));
             debugViewModel.DebugModel.Visibility = Visibility.Visible;
         }
 
