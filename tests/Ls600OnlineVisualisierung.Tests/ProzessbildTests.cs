@@ -46,14 +46,7 @@ namespace Ls600OnlineVisualisierung.Tests
         [Fact]
         public void HandleProzessbildLiestAttributeUndWerte()
         {
-            lock (RenveniaModultabelle.Instance)
-            {
-                if (RenveniaModultabelle.Instance.getModule(RenveniaDeviceModul.DeviceProduktcode).Count == 0)
-                {
-                    RenveniaModultabelle.Instance.addModul(new RenveniaDeviceModul(ModulAdresse, RenveniaDeviceModul.DeviceProduktcode,
-                        "LS600", new Uri("http://127.0.0.1/"), ModulAdresse, 1, id => false));
-                }
-            }
+            GeraetImTest.Verbinden();
             RenveniaDatenWaechterSingleton.Instance.GetDatenbankInstanz().SchreibeStream(Prozessbilddatei(), ModulAdresse);
             RenveniaDatenWaechterSingleton.Instance.SchreibeId(new RenveniaIdWertPaar(new RenveniaIdentifier("2.304.0.0.0"), "42.5"));
 
