@@ -37,5 +37,21 @@ namespace Ls600OnlineVisualisierung.Tests
             Assert.Equal("336.04.01", version.FullVersionString);
             Assert.True(version.IsFreigabeversion);
         }
+
+        [Fact]
+        public void VersionsnummernWerdenGelesenUndAufKompatibilitaetGeprueft()
+        {
+            RenveniaVersionsNummer testversion = new RenveniaVersionsNummer("3360401-12");
+            Assert.Equal("336.04.01-012", testversion.FullVersionString);
+            Assert.True(testversion.IsTestversion);
+            Assert.True(new RenveniaVersionsNummer("336.04.01") == new RenveniaVersionsNummer(336, 4, 1));
+
+            RenveniaVersionsNummer freigabe = new RenveniaVersionsNummer(336, 4, 1);
+            Assert.True(RenveniaKompatibilitaetsindex.IsKompatibel(freigabe, new RenveniaVersionsNummer("336.05.00")));
+            Assert.False(RenveniaKompatibilitaetsindex.IsKompatibel(freigabe, new RenveniaVersionsNummer("336.03.09")));
+            Assert.False(RenveniaKompatibilitaetsindex.IsKompatibel(freigabe, new RenveniaVersionsNummer("337.04.01")));
+            Assert.True(RenveniaKompatibilitaetsindex.IsKompatibel(testversion, new RenveniaVersionsNummer("336.04.02")));
+            Assert.False(RenveniaKompatibilitaetsindex.IsKompatibel(testversion, new RenveniaVersionsNummer("336.04.00")));
+        }
     }
 }
