@@ -1,17 +1,145 @@
+using System;
+using System.Reflection;
+using System.Runtime.Serialization;
+using Extern.KonfigSystemIO;
+using Extern.Zugriffsfunktionen;
+using Renvenia.Model;
+using Renvenia.RenveniaBasics;
 using Renvenia.ViewModel;
 using Xunit;
 
 namespace Ls600OnlineVisualisierung.Tests
 {
+    /// <summary>
+    /// Textbild, Zähler, Chargen, Alarm- und Ereignisliste gegen den Geräte-Stand-in. Die ViewModels lassen sich unter Mono
+    /// nicht bauen (ModelVerwaltung.addModel ruft DependencyObject.Equals, das WindowsBase dort nicht hat); ihre Eigenschaften
+    /// ohne WPF-Typen laufen deshalb auf einem ViewModel ohne Konstruktor, dem das Modell gesetzt wird.
+    /// </summary>
     public class BildschirmTests
     {
-        [Fact]
-        public void Probe()
+        private const string Ungueltig = "**.**.**** | **:**:**";
+
+        private class Eventliste : EventlisteXmlModel
         {
-            Renvenia.RenveniaBasics.RenveniaModultabelle.Instance.addModul(new Renvenia.RenveniaBasics.RenveniaModul(2, 0x0AC7D8, "", new System.Uri("http://127.0.0.1:1/"), 2, 5, Extern.Zugriffsfunktionen.Zugriffsfunktionen.isDeviceProzesswert));
-            var vm = new ZaehlerBildDetailViewModel();
-            System.Threading.Thread.Sleep(1000);
-            Assert.Equal("**.**.**** | **:**:**", vm.ZIZeitGueltig("01.01.1984 00:00:00"));
+            public string Geaendert;
+            public Eventliste() : base(2) { }
+            public override void OnChanged(string name) { Geaendert = name; }
+        }
+
+        /// <summary>Holt die Werte des Modells, wie die ModelVerwaltung es zyklisch tut, bis die Bedingung gilt</summary>
+        private static bool Holen(IModel model, Func<bool> bedingung)
+        {
+            GeraetImTest.Verbinden();
+            return GeraetImTest.Warten(() => { model.work(); return bedingung(); });
+        }
+
+        private static T OhneKonstruktor<T>(params object[] feldUndWert)
+        {
+            object vm = FormatterServices.GetUninitializedObject(typeof(T));
+            for (int i = 0; i < feldUndWert.Length; i += 2)
+            {
+                typeof(T).GetField((string)feldUndWert[i], BindingFlags.Instance | BindingFlags.NonPublic).SetValue(vm, feldUndWert[i + 1]);
+            }
+            return (T)vm;
+        }
+
+        [Fact]
+        public void TextbildZeigtDieKanaeleDerGruppeMitIhrenAttributen()
+        {
+            GroupDataModel gruppe = Oberflaechenthread.Ausfuehren(() => new GroupDataModel(2, 0));
+            Assert.True(Holen(gruppe, () => gruppe.PropertyDictionary["Analogwert5Selektor"].Wert != ""));
+
+            RenveniaSelektor kanal5 = new RenveniaSelektor(gruppe.PropertyDictionary["Analogwert5Selektor"].Wert);
+            RenveniaIdWertPaar bezeichner = new RenveniaIdWertPaar(HandleSelektorAttribute.getSelektorBezeichnerAttribut(kanal5));
+            RenveniaIdWertPaar alarm1 = new RenveniaIdWertPaar(HandleSelektorAttribute.getSelektorAlarm1ProzesswertAttribut(kanal5));
+            RenveniaIdWertPaar alarm1Art = new RenveniaIdWertPaar(HandleSelektorAttribute.getSelektorAlarm1ArtAttribut(kanal5));
+            Assert.True(GeraetImTest.Warten(() =>
+            {
+                foreach (RenveniaIdWertPaar paar in new[] { bezeichner, alarm1, alarm1Art })
+                    Renvenia.RenveniaDatenbank.RenveniaDatenWaechterSingleton.Instance.LeseId(paar);
+                return bezeichner.Wert != "" && alarm1.Wert != "" && alarm1Art.Wert != "";
+            }));
+
+            Assert.Equal("Temperatur 5", bezeichner.Wert);
+            Assert.True(alarm1.bWert);
+            Assert.Equal(SystemIO.TAlarmArt._alarm_list, (SystemIO.TAlarmArt)alarm1Art.iWert);
+        }
+
+        [Fact]
+        public void ZaehlerDetailZeigtTypWerteUndZeitenDesGewaehltenZaehlers()
+        {
+            ZaehlerModel zaehler = Oberflaechenthread.Ausfuehren(() => new ZaehlerModel(2));
+            Assert.True(Holen(zaehler, () => zaehler.ZaehlerIntegrator2StopAb.Wert != ""));
+
+            ZaehlerBildDetailViewModel detail = OhneKonstruktor<ZaehlerBildDetailViewModel>("m_ZaehlerModel", zaehler, "zeitwertungueltig", Ungueltig);
+            detail.ZIIndex = 1;
+
+            Assert.Equal("Energie", detail.ZIBeschreibung.Wert);
+            Assert.Equal(6, detail.Get_ZITyp(detail.ZIIndex));   // Gesamtzähler
+            Assert.Equal("41234.5", detail.ZIWert.Wert);
+            Assert.Equal("01.01.2026 | 00:00:00", detail.ZIStartZeitAkt);
+            Assert.Equal(Ungueltig, detail.ZIStopZeitAkt);   // 06.02.2120 06:28:15
+            Assert.Equal(Ungueltig, detail.ZIStartZeitAb);   // 01.01.1984 00:00:00
+            Assert.True(detail.isAlarm1Aktiv);
+        }
+
+        [Fact]
+        public void ZeitOhneUhrzeitBleibtWieSie()
+        {
+            ZaehlerBildDetailViewModel detail = OhneKonstruktor<ZaehlerBildDetailViewModel>("zeitwertungueltig", Ungueltig);
+
+            Assert.Equal("10.12.26", detail.ZIZeitGueltig("10.12.26"));
+            Assert.Equal("", detail.ZIZeitGueltig(null));
+        }
+
+        [Fact]
+        public void ZaehlerSindInstanzenDerFunktion70UndIhreWerteProzesswerte()
+        {
+            ZaehlerModel zaehler = new ZaehlerModel(2);
+            NavigationModel navigation = new NavigationModel(2);
+
+            for (int n = 1; n <= ZaehlerModel.AnzahlZaehler; n++)
+            {
+                RenveniaIdentifier funktion = zaehler.PropertyDictionary["ZaehlerIntegrator" + n + "Funktion"].Id;
+                Assert.True(funktion == navigation.PropertyDictionary["Zaehler" + n + "Typ"].Id);
+                Assert.True(zaehler.PropertyDictionary["ZaehlerIntegrator" + n + "Wert"].Id.FunktionsInstanz == n - 1);
+            }
+            Assert.True(Zugriffsfunktionen.isDeviceProzesswert(zaehler.ZaehlerIntegrator7Wert.Id));
+            Assert.True(Zugriffsfunktionen.isDeviceProzesswert(zaehler.ZaehlerIntegrator7StopAkt.Id));
+        }
+
+        [Fact]
+        public void ChargeUndAbgeschlosseneChargeZeigenTitelUndZeilen()
+        {
+            ChargenModel charge = Oberflaechenthread.Ausfuehren(() => new ChargenModel(2, 0));
+            ChargenAbgeschlossenModel abgeschlossen = Oberflaechenthread.Ausfuehren(() => new ChargenAbgeschlossenModel(2, 0));
+            Assert.True(Holen(charge, () => charge.RechteSpalte3.Wert != "" && charge.ChargenName.Wert != ""));
+            Assert.True(Holen(abgeschlossen, () => abgeschlossen.RechteSpalte4.Wert != "" && abgeschlossen.ChargenName.Wert != ""));
+
+            ChargenViewModel vm = OhneKonstruktor<ChargenViewModel>("m_ChargenModel", charge);
+            Assert.EndsWith(" - Charge 1", vm.TitelZeilenText);
+            Assert.Equal("Bediener", vm.LinkeSpalte3);
+            Assert.Equal("Master", vm.RechteSpalte3);
+            Assert.Equal("Charge 4710", abgeschlossen.ChargenName.Wert);
+            Assert.Equal("09.12.2026 06:00", abgeschlossen.RechteSpalte4.Wert);
+        }
+
+        [Fact]
+        public void EreignislisteWirdErstNachAktualisierenNeuGeholt()
+        {
+            GeraetImTest.Verbinden();
+            Eventliste liste = new Eventliste();
+            liste.work();
+            Assert.True(GeraetImTest.Warten(() => liste.Geaendert == "EventListenXml"));
+
+            liste.Geaendert = null;
+            liste.work();
+            System.Threading.Thread.Sleep(500);
+            Assert.Null(liste.Geaendert);
+
+            liste.reset();
+            liste.work();
+            Assert.True(GeraetImTest.Warten(() => liste.Geaendert == "EventListenXml"));
         }
     }
 }
