@@ -35,7 +35,7 @@ namespace Renvenia.Command
                 {
                     ele = (FrameworkElement)child;
                     //remove all but important ones
-                    if (ele.Name != "IsostoreLoeschenButton" && ele.Name != "RenveniaDebugFenster" && ele.Name != "assemblyData")
+                    if (ele.Name != "isoStoreLoeschenButton" && ele.Name != "RenveniaDebugFenster" && ele.Name != "assemblyData")
                     {
                         removelist.Add(ele);
                     }

@@ -7,12 +7,19 @@ namespace Renvenia.Command
     /// </summary>
     public class OpenChargeViewCommand : OpenViewCommand
     {
+        private int m_Index;
+
+        public OpenChargeViewCommand(int index) : base()
+        {
+            m_Index = index;
+        }
+
         /// <summary>
         /// 构建新的视图
         /// </summary>
         protected override System.Windows.FrameworkElement createNewView()
         {
-            return new ChargenView();
+            return new ChargenView() { Index = m_Index };
         }
     }
 }

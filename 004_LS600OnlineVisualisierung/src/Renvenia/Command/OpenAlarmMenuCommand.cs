@@ -1,0 +1,18 @@
+using System.Windows;
+using Renvenia.View;
+
+namespace Renvenia.Command
+{
+    /// <summary>
+    /// Öffnet das Alarm- und Ereignismenü
+    /// </summary>
+    public class OpenAlarmMenuCommand : OpenMenuCommand
+    {
+        public OpenAlarmMenuCommand() : base() { }
+
+        protected override FrameworkElement createNewView()
+        {
+            return new AlarmMenuView();
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System.Windows;
+using Renvenia.View;
+using Renvenia.ViewModel;
+
+namespace Renvenia.Command
+{
+    /// <summary>
+    /// Öffnet die Alarmliste über dem Fenster
+    /// </summary>
+    public class OpenAlarmViewCommand : OpenOverlayViewCommand
+    {
+        public OpenAlarmViewCommand() : base() { }
+
+        protected override FrameworkElement createNewView()
+        {
+            return new AlarmEventListView() { DatenQuelle = AlarmEventViewModel.DatenQuellenBeschreibung.AlarmListe };
+        }
+    }
+}

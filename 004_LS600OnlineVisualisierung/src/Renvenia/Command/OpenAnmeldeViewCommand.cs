@@ -1,0 +1,18 @@
+using System.Windows;
+using Renvenia.View;
+
+namespace Renvenia.Command
+{
+    /// <summary>
+    /// Öffnet die Anmeldung (Benutzername und Passwort)
+    /// </summary>
+    public class OpenAnmeldeViewCommand : OpenViewCommand
+    {
+        public OpenAnmeldeViewCommand() : base() { }
+
+        protected override FrameworkElement createNewView()
+        {
+            return new AnmeldungView();
+        }
+    }
+}

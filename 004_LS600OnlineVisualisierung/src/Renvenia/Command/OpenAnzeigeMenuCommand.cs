@@ -1,0 +1,18 @@
+using System.Windows;
+using Renvenia.View;
+
+namespace Renvenia.Command
+{
+    /// <summary>
+    /// Öffnet das Anzeigemenü
+    /// </summary>
+    public class OpenAnzeigeMenuCommand : OpenMenuCommand
+    {
+        public OpenAnzeigeMenuCommand() : base() { }
+
+        protected override FrameworkElement createNewView()
+        {
+            return new AnzeigeMenuView();
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System.Windows;
+using Renvenia.View;
+
+namespace Renvenia.Command
+{
+    /// <summary>
+    /// Öffnet das Menü der abgeschlossenen Chargen
+    /// </summary>
+    public class OpenChargeAbgeschlossenMenuViewCommand : OpenMenuCommand
+    {
+        public OpenChargeAbgeschlossenMenuViewCommand() : base() { }
+
+        protected override FrameworkElement createNewView()
+        {
+            return new ChargenAbgeschlossenMenuView();
+        }
+    }
+}

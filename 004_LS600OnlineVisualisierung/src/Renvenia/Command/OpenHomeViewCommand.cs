@@ -1,0 +1,18 @@
+using System.Windows;
+using Renvenia.View;
+
+namespace Renvenia.Command
+{
+    /// <summary>
+    /// Öffnet die Wartesicht, die zum Home-Bild des Gerätes wechselt
+    /// </summary>
+    public class OpenHomeViewCommand : OpenViewCommand
+    {
+        public OpenHomeViewCommand() : base() { }
+
+        protected override FrameworkElement createNewView()
+        {
+            return new SwitchToHomePictureView();
+        }
+    }
+}

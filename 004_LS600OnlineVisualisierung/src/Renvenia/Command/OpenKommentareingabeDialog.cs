@@ -1,0 +1,18 @@
+using System.Windows;
+using Renvenia.View;
+
+namespace Renvenia.Command
+{
+    /// <summary>
+    /// Öffnet die Kommentareingabe über dem Fenster
+    /// </summary>
+    public class OpenKommentareingabeDialog : OpenOverlayViewCommand
+    {
+        public OpenKommentareingabeDialog() : base() { }
+
+        protected override FrameworkElement createNewView()
+        {
+            return new KommentarEingebenDialog();
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System.Windows;
+using Renvenia.View;
+
+namespace Renvenia.Command
+{
+    /// <summary>
+    /// Öffnet das Prozessbildmenü
+    /// </summary>
+    public class OpenProzessbildMenuCommand : OpenMenuCommand
+    {
+        public OpenProzessbildMenuCommand() : base() { }
+
+        protected override FrameworkElement createNewView()
+        {
+            return new ProzessbildMenuView();
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System.Windows;
+using Renvenia.View;
+
+namespace Renvenia.Command
+{
+    /// <summary>
+    /// Öffnet das Zähler-/Integratorenbild
+    /// </summary>
+    public class OpenZaehlerViewCommand : OpenViewCommand
+    {
+        public OpenZaehlerViewCommand() : base() { }
+
+        protected override FrameworkElement createNewView()
+        {
+            return new ZaehlerBildView();
+        }
+    }
+}
