@@ -1,5 +1,4 @@
 using Renvenia.RenveniaBasics;
-using Renvenia.ViewModel;
 using static Renvenia.RenveniaBasics.Bedienbild;
 
 namespace Renvenia.Command
@@ -19,18 +18,8 @@ namespace Renvenia.Command
         {
             switch (bildTyp)
             {
-                case OvBedienBild.PasswortAbfragefenster: return new OpenAnmeldeViewCommand();
                 case OvBedienBild.FirstPictureAfterReset: return new OpenFirstViewCommand();
-                case OvBedienBild.DiagrammPicture: return new OpenDiagrammAusrichtungAuswahlViewCommand(index, DiagrammAusrichtungAuswahlViewModel.DiagrammArt.AnalogDigital);
-                case OvBedienBild.DigitalDiagrammPicture: return new OpenDiagrammAusrichtungAuswahlViewCommand(index, DiagrammAusrichtungAuswahlViewModel.DiagrammArt.DigitalOnly);
-                case OvBedienBild.AlarmList: return new OpenAlarmViewCommand();
-                case OvBedienBild.EventList: return new OpenEventViewCommand();
-                case OvBedienBild.BargraphPicture: return new OpenBargraphViewCommand(index);
-                case OvBedienBild.TextPicture: return new OpenTextViewCommand(index);
-                case OvBedienBild.ProcessPicture: return new OpenProzessbildViewCommand(index);
                 case OvBedienBild.ChargenPicture: return new OpenChargeViewCommand(index);
-                case OvBedienBild.ChargenAbgeschlossenPicture: return new OpenChargeAbgeschlossenViewCommand(index);
-                case OvBedienBild.ZaehlerPicture: return new OpenZaehlerViewCommand();
                 default: return new OpenWarningViewCommand();
             }
         }

@@ -112,7 +112,7 @@ namespace Renvenia.ViewModel
         public OvBedienBild BedienBild
         {
             get { return m_BedienBild; }
-            set { m_BedienBild = value; }
+            set { m_BedienBild = value; OnChanged("DatenListe"); }
         }
 
 

@@ -28,10 +28,9 @@ namespace Renvenia.View
         }
         private void PasswortInput_KeyUp(object sender, KeyEventArgs e)
         {
+            ((Renvenia.ViewModel.AnmeldungViewModel)PasswortInput.DataContext).EingegebenesPasswort = PasswortInput.Password;
             if (e.Key == Key.Enter)
             {
-                BindingExpression be = ((PasswordBox)PasswortInput).GetBindingExpression(System.Windows.Controls.PasswordBox.PasswordProperty);
-                be.UpdateSource();
                 Renvenia.Command.CommandProzessor.Instance.addCommand(ButtonNavigationsLeiste.ConfirmButtonCommand);
             }
         }

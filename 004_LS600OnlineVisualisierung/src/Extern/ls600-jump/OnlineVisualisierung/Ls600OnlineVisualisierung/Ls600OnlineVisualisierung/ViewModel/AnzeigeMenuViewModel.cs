@@ -338,11 +338,11 @@ namespace Renvenia.ViewModel
           break;
           
         case "ChargenbildAnzeigen":
-        case "Chargenbild1Aktiv":
-        case "Chargenbild2Aktiv":
-        case "Chargenbild3Aktiv":
-        case "Chargenbild4Aktiv":
-        case "Chargenbild5Aktiv":
+        case "Charge1Aktiv":
+        case "Charge2Aktiv":
+        case "Charge3Aktiv":
+        case "Charge4Aktiv":
+        case "Charge5Aktiv":
           OnChanged("ChargenbildAnzeigen");
           break;
       }
