@@ -18,6 +18,7 @@ namespace Renvenia.Command
         {
             switch (bildTyp)
             {
+                case OvBedienBild.PasswortAbfragefenster: return new OpenAnmeldeViewCommand();
                 case OvBedienBild.FirstPictureAfterReset: return new OpenFirstViewCommand();
                 case OvBedienBild.ChargenPicture: return new OpenChargeViewCommand(index);
                 default: return new OpenWarningViewCommand();
