@@ -4,8 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Ink;
 using System.Windows.Media.Animation;
 
-[assembly: ThemeInfo(ResourceDictionaryLocation.None, ResourceDictionaryLocation.SourceAssembly)]
-
 namespace Renvenia.View
 {
 	[TemplatePart(Name = "LayoutRoot", Type = typeof(System.Windows.Controls.Control))]
