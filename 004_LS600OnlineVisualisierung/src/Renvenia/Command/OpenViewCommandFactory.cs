@@ -20,7 +20,12 @@ namespace Renvenia.Command
             {
                 case OvBedienBild.PasswortAbfragefenster: return new OpenAnmeldeViewCommand();
                 case OvBedienBild.FirstPictureAfterReset: return new OpenFirstViewCommand();
+                case OvBedienBild.AlarmList: return new OpenAlarmViewCommand();
+                case OvBedienBild.EventList: return new OpenEventViewCommand();
+                case OvBedienBild.TextPicture: return new OpenTextViewCommand(index);
                 case OvBedienBild.ChargenPicture: return new OpenChargeViewCommand(index);
+                case OvBedienBild.ChargenAbgeschlossenPicture: return new OpenChargeAbgeschlossenViewCommand(index);
+                case OvBedienBild.ZaehlerPicture: return new OpenZaehlerViewCommand();
                 default: return new OpenWarningViewCommand();
             }
         }
