@@ -43,15 +43,15 @@ namespace Renvenia.Historie.Verarbeitung
             kommunikationsAuftrag.PushCgiString(GetCgiAnfrageString());
             RenveniaKommunikationsVerwaltung.GetSchnittstelle.AddAuftrag(kommunikationsAuftrag);
             kommunikationsAuftrag.OnRenveniaAuftragsstatusAenderung += deviceAuftragsstart_OnRenveniaAuftragsstatusAenderung;
-            kommunikationsAuftrag.AuftragsStatus = RenveniaKommunikationsAuftrag.Status.AuftragStarten;
+            kommunikationsAuftrag.AuftragsStatus = RenveniaKommunikationsAuftrag.Status.FreigegebenFuerKommunikation;
             Status = KommunikationsStatus.AnfrageSenden;
         }
 
         private void deviceAuftragsstart_OnRenveniaAuftragsstatusAenderung(RenveniaKommunikationsAuftrag sender)
         {
-            if (sender.AuftragsStatus == RenveniaKommunikationsAuftrag.Status.AuftragErledigt)
+            if (sender.AuftragsStatus == RenveniaKommunikationsAuftrag.Status.KommunikationAbgeschlossen)
             {
-                if (sender.AuftragsFehler != RenveniaKommunikationsAuftrag.Fehler.Kein)
+                if (sender.AuftragsFehler != RenveniaKommunikationsAuftrag.Fehler.KeinFehler)
                 {
                     if (RenveniaHistorieVerwaltung.HistorieLogLevel <= RenveniaHistorieVerwaltung.LogausgabeLevel.Info)
                     {
@@ -85,10 +85,10 @@ namespace Renvenia.Historie.Verarbeitung
                     }
 
                     // Abfragen, ob die Daten zur JobId bereit liegen
-                    AuftragPollen();
+                    else AuftragPollen();
                 }
                 sender.OnRenveniaAuftragsstatusAenderung -= deviceAuftragsstart_OnRenveniaAuftragsstatusAenderung;
-                sender.AuftragsStatus = RenveniaKommunikationsAuftrag.Status.AuftragAufraeumen;
+                sender.AuftragsStatus = RenveniaKommunikationsAuftrag.Status.Fertig;
             }
         }
 
@@ -100,15 +100,15 @@ namespace Renvenia.Historie.Verarbeitung
             kommunikationsAuftrag.PushFileName(GetCgiPollString());
             RenveniaKommunikationsVerwaltung.GetSchnittstelle.AddAuftrag(kommunikationsAuftrag);
             kommunikationsAuftrag.OnRenveniaAuftragsstatusAenderung += pollAuftrag_OnRenveniaAuftragsstatusAenderung;
-            kommunikationsAuftrag.AuftragsStatus = RenveniaKommunikationsAuftrag.Status.AuftragStarten;
+            kommunikationsAuftrag.AuftragsStatus = RenveniaKommunikationsAuftrag.Status.FreigegebenFuerKommunikation;
             Status = KommunikationsStatus.AntwortPollen;
         }
 
         private void pollAuftrag_OnRenveniaAuftragsstatusAenderung(RenveniaKommunikationsAuftrag sender)
         {
-            if (sender.AuftragsStatus == RenveniaKommunikationsAuftrag.Status.AuftragErledigt)
+            if (sender.AuftragsStatus == RenveniaKommunikationsAuftrag.Status.KommunikationAbgeschlossen)
             {
-                if (sender.AuftragsFehler != RenveniaKommunikationsAuftrag.Fehler.Kein)
+                if (sender.AuftragsFehler != RenveniaKommunikationsAuftrag.Fehler.KeinFehler)
                 {
                     if (RenveniaHistorieVerwaltung.HistorieLogLevel <= RenveniaHistorieVerwaltung.LogausgabeLevel.Info)
                     {
@@ -276,7 +276,6 @@ namespace Renvenia.Historie.Verarbeitung
                             }
                         }
 
-                        sender.AuftragsStatus = RenveniaKommunikationsAuftrag.Status.AuftragAufraeumen;
                         Status = KommunikationsStatus.Fertig;
                         m_HistorieAuftrag.Status = RenveniaHistorieAuftrag.HistorieAuftagsstatus.DatenEmpfangen;
                     }
@@ -296,7 +295,8 @@ namespace Renvenia.Historie.Verarbeitung
                     sr.Close();
                     ms.Close();
                 }
-                sender.OnRenveniaAuftragsstatusAenderung -= deviceAuftragsstart_OnRenveniaAuftragsstatusAenderung;
+                sender.OnRenveniaAuftragsstatusAenderung -= pollAuftrag_OnRenveniaAuftragsstatusAenderung;
+                sender.AuftragsStatus = RenveniaKommunikationsAuftrag.Status.Fertig;
             }
         }
 
@@ -449,7 +449,7 @@ namespace Renvenia.Historie.Verarbeitung
                 }
             }
 
-            if (RenveniaHistorieVerwaltung.HistorieLogLevel <= RenveniaHistorieVerwaltung.LogausgabeLevel.Debug)
+            if (RenveniaHistorieVerwaltung.HistorieLogLevel <= RenveniaHistorieVerwaltung.LogausgabeLevel.Trace)
             {
                 Logger.Instance.Debug("[H~] Anzahl empfangener, gültiger Zeilen: " + gueltigeZeilenAnzahl);
             }

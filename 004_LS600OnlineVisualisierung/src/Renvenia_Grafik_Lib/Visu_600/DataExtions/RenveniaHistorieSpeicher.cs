@@ -191,15 +191,15 @@ namespace Renvenia.Historie.Verarbeitung
                {
                   if (AeltesteZeile.isLetzteGueltigeZeile)
                   {
-                     ende = m_SpeicherListe.Count - 1;
+                     ende = m_SpeicherListe.Count;
                      if (RenveniaHistorieVerwaltung.HistorieLogLevel == RenveniaHistorieVerwaltung.LogausgabeLevel.Trace)
                      {
                         Logger.Instance.Debug("[H#] Endbereich einschränken (" + ende + ")");
                      }
 
 
-                     if (ende - 639 >= 0)
-                        anfang = ende - 639;
+                     if (ende - 640 >= 0)
+                        anfang = ende - 640;
                      else
                         anfang = 0;
 
