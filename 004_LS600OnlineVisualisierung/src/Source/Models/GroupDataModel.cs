@@ -562,6 +562,36 @@ namespace Renvenia.Model
         {
             get { return PropertyDictionary["Alarm1ArtAnalogwert6"]; }
         }
+
+        public RenveniaIdWertPaar Alarm2ArtAnalogwert1
+        {
+            get { return PropertyDictionary["Alarm2ArtAnalogwert1"]; }
+        }
+
+        public RenveniaIdWertPaar Alarm2ArtAnalogwert2
+        {
+            get { return PropertyDictionary["Alarm2ArtAnalogwert2"]; }
+        }
+
+        public RenveniaIdWertPaar Alarm2ArtAnalogwert3
+        {
+            get { return PropertyDictionary["Alarm2ArtAnalogwert3"]; }
+        }
+
+        public RenveniaIdWertPaar Alarm2ArtAnalogwert4
+        {
+            get { return PropertyDictionary["Alarm2ArtAnalogwert4"]; }
+        }
+
+        public RenveniaIdWertPaar Alarm2ArtAnalogwert5
+        {
+            get { return PropertyDictionary["Alarm2ArtAnalogwert5"]; }
+        }
+
+        public RenveniaIdWertPaar Alarm2ArtAnalogwert6
+        {
+            get { return PropertyDictionary["Alarm2ArtAnalogwert6"]; }
+        }
         #endregion
 
         #region Alarm 2
