@@ -8,8 +8,8 @@ namespace Renvenia.Model
         {
             PropertyDictionary = new System.Collections.Generic.Dictionary<string, RenveniaIdWertPaar>
                 {
-                    {"FarbeAlarm1", new RenveniaIdWertPaar(new RenveniaIdentifier(modulAdresse, RenveniaBlock.LIM1, 0, 5))},
-                    {"FarbeAlarm2", new RenveniaIdWertPaar(new RenveniaIdentifier(modulAdresse, RenveniaBlock.LIM1, 0, 6))}
+                    {"FarbeAlarm1", new RenveniaIdWertPaar(new RenveniaIdentifier(modulAdresse, 28, 0, 5, 0))},
+                    {"FarbeAlarm2", new RenveniaIdWertPaar(new RenveniaIdentifier(modulAdresse, 28, 0, 6, 0))}
                 };
         }
 

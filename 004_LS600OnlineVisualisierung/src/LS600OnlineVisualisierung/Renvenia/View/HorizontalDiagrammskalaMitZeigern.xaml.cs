@@ -56,8 +56,8 @@ namespace Renvenia.View
         private static void Pfeil1RelativePositionPropertyChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
             HorizontalDiagrammskalaMitZeigern typedSender = sender as HorizontalDiagrammskalaMitZeigern;
-            CompositeTransform pfeilTransformation = new CompositeTransform();
-            pfeilTransformation.TranslateY = typedSender.ActualHeight * typedSender.Pfeil1RelativePosition / 100;
+            TranslateTransform pfeilTransformation = new TranslateTransform();
+            pfeilTransformation.Y = typedSender.ActualHeight * typedSender.Pfeil1RelativePosition / 100;
             typedSender.Pfeil1.RenderTransform = pfeilTransformation;
         }
 
@@ -89,8 +89,8 @@ namespace Renvenia.View
         private static void Pfeil2RelativePositionPropertyChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
             HorizontalDiagrammskalaMitZeigern typedSender = sender as HorizontalDiagrammskalaMitZeigern;
-            CompositeTransform pfeilTransformation = new CompositeTransform();
-            pfeilTransformation.TranslateY = typedSender.ActualHeight * typedSender.Pfeil2RelativePosition / 100;
+            TranslateTransform pfeilTransformation = new TranslateTransform();
+            pfeilTransformation.Y = typedSender.ActualHeight * typedSender.Pfeil2RelativePosition / 100;
             typedSender.Pfeil2.RenderTransform = pfeilTransformation;
         }
 
@@ -122,8 +122,8 @@ namespace Renvenia.View
         private static void Pfeil3RelativePositionPropertyChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
             HorizontalDiagrammskalaMitZeigern typedSender = sender as HorizontalDiagrammskalaMitZeigern;
-            CompositeTransform pfeilTransformation = new CompositeTransform();
-            pfeilTransformation.TranslateY = typedSender.ActualHeight * typedSender.Pfeil3RelativePosition / 100;
+            TranslateTransform pfeilTransformation = new TranslateTransform();
+            pfeilTransformation.Y = typedSender.ActualHeight * typedSender.Pfeil3RelativePosition / 100;
             typedSender.Pfeil3.RenderTransform = pfeilTransformation;
         }
 
@@ -155,8 +155,8 @@ namespace Renvenia.View
         private static void Pfeil4RelativePositionPropertyChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
             HorizontalDiagrammskalaMitZeigern typedSender = sender as HorizontalDiagrammskalaMitZeigern;
-            CompositeTransform pfeilTransformation = new CompositeTransform();
-            pfeilTransformation.TranslateY = typedSender.ActualHeight * typedSender.Pfeil4RelativePosition / 100;
+            TranslateTransform pfeilTransformation = new TranslateTransform();
+            pfeilTransformation.Y = typedSender.ActualHeight * typedSender.Pfeil4RelativePosition / 100;
             typedSender.Pfeil4.RenderTransform = pfeilTransformation;
         }
 
@@ -188,8 +188,8 @@ namespace Renvenia.View
         private static void Pfeil5RelativePositionPropertyChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
             HorizontalDiagrammskalaMitZeigern typedSender = sender as HorizontalDiagrammskalaMitZeigern;
-            CompositeTransform pfeilTransformation = new CompositeTransform();
-            pfeilTransformation.TranslateY = typedSender.ActualHeight * typedSender.Pfeil5RelativePosition / 100;
+            TranslateTransform pfeilTransformation = new TranslateTransform();
+            pfeilTransformation.Y = typedSender.ActualHeight * typedSender.Pfeil5RelativePosition / 100;
             typedSender.Pfeil5.RenderTransform = pfeilTransformation;
         }
 
@@ -221,8 +221,8 @@ namespace Renvenia.View
         private static void Pfeil6RelativePositionPropertyChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
             HorizontalDiagrammskalaMitZeigern typedSender = sender as HorizontalDiagrammskalaMitZeigern;
-            CompositeTransform pfeilTransformation = new CompositeTransform();
-            pfeilTransformation.TranslateY = typedSender.ActualHeight * typedSender.Pfeil6RelativePosition / 100;
+            TranslateTransform pfeilTransformation = new TranslateTransform();
+            pfeilTransformation.Y = typedSender.ActualHeight * typedSender.Pfeil6RelativePosition / 100;
             typedSender.Pfeil6.RenderTransform = pfeilTransformation;
         }
 

@@ -81,7 +81,7 @@ namespace Renvenia.ViewModel
                 if (LayoutRoot != null)
                 {
                     Type type = typeof(Renvenia.View.ZoomFaktorDialog);
-                    foreach (var v in LayoutRoot.Children)
+                    foreach (UIElement v in LayoutRoot.Children)
                     {
                         if (v.GetType() == type)
                         {

@@ -103,8 +103,8 @@ namespace Renvenia.View
 		private static void Pfeil1RelativePositionPropertyChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
 		{
 			DiagrammskalaMitZeigern diagrammskalaMitZeigern = sender as DiagrammskalaMitZeigern;
-			var transform = new CompositeTransform();
-			transform.TranslateX = diagrammskalaMitZeigern.ActualWidth * diagrammskalaMitZeigern.Pfeil1RelativePosition / 100;
+			var transform = new TranslateTransform();
+			transform.X = diagrammskalaMitZeigern.ActualWidth * diagrammskalaMitZeigern.Pfeil1RelativePosition / 100;
 			diagrammskalaMitZeigern.Pfeil1.RenderTransform = transform;
 		}
 
@@ -130,8 +130,8 @@ namespace Renvenia.View
 		private static void Pfeil2RelativePositionPropertyChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
 		{
 			DiagrammskalaMitZeigern diagrammskalaMitZeigern = sender as DiagrammskalaMitZeigern;
-			var transform = new CompositeTransform();
-			transform.TranslateX = diagrammskalaMitZeigern.ActualWidth * diagrammskalaMitZeigern.Pfeil2RelativePosition / 100;
+			var transform = new TranslateTransform();
+			transform.X = diagrammskalaMitZeigern.ActualWidth * diagrammskalaMitZeigern.Pfeil2RelativePosition / 100;
 			diagrammskalaMitZeigern.Pfeil2.RenderTransform = transform;
 		}
 
@@ -157,8 +157,8 @@ namespace Renvenia.View
 		private static void Pfeil3RelativePositionPropertyChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
 		{
 			DiagrammskalaMitZeigern diagrammskalaMitZeigern = sender as DiagrammskalaMitZeigern;
-			var transform = new CompositeTransform();
-			transform.TranslateX = diagrammskalaMitZeigern.ActualWidth * diagrammskalaMitZeigern.Pfeil3RelativePosition / 100;
+			var transform = new TranslateTransform();
+			transform.X = diagrammskalaMitZeigern.ActualWidth * diagrammskalaMitZeigern.Pfeil3RelativePosition / 100;
 			diagrammskalaMitZeigern.Pfeil3.RenderTransform = transform;
 		}
 
@@ -183,8 +183,8 @@ namespace Renvenia.View
 		private static void Pfeil4RelativePositionPropertyChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
 		{
 			DiagrammskalaMitZeigern diagrammskalaMitZeigern = sender as DiagrammskalaMitZeigern;
-			var transform = new CompositeTransform();
-			transform.TranslateX = diagrammskalaMitZeigern.ActualWidth * diagrammskalaMitZeigern.Pfeil4RelativePosition / 100;
+			var transform = new TranslateTransform();
+			transform.X = diagrammskalaMitZeigern.ActualWidth * diagrammskalaMitZeigern.Pfeil4RelativePosition / 100;
 			diagrammskalaMitZeigern.Pfeil4.RenderTransform = transform;
 		}
 
@@ -210,8 +210,8 @@ namespace Renvenia.View
 		private static void Pfeil5RelativePositionPropertyChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
 		{
 			DiagrammskalaMitZeigern diagrammskalaMitZeigern = sender as DiagrammskalaMitZeigern;
-			var transform = new CompositeTransform();
-			transform.TranslateX = diagrammskalaMitZeigern.ActualWidth * diagrammskalaMitZeigern.Pfeil5RelativePosition / 100;
+			var transform = new TranslateTransform();
+			transform.X = diagrammskalaMitZeigern.ActualWidth * diagrammskalaMitZeigern.Pfeil5RelativePosition / 100;
 			diagrammskalaMitZeigern.Pfeil5.RenderTransform = transform;
 		}
 
@@ -236,8 +236,8 @@ namespace Renvenia.View
 		private static void Pfeil6RelativePositionPropertyChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
 		{
 			DiagrammskalaMitZeigern diagrammskalaMitZeigern = sender as DiagrammskalaMitZeigern;
-			var transform = new CompositeTransform();
-			transform.TranslateX = diagrammskalaMitZeigern.ActualWidth * diagrammskalaMitZeigern.Pfeil6RelativePosition / 100;
+			var transform = new TranslateTransform();
+			transform.X = diagrammskalaMitZeigern.ActualWidth * diagrammskalaMitZeigern.Pfeil6RelativePosition / 100;
 			diagrammskalaMitZeigern.Pfeil6.RenderTransform = transform;
 		}
 	}
