@@ -56,6 +56,7 @@ namespace Ls600Geraet
             m_Listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             m_Listener.Start();
             new Thread(Annehmen) { IsBackground = true, Name = "Ls600Geraet" }.Start(m_Listener);
+            SchreiberStarten();
         }
 
         public void Stop()

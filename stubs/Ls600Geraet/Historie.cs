@@ -12,9 +12,35 @@ using System.Threading;
 
 namespace Ls600Geraet
 {
+    public partial class Geraet
+    {
+        private Historie m_Historie;
+
+        /// <summary>Abstand der Schreiberabtastungen in Echtzeit (ms); jede rückt die Geräteuhr um 1 s vor, unter 1000 ist Zeitraffer</summary>
+        public int SchreiberTakt
+        {
+            set { SchreiberStarten().Takt = value; }
+        }
+
+        /// <summary>Der Schreiber des Geräts; er zeichnet vom ersten Aufruf an auf</summary>
+        public Historie SchreiberStarten()
+        {
+            lock (m_Werte)
+            {
+                return m_Historie ?? (m_Historie = new Historie(id => this[id], 1000));
+            }
+        }
+
+        partial void HistorieBeantworten(string auftrag, ref byte[] antwort)
+        {
+            string text = SchreiberStarten().Beantworte(auftrag);
+            antwort = text == null ? null : Encoding.UTF8.GetBytes(text);
+        }
+    }
+
     public class Historie : IDisposable
     {
-        private const int Gruppen = 10, Kanaele = 6, MaxZeilen = 100000;
+        private const int Gruppen = 10, Kanaele = 6, MaxZeilen = 20000;
         private static readonly TimeSpan Bearbeitungszeit = TimeSpan.FromMilliseconds(50);
 
         private class Zeile
@@ -49,6 +75,12 @@ namespace Ls600Geraet
             for (int g = 0; g < Gruppen; g++) m_Zeilen[g] = new List<Zeile>();
             m_Uhr = (int)(DateTime.Now - new DateTime(1984, 1, 1)).TotalSeconds;
             m_Timer = new Timer(_ => Abtasten(), null, 0, abtastMillisekunden);
+        }
+
+        /// <summary>Abstand der Abtastungen in Echtzeit (ms)</summary>
+        public int Takt
+        {
+            set { m_Timer.Change(0, value); }
         }
 
         /// <summary>Anzahl der bisher aufgezeichneten Zeilen einer Gruppe</summary>
