@@ -1,6 +1,8 @@
 using System;
 using System.Reflection;
 using System.Threading;
+using Ls600Geraet;
+using Renvenia.Model;
 using Renvenia.Historie;
 using Renvenia.Historie.Verarbeitung;
 using Renvenia.RenveniaBasics;
@@ -114,15 +116,155 @@ namespace Ls600OnlineVisualisierung.Tests
 
             verwaltung.PushAuftrag(new RenveniaHistorieAuftrag(RenveniaHistorieAuftrag.HistorieAuftragsart.GarbageCollection, null, null, null, null, null));
 
-            Assert.True(GeraetWarten(() => speicher.Count == 2560));
+            Assert.True(GeraetImTest.Warten(() => speicher.Count == 2560));
             Assert.Equal(Jetzt, speicher.getJuengsteZeile().Zeitstempel.DatumUhrzeit);
             verwaltung.PushAuftrag(new RenveniaHistorieAuftrag(RenveniaHistorieAuftrag.HistorieAuftragsart.CloseHistorie, null, null, null, null, null));
         }
 
-        private static bool GeraetWarten(Func<bool> bedingung)
+        // ---- Abläufe gegen den Geräte-Stand-in ----
+
+        private const int Gruppe = 3;
+        private static bool s_Eingerichtet;
+
+        /// <summary>Kanal 1 der Gruppe zeigt auf Analogeingang 5 und Binäreingang 5; der Schreiber hat schon über 1300 Zeilen</summary>
+        private static Geraet GruppeEinrichten()
         {
-            for (int i = 0; i < 500 && !bedingung(); i++) Thread.Sleep(20);
-            return bedingung();
+            Geraet geraet = GeraetImTest.Geraet;
+            lock (typeof(HistorieTests))
+            {
+                if (!s_Eingerichtet)
+                {
+                    s_Eingerichtet = true;
+                    geraet["2.83.18.0.0"] = "2.304.5.0.0";
+                    geraet["2.84.18.0.0"] = "2.311.5.0.0";
+                    geraet["2.304.5.0.0"] = "12.5";
+                    geraet["2.311.5.0.0"] = "1";
+                    geraet.SchreiberTakt = 1;
+                    Assert.True(GeraetImTest.Warten(() => geraet.SchreiberStarten().Anzahl(Gruppe) > 1300));
+                    geraet.SchreiberTakt = 1000;
+                }
+            }
+            return geraet;
+        }
+
+        private class Anzeige
+        {
+            public RenveniaSchreiberBildschirmInhalt Inhalt;
+            public int InArbeit;
+            public readonly RenveniaHistorieSchnittstelle Historie;
+
+            public Anzeige()
+            {
+                GruppeEinrichten();
+                Historie = new RenveniaHistorieSchnittstelle(Gruppe, inhalt => Inhalt = inhalt, () => InArbeit++);
+                Historie.Erstabruf();
+                Assert.True(GeraetImTest.Warten(() => Inhalt != null));
+            }
+
+            /// <summary>Führt den Aufruf aus und wartet auf den neuen Bildschirminhalt</summary>
+            public RenveniaSchreiberBildschirmInhalt Neu(Action aufruf)
+            {
+                RenveniaSchreiberBildschirmInhalt alt = Inhalt;
+                aufruf();
+                Assert.True(GeraetImTest.Warten(() => Inhalt != alt));
+                return Inhalt;
+            }
+        }
+
+        private static TimeSpan Abstand(RenveniaSchreiberBildschirmInhalt inhalt, int juenger, int aelter)
+        {
+            return inhalt[juenger].Zeitstempel.DatumUhrzeit - inhalt[aelter].Zeitstempel.DatumUhrzeit;
+        }
+
+        [Fact]
+        public void ErstabrufFuelltDenBildschirmMitDenJuengsten640Zeilen()
+        {
+            Anzeige anzeige = new Anzeige();
+
+            Assert.Equal(640, anzeige.Inhalt.Count);
+            Assert.True(anzeige.InArbeit > 0);
+            Assert.Equal(TimeSpan.FromSeconds(639), Abstand(anzeige.Inhalt, 0, 639));
+            Assert.Equal(12.5, anzeige.Inhalt[0].AnalogWert[0]);
+            Assert.True(anzeige.Inhalt[0].BinaerWert[0]);
+            Assert.False(anzeige.Inhalt[0].AnalogAttribute[0].AnalogAlarmEins);
+            anzeige.Historie.Close();
+        }
+
+        [Fact]
+        public void ZurueckblaetternHoltAeltereZeilen()
+        {
+            Anzeige anzeige = new Anzeige();
+            RenveniaDatumUhrzeit aelteste = anzeige.Inhalt[639].Zeitstempel;
+
+            RenveniaSchreiberBildschirmInhalt inhalt = anzeige.Neu(() => anzeige.Historie.Rueckwaets(aelteste));
+
+            Assert.Equal(640, inhalt.Count);
+            Assert.Equal(aelteste.DatumUhrzeit, inhalt[0].Zeitstempel.DatumUhrzeit);
+            Assert.Equal(TimeSpan.FromSeconds(639), Abstand(inhalt, 0, 639));
+            anzeige.Historie.Close();
+        }
+
+        [Fact]
+        public void VorblaetternZeigtNeueWerteDesGeraets()
+        {
+            Anzeige anzeige = new Anzeige();
+            GeraetImTest.Geraet["2.304.5.0.0"] = "20";
+            Thread.Sleep(2100);
+
+            RenveniaSchreiberBildschirmInhalt inhalt = anzeige.Neu(() => anzeige.Historie.Vorwaerts(anzeige.Inhalt.JuengsteZeile.Zeitstempel));
+
+            Assert.Equal(640, inhalt.Count);
+            Assert.Equal(20.0, inhalt[0].AnalogWert[0]);
+            Assert.True(inhalt[0].isLetzteGueltigeZeile);
+            GeraetImTest.Geraet["2.304.5.0.0"] = "12.5";
+            anzeige.Historie.Close();
+        }
+
+        [Fact]
+        public void ZoomFragtZusammengefassteZeilenNeuAn()
+        {
+            Anzeige anzeige = new Anzeige();
+            RenveniaDatumUhrzeit zeit = anzeige.Inhalt[300].Zeitstempel;
+
+            RenveniaSchreiberBildschirmInhalt inhalt = anzeige.Neu(() => anzeige.Historie.Zoom(
+                new RenveniaHistorieZoom(RenveniaHistorieZoom.RenveniaZoomFaktor.Zoom_1_10), zeit, new RenveniaHistorieCursorposition(319)));
+
+            Assert.Equal("1:10", anzeige.Historie.AktuellerZoomfaktor.ToString());
+            Assert.True(inhalt.Count > 100 && inhalt.Count < 640);
+            Assert.Equal(TimeSpan.FromSeconds(10), Abstand(inhalt, 0, 1));
+            Assert.True(inhalt[0].isLetzteGueltigeZeile && inhalt.AeltesteZeile.isLetzteGueltigeZeile);
+            anzeige.Historie.Close();
+        }
+
+        [Fact]
+        public void SucheStelltDieZeitAnDieCursorposition()
+        {
+            Anzeige anzeige = new Anzeige();
+            RenveniaDatumUhrzeit zeit = anzeige.Inhalt[400].Zeitstempel;
+
+            RenveniaSchreiberBildschirmInhalt inhalt = anzeige.Neu(() => anzeige.Historie.Suche(zeit, new RenveniaHistorieCursorposition(100)));
+
+            Assert.Equal(640, inhalt.Count);
+            Assert.Equal(zeit.DatumUhrzeit, inhalt[100].Zeitstempel.DatumUhrzeit);
+            anzeige.Historie.Close();
+        }
+
+        [Fact]
+        public void DiagrammZeigtAlarmUndBinaerwertDerZeile()
+        {
+            Geraet geraet = GruppeEinrichten();
+            geraet["2.321.5.0.0"] = "1";
+            Thread.Sleep(2100);
+
+            DiagramModel model = Oberflaechenthread.Ausfuehren(() => new DiagramModel(2, Gruppe));
+            Assert.True(GeraetImTest.Warten(() => model.AktuellerBildschirminhalt != null));
+
+            Assert.Equal("TRUE", model.AlarmMinAnalogwert1(0));
+            Assert.Equal("FALSE", model.AlarmMaxAnalogwert1(0));
+            Assert.True(model.Binaerwert1(0));
+            Assert.False(model.LadefensterSichtbarkeit);
+            geraet["2.321.5.0.0"] = "0";
+            model.Destroy();
         }
     }
 }
