@@ -62,7 +62,8 @@ namespace Ls600Geraet
         private readonly Func<string, string> m_Wert;
         private readonly List<Zeile>[] m_Zeilen = new List<Zeile>[Gruppen];
         private readonly Dictionary<int, Auftrag> m_Auftraege = new Dictionary<int, Auftrag>();
-        private readonly Timer m_Timer;
+        private volatile int m_Takt;
+        private volatile bool m_Laeuft = true;
         private int m_Uhr;
         private long m_ZeilenNr;
         private int m_NaechsteJobId = 1;
@@ -74,13 +75,14 @@ namespace Ls600Geraet
             m_Wert = wertLesen;
             for (int g = 0; g < Gruppen; g++) m_Zeilen[g] = new List<Zeile>();
             m_Uhr = (int)(DateTime.Now - new DateTime(1984, 1, 1)).TotalSeconds;
-            m_Timer = new Timer(_ => Abtasten(), null, 0, abtastMillisekunden);
+            m_Takt = abtastMillisekunden;
+            new Thread(() => { while (m_Laeuft) { Abtasten(); Thread.Sleep(m_Takt); } }) { IsBackground = true, Name = "Schreiber" }.Start();
         }
 
         /// <summary>Abstand der Abtastungen in Echtzeit (ms)</summary>
         public int Takt
         {
-            set { m_Timer.Change(0, value); }
+            set { m_Takt = value; }
         }
 
         /// <summary>Anzahl der bisher aufgezeichneten Zeilen einer Gruppe</summary>
@@ -243,7 +245,7 @@ namespace Ls600Geraet
 
         public void Dispose()
         {
-            m_Timer.Dispose();
+            m_Laeuft = false;
         }
     }
 }
