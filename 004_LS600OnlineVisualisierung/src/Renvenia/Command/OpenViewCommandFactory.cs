@@ -1,4 +1,5 @@
 using Renvenia.RenveniaBasics;
+using Renvenia.ViewModel;
 using static Renvenia.RenveniaBasics.Bedienbild;
 
 namespace Renvenia.Command
@@ -20,8 +21,11 @@ namespace Renvenia.Command
             {
                 case OvBedienBild.PasswortAbfragefenster: return new OpenAnmeldeViewCommand();
                 case OvBedienBild.FirstPictureAfterReset: return new OpenFirstViewCommand();
+                case OvBedienBild.DiagrammPicture: return new OpenDiagrammAusrichtungAuswahlViewCommand(index, DiagrammAusrichtungAuswahlViewModel.DiagrammArt.AnalogDigital);
+                case OvBedienBild.DigitalDiagrammPicture: return new OpenDiagrammAusrichtungAuswahlViewCommand(index, DiagrammAusrichtungAuswahlViewModel.DiagrammArt.DigitalOnly);
                 case OvBedienBild.AlarmList: return new OpenAlarmViewCommand();
                 case OvBedienBild.EventList: return new OpenEventViewCommand();
+                case OvBedienBild.BargraphPicture: return new OpenBargraphViewCommand(index);
                 case OvBedienBild.TextPicture: return new OpenTextViewCommand(index);
                 case OvBedienBild.ChargenPicture: return new OpenChargeViewCommand(index);
                 case OvBedienBild.ChargenAbgeschlossenPicture: return new OpenChargeAbgeschlossenViewCommand(index);
