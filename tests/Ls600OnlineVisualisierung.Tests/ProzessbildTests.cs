@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using Extern.KonfigSystemIO;
 using Extern.Zugriffsfunktionen;
+using Renvenia.Model;
 using Renvenia.RenveniaBasics;
 using Renvenia.RenveniaDatenbank;
 using Xunit;
@@ -9,7 +10,7 @@ using Xunit;
 namespace Ls600OnlineVisualisierung.Tests
 {
     /// <summary>
-    /// Prozessbild 0 des Geräte-Stand-ins: die Prozessbilddatei in der Datenbank und ihr Lesen durch HandleProzessbild
+    /// Prozessbild 0 des Geräte-Stand-ins: die Prozessbilddatei über ihr Modell in der Datenbank, ihr Lesen durch HandleProzessbild, die Zahlenformatierung der Objekte
     /// </summary>
     public class ProzessbildTests
     {
@@ -17,30 +18,51 @@ namespace Ls600OnlineVisualisierung.Tests
 
         private static Stream Prozessbilddatei()
         {
-            DirectoryInfo ordner = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (!Directory.Exists(Path.Combine(ordner.FullName, "stubs")))
-            {
-                ordner = ordner.Parent;
-            }
-            return File.OpenRead(Path.Combine(ordner.FullName, "stubs", "Ls600Geraet", "Daten", "process_c00_02.xml"));
+            return File.OpenRead(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Daten", "process_c00_02.xml"));
         }
 
-        private static RenveniaIdWertPaar Lese(RenveniaDatenbankSchnittstelle datenbank, string id)
+        /// <summary>Zugang zur Zahlenformatierung der Prozessbildobjekte</summary>
+        private class Zahlen : RenveniaProzessbildObjekt
         {
-            RenveniaIdWertPaar paar = new RenveniaIdWertPaar(new RenveniaIdentifier(id));
-            Assert.True(datenbank.LeseId(paar));
-            return paar;
+            public Zahlen() : base(0) { }
+            public static string Text(int wert, int digits, bool vorzeichen, bool fuehrendeNullen)
+            {
+                return RenveniaConvertInt2String(new RenveniaTimeComponentT<int>(wert, new RenveniaZeitstempel()), digits, vorzeichen, fuehrendeNullen).Inhalt;
+            }
         }
 
         [Fact]
-        public void ProzessbilddateiKommtInDieDatenbank()
+        public void ProzessbilddateiKommtUeberDasModellInDieDatenbank()
         {
-            RenveniaDatenbankSchnittstelle datenbank = new RenveniaDatenbankSchnittstelle();
-            datenbank.SchreibeStream(Prozessbilddatei(), ModulAdresse);
+            GeraetImTest.Verbinden();
+            string geaendert = null;
+            ProzessbildXmlModel model = Oberflaechenthread.Ausfuehren(() => new ProzessbildXmlModel(ModulAdresse, 0));
+            model.PropertyChanged += (sender, e) => geaendert = e.PropertyName;
+            model.work();
 
-            Assert.Equal((int)SystemIO.TObjektArt.OBJEKT_ART_ANALOGSIGNAL, Lese(datenbank, "2.93.0.2.0").iWert);
-            Assert.Equal("2.304.0.0.0", Lese(datenbank, "2.102.0.2.0").Wert);
-            Assert.Equal("Kessel 1", Lese(datenbank, "2.119.0.1.0").Wert);
+            Assert.True(GeraetImTest.Warten(() => geaendert == "ProzessbildXml"));
+            Assert.Equal("process_c00_02.xml", model.ProzessbildXml.FileName);
+            SystemIO.TObjektArt[] arten = new SystemIO.TObjektArt[9];
+            for (int objekt = 0; objekt < arten.Length; objekt++)
+            {
+                arten[objekt] = HandleProzessbild.GetObjektArt(0, objekt);
+            }
+            Assert.Equal(new[] { SystemIO.TObjektArt.OBJEKT_ART_RECHTECK, SystemIO.TObjektArt.OBJEKT_ART_TEXT, SystemIO.TObjektArt.OBJEKT_ART_ANALOGSIGNAL,
+                SystemIO.TObjektArt.OBJEKT_ART_BINAERSIGNAL, SystemIO.TObjektArt.OBJEKT_ART_BARGRAPH, SystemIO.TObjektArt.OBJEKT_ART_ICON,
+                SystemIO.TObjektArt.OBJEKT_ART_RAHMEN, SystemIO.TObjektArt.OBJEKT_ART_BARGRAPH, SystemIO.TObjektArt.OBJEKT_ART_UNIVERSELLE_ANZEIGE }, arten);
+            Assert.False(HandleProzessbild.GetBargraphMitAlarmmarkierungen(0, 4));
+            Assert.True(HandleProzessbild.GetBargraphMitAlarmmarkierungen(0, 7));
+            Assert.False(HandleProzessbild.GetObjektExistiert(0, 9));
+        }
+
+        [Fact]
+        public void GanzzahlMitVorzeichenNullenOderSternen()
+        {
+            Assert.Equal("+42", Zahlen.Text(42, 4, true, false));
+            Assert.Equal("-007", Zahlen.Text(-7, 3, false, true));
+            Assert.Equal("1000", Zahlen.Text(1000, 4, false, true));
+            Assert.Equal("0", Zahlen.Text(0, 1, false, false));
+            Assert.Equal("****", Zahlen.Text(12345, 4, true, false));
         }
 
         [Fact]
