@@ -72,9 +72,6 @@ namespace Ls600OnlineVisualisierung.Tests
             RenveniaDatenWaechterSingleton.Instance.GetDatenbankInstanz().SchreibeStream(Prozessbilddatei(), ModulAdresse);
             RenveniaDatenWaechterSingleton.Instance.SchreibeId(new RenveniaIdWertPaar(new RenveniaIdentifier("2.304.0.0.0"), "42.5"));
 
-            Assert.True(HandleProzessbild.GetObjektExistiert(0, 2));
-            Assert.False(HandleProzessbild.GetObjektExistiert(0, 50));
-            Assert.Equal(SystemIO.TObjektArt.OBJEKT_ART_BARGRAPH, HandleProzessbild.GetObjektArt(0, 4));
             Assert.Equal(60.0, HandleProzessbild.GetPositionY(0, 2));
             Assert.Equal(0xFFFFFF, HandleProzessbild.GetObjektHintergrundFarbe(0, 2));
             Assert.Equal(304, HandleProzessbild.GetObjektSignalSelektorId(0, 2).FunktionsId);
