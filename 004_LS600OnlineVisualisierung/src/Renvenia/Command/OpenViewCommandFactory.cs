@@ -30,6 +30,7 @@ namespace Renvenia.Command
                 case OvBedienBild.ChargenPicture: return new OpenChargeViewCommand(index);
                 case OvBedienBild.ChargenAbgeschlossenPicture: return new OpenChargeAbgeschlossenViewCommand(index);
                 case OvBedienBild.ZaehlerPicture: return new OpenZaehlerViewCommand();
+                case OvBedienBild.ProcessPicture: return new OpenProzessbildViewCommand(index);
                 default: return new OpenWarningViewCommand();
             }
         }
