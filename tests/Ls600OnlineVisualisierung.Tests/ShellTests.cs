@@ -26,5 +26,18 @@ namespace Ls600OnlineVisualisierung.Tests
             Assert.Equal(OvBedienBild.DigitalDiagrammPicture, new Bedienbild(TBedienBildReset._DigHorDiagramm, 0).Typ);
             Assert.Equal(OvBedienBild.LastPicture, new Bedienbild(TBedienBildReset._letztesBild, 0).Typ);
         }
+
+        [Fact]
+        public void LetztesBildUeberstehtDenNeustart()
+        {
+            LetztesBildVorResetHandler.schreibeAktuellesBild(new Bedienbild(OvBedienBild.TextPicture, 3));
+
+            Bedienbild gelesen = LetztesBildVorResetHandler.leseLetztesBildVorReset();
+            Assert.Equal(OvBedienBild.TextPicture, gelesen.Typ);
+            Assert.Equal(3, gelesen.Index);
+
+            LetztesBildVorResetHandler.letztesBildLoeschen();
+            Assert.Null(LetztesBildVorResetHandler.leseLetztesBildVorReset());
+        }
     }
 }
