@@ -8,8 +8,6 @@ namespace Renvenia.Command
     /// </summary>
     public class OpenAlarmMenuCommand : OpenMenuCommand
     {
-        public OpenAlarmMenuCommand() : base() { }
-
         protected override FrameworkElement createNewView()
         {
             return new AlarmMenuView();

@@ -9,8 +9,6 @@ namespace Renvenia.Command
     /// </summary>
     public class OpenAlarmViewCommand : OpenOverlayViewCommand
     {
-        public OpenAlarmViewCommand() : base() { }
-
         protected override FrameworkElement createNewView()
         {
             return new AlarmEventListView() { DatenQuelle = AlarmEventViewModel.DatenQuellenBeschreibung.AlarmListe };

@@ -8,8 +8,6 @@ namespace Renvenia.Command
     /// </summary>
     public class OpenAnmeldeViewCommand : OpenViewCommand
     {
-        public OpenAnmeldeViewCommand() : base() { }
-
         protected override FrameworkElement createNewView()
         {
             return new AnmeldungView();

@@ -8,8 +8,6 @@ namespace Renvenia.Command
     /// </summary>
     public class OpenAnzeigeMenuCommand : OpenMenuCommand
     {
-        public OpenAnzeigeMenuCommand() : base() { }
-
         protected override FrameworkElement createNewView()
         {
             return new AnzeigeMenuView();

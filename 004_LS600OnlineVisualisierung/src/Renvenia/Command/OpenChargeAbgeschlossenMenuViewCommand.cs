@@ -8,8 +8,6 @@ namespace Renvenia.Command
     /// </summary>
     public class OpenChargeAbgeschlossenMenuViewCommand : OpenMenuCommand
     {
-        public OpenChargeAbgeschlossenMenuViewCommand() : base() { }
-
         protected override FrameworkElement createNewView()
         {
             return new ChargenAbgeschlossenMenuView();

@@ -8,8 +8,6 @@ namespace Renvenia.Command
     /// </summary>
     public class OpenChargenMenuViewCommand : OpenMenuCommand
     {
-        public OpenChargenMenuViewCommand() : base() { }
-
         protected override FrameworkElement createNewView()
         {
             return new ChargenMenuView();

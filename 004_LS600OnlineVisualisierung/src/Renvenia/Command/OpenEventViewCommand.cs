@@ -9,8 +9,6 @@ namespace Renvenia.Command
     /// </summary>
     public class OpenEventViewCommand : OpenOverlayViewCommand
     {
-        public OpenEventViewCommand() : base() { }
-
         protected override FrameworkElement createNewView()
         {
             return new AlarmEventListView() { DatenQuelle = AlarmEventViewModel.DatenQuellenBeschreibung.EventListe };

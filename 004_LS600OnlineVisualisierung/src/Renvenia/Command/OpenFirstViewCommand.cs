@@ -8,8 +8,6 @@ namespace Renvenia.Command
     /// </summary>
     public class OpenFirstViewCommand : OpenViewCommand
     {
-        public OpenFirstViewCommand() : base() { }
-
         protected override FrameworkElement createNewView()
         {
             return new SucheErstesFensterView();

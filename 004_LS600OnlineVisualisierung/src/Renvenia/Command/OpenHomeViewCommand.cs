@@ -8,8 +8,6 @@ namespace Renvenia.Command
     /// </summary>
     public class OpenHomeViewCommand : OpenViewCommand
     {
-        public OpenHomeViewCommand() : base() { }
-
         protected override FrameworkElement createNewView()
         {
             return new SwitchToHomePictureView();

@@ -8,8 +8,6 @@ namespace Renvenia.Command
     /// </summary>
     public class OpenKommentareingabeDialog : OpenOverlayViewCommand
     {
-        public OpenKommentareingabeDialog() : base() { }
-
         protected override FrameworkElement createNewView()
         {
             return new KommentarEingebenDialog();

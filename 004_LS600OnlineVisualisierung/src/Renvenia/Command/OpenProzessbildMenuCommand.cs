@@ -8,8 +8,6 @@ namespace Renvenia.Command
     /// </summary>
     public class OpenProzessbildMenuCommand : OpenMenuCommand
     {
-        public OpenProzessbildMenuCommand() : base() { }
-
         protected override FrameworkElement createNewView()
         {
             return new ProzessbildMenuView();

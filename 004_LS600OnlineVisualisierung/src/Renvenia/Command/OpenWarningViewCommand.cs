@@ -8,8 +8,6 @@ namespace Renvenia.Command
     /// </summary>
     public class OpenWarningViewCommand : OpenViewCommand
     {
-        public OpenWarningViewCommand() : base() { }
-
         protected override FrameworkElement createNewView()
         {
             return new WarningView();

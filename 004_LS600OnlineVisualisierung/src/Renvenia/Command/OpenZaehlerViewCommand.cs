@@ -8,8 +8,6 @@ namespace Renvenia.Command
     /// </summary>
     public class OpenZaehlerViewCommand : OpenViewCommand
     {
-        public OpenZaehlerViewCommand() : base() { }
-
         protected override FrameworkElement createNewView()
         {
             return new ZaehlerBildView();
