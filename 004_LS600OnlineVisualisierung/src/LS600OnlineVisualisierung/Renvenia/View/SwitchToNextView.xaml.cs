@@ -12,14 +12,10 @@ namespace Renvenia.View
         public SwitchToNextView(Bedienbild aktuellesBild)
         {
             InitializeComponent();
-            this.Loaded += (sender, e) =>
-            {
-                //beim Laden dem ViewModel das aktuelle Bild übergeben
-                SwitchToNextView usc = sender as SwitchToNextView;
-                ViewModel.SwitchToNextViewModel vm = usc.Resources["SwitchToNextViewModelDataSource"] as ViewModel.SwitchToNextViewModel;
-                if (vm != null)
-                { vm.aktuellesBild = aktuellesBild; }
-            };
+            //dem ViewModel das aktuelle Bild übergeben, bevor dessen Daten eintreffen
+            ViewModel.SwitchToNextViewModel vm = Resources["SwitchToNextViewModelDataSource"] as ViewModel.SwitchToNextViewModel;
+            if (vm != null)
+            { vm.aktuellesBild = aktuellesBild; }
         }
     }
 }
