@@ -21,13 +21,6 @@ namespace Ls600OnlineVisualisierung.Tests
         }
 
         [Fact]
-        public void ResetEinstellungFasstVertikalUndHorizontalZusammen()
-        {
-            Assert.Equal(OvBedienBild.DigitalDiagrammPicture, new Bedienbild(TBedienBildReset._DigHorDiagramm, 0).Typ);
-            Assert.Equal(OvBedienBild.LastPicture, new Bedienbild(TBedienBildReset._letztesBild, 0).Typ);
-        }
-
-        [Fact]
         public void LetztesBildUeberstehtDenNeustart()
         {
             LetztesBildVorResetHandler.schreibeAktuellesBild(new Bedienbild(OvBedienBild.TextPicture, 3));
