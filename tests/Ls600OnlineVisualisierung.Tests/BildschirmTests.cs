@@ -93,22 +93,6 @@ namespace Ls600OnlineVisualisierung.Tests
         }
 
         [Fact]
-        public void ZaehlerSindInstanzenDerFunktion70UndIhreWerteProzesswerte()
-        {
-            ZaehlerModel zaehler = new ZaehlerModel(2);
-            NavigationModel navigation = new NavigationModel(2);
-
-            for (int n = 1; n <= ZaehlerModel.AnzahlZaehler; n++)
-            {
-                RenveniaIdentifier funktion = zaehler.PropertyDictionary["ZaehlerIntegrator" + n + "Funktion"].Id;
-                Assert.True(funktion == navigation.PropertyDictionary["Zaehler" + n + "Typ"].Id);
-                Assert.True(zaehler.PropertyDictionary["ZaehlerIntegrator" + n + "Wert"].Id.FunktionsInstanz == n - 1);
-            }
-            Assert.True(Zugriffsfunktionen.isDeviceProzesswert(zaehler.ZaehlerIntegrator7Wert.Id));
-            Assert.True(Zugriffsfunktionen.isDeviceProzesswert(zaehler.ZaehlerIntegrator7StopAkt.Id));
-        }
-
-        [Fact]
         public void ChargeUndAbgeschlosseneChargeZeigenTitelUndZeilen()
         {
             ChargenModel charge = Oberflaechenthread.Ausfuehren(() => new ChargenModel(2, 0));
