@@ -46,7 +46,7 @@ namespace Renvenia.FenroLix
             {
                 m_KeyPrints += e.Key.ToString();
 
-                if (m_KeyPrints.Contains("WATCHDEBUGEnter"))
+                if (m_KeyPrints.Contains("WATCHDEBUG" + Key.Enter))   // WPF nennt die Eingabetaste "Return"
                 {
                     DebugModel.Visibility = Visibility.Visible;
                 }
