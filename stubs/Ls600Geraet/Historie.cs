@@ -38,7 +38,7 @@ namespace Ls600Geraet
         }
     }
 
-    public class Historie : IDisposable
+    public class Historie
     {
         private const int Gruppen = 10, Kanaele = 6, MaxZeilen = 20000;
         private static readonly TimeSpan Bearbeitungszeit = TimeSpan.FromMilliseconds(50);
@@ -63,7 +63,6 @@ namespace Ls600Geraet
         private readonly List<Zeile>[] m_Zeilen = new List<Zeile>[Gruppen];
         private readonly Dictionary<int, Auftrag> m_Auftraege = new Dictionary<int, Auftrag>();
         private volatile int m_Takt;
-        private volatile bool m_Laeuft = true;
         private int m_Uhr;
         private long m_ZeilenNr;
         private int m_NaechsteJobId = 1;
@@ -76,7 +75,7 @@ namespace Ls600Geraet
             for (int g = 0; g < Gruppen; g++) m_Zeilen[g] = new List<Zeile>();
             m_Uhr = (int)(DateTime.Now - new DateTime(1984, 1, 1)).TotalSeconds;
             m_Takt = abtastMillisekunden;
-            new Thread(() => { while (m_Laeuft) { Abtasten(); Thread.Sleep(m_Takt); } }) { IsBackground = true, Name = "Schreiber" }.Start();
+            new Thread(() => { while (true) { Abtasten(); Thread.Sleep(m_Takt); } }) { IsBackground = true, Name = "Schreiber" }.Start();
         }
 
         /// <summary>Abstand der Abtastungen in Echtzeit (ms)</summary>
@@ -241,11 +240,6 @@ namespace Ls600Geraet
                 }
             }
             return "<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n<RecorderData>\n<State>" + zustand + "</State>\n</RecorderData>\n";
-        }
-
-        public void Dispose()
-        {
-            m_Laeuft = false;
         }
     }
 }
