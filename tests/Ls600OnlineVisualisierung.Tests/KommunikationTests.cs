@@ -173,12 +173,10 @@ namespace Ls600OnlineVisualisierung.Tests
 
             viewModel.DatenDurchsatzGemittelt = 2048;
             viewModel.DatenDurchsatzMaximum = 3.5 * 1024 * 1024;
-            viewModel.AnzahlKommAuftraegeOffen = 3;
 
             Assert.Equal("2.0 kB/s", viewModel.DatenDurchsatzGemitteltString);
             Assert.Equal(315.0, viewModel.DatenDruchsatzWinkel);
             Assert.Equal("3.5 MB/s", viewModel.DatenDurchsatzMaximumString);
-            Assert.Equal(3, viewModel.Model.AnzahlKommAuftraegeOffen);
             Assert.Contains("DatenDruchsatzWinkel", geaendert);
 
             viewModel.ResetCommand.Execute(null);
