@@ -16,7 +16,7 @@ namespace Ls600OnlineVisualisierung.Tests
 {
     public class KommunikationTests
     {
-        // Die Modelle melden Änderungen über den Dispatcher; den hat WindowsBase unter Mono nicht (BeginInvoke fehlt).
+        // Die Modelle melden Änderungen über den Dispatcher des Threads, der sie erzeugt; auf dem Testthread läuft keiner.
         // Diese Modelle sammeln die Meldungen deshalb selbst.
         private class Statusleiste : StatusleisteModel
         {
