@@ -7,6 +7,7 @@ using Extern.Zugriffsfunktionen;
 using Renvenia.Model;
 using Renvenia.RenveniaBasics;
 using Renvenia.RenveniaDatenbank;
+using Renvenia.RenveniaDienste;
 using Renvenia.RenveniaKommunikation;
 using Renvenia.RenveniaKommunikation.DebugView;
 using Renvenia.StartUp;
@@ -83,6 +84,7 @@ namespace Ls600OnlineVisualisierung.Tests
         public void KonfigurationswerteKommenEinmalUndNachKonfigurationsaenderungNeu()
         {
             GeraetImTest.Geraet["2.2.0.1.0"] = ".";
+            RenveniaDiensteVerwaltung.Instance.DienstStarten(new RenveniaKonfigaenderungDienst());
             Assert.Throws<KonfigWertFehltInDatenbankException>(() => HandleAllgemein.DatumTrennzeichen);
             Assert.True(GeraetImTest.Warten(() => Lesen("2.2.0.1.0").WertIstGueltig));
             Assert.Equal(".", HandleAllgemein.DatumTrennzeichen);
@@ -91,7 +93,10 @@ namespace Ls600OnlineVisualisierung.Tests
             System.Threading.Thread.Sleep(500);
             Assert.Equal(".", HandleAllgemein.DatumTrennzeichen);
 
-            RenveniaDatenWaechterSingleton.Instance.KonfigurationGeaendert();
+            // Der Dienst kennt den Konfigurationszähler (er fragt alle 2 s); dann zählt das Gerät weiter
+            Assert.True(GeraetImTest.Warten(() => Lesen("2.150.0.6.0").WertIstGueltig));
+            System.Threading.Thread.Sleep(2500);
+            GeraetImTest.Geraet["2.150.0.6.0"] = "2";
             Assert.True(GeraetImTest.Warten(() => Lesen("2.2.0.1.0").Wert == "/"));
         }
 
