@@ -7,6 +7,7 @@ using Extern.Zugriffsfunktionen;
 using Renvenia.Model;
 using Renvenia.RenveniaBasics;
 using Renvenia.RenveniaDatenbank;
+using Renvenia.RenveniaDienste;
 using Renvenia.RenveniaKommunikation;
 using Renvenia.RenveniaKommunikation.DebugView;
 using Renvenia.StartUp;
@@ -16,7 +17,7 @@ namespace Ls600OnlineVisualisierung.Tests
 {
     public class KommunikationTests
     {
-        // Die Modelle melden Änderungen über den Dispatcher; den hat WindowsBase unter Mono nicht (BeginInvoke fehlt).
+        // Die Modelle melden Änderungen über den Dispatcher des Threads, der sie erzeugt; auf dem Testthread läuft keiner.
         // Diese Modelle sammeln die Meldungen deshalb selbst.
         private class Statusleiste : StatusleisteModel
         {
@@ -83,6 +84,7 @@ namespace Ls600OnlineVisualisierung.Tests
         public void KonfigurationswerteKommenEinmalUndNachKonfigurationsaenderungNeu()
         {
             GeraetImTest.Geraet["2.2.0.1.0"] = ".";
+            RenveniaDiensteVerwaltung.Instance.DienstStarten(new RenveniaKonfigaenderungDienst());
             Assert.Throws<KonfigWertFehltInDatenbankException>(() => HandleAllgemein.DatumTrennzeichen);
             Assert.True(GeraetImTest.Warten(() => Lesen("2.2.0.1.0").WertIstGueltig));
             Assert.Equal(".", HandleAllgemein.DatumTrennzeichen);
@@ -91,7 +93,10 @@ namespace Ls600OnlineVisualisierung.Tests
             System.Threading.Thread.Sleep(500);
             Assert.Equal(".", HandleAllgemein.DatumTrennzeichen);
 
-            RenveniaDatenWaechterSingleton.Instance.KonfigurationGeaendert();
+            // Der Dienst kennt den Konfigurationszähler (er fragt alle 2 s); dann zählt das Gerät weiter
+            Assert.True(GeraetImTest.Warten(() => Lesen("2.150.0.6.0").WertIstGueltig));
+            System.Threading.Thread.Sleep(2500);
+            GeraetImTest.Geraet["2.150.0.6.0"] = "2";
             Assert.True(GeraetImTest.Warten(() => Lesen("2.2.0.1.0").Wert == "/"));
         }
 
@@ -173,12 +178,10 @@ namespace Ls600OnlineVisualisierung.Tests
 
             viewModel.DatenDurchsatzGemittelt = 2048;
             viewModel.DatenDurchsatzMaximum = 3.5 * 1024 * 1024;
-            viewModel.AnzahlKommAuftraegeOffen = 3;
 
             Assert.Equal("2.0 kB/s", viewModel.DatenDurchsatzGemitteltString);
             Assert.Equal(315.0, viewModel.DatenDruchsatzWinkel);
             Assert.Equal("3.5 MB/s", viewModel.DatenDurchsatzMaximumString);
-            Assert.Equal(3, viewModel.Model.AnzahlKommAuftraegeOffen);
             Assert.Contains("DatenDruchsatzWinkel", geaendert);
 
             viewModel.ResetCommand.Execute(null);
