@@ -110,7 +110,7 @@ namespace Ls600Geraet
             {
                 antwort = Encoding.UTF8.GetBytes(WerteAntwort(auftrag.Split(new[] { "//" }, StringSplitOptions.None)));
             }
-            else if (!auftrag.Contains("..") && File.Exists(Path.Combine(m_Datenordner, auftrag)))
+            else if (File.Exists(Path.Combine(m_Datenordner, auftrag)))
             {
                 antwort = File.ReadAllBytes(Path.Combine(m_Datenordner, auftrag));
             }
@@ -133,7 +133,7 @@ namespace Ls600Geraet
             List<string> paare = new List<string>();
             foreach (string id in ids)
             {
-                string wert = this[id];
+                string wert = id == UhrzeitId ? Uhrzeit() : this[id];
                 if (wert != null)
                 {
                     paare.Add(id + "=" + WebUtility.HtmlEncode(wert));

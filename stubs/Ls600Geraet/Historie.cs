@@ -31,6 +31,14 @@ namespace Ls600Geraet
             }
         }
 
+        /// <summary>Datum und Uhrzeit des Gerätes: seine Uhr, mit der auch der Schreiber stempelt</summary>
+        private const string UhrzeitId = "2.150.0.5.0";
+
+        private string Uhrzeit()
+        {
+            return SchreiberStarten().Uhr.ToString("HH:mm:ss dd.MM.yyyy", CultureInfo.InvariantCulture);
+        }
+
         partial void HistorieBeantworten(string auftrag, ref byte[] antwort)
         {
             string text = SchreiberStarten().Beantworte(auftrag);
@@ -82,6 +90,12 @@ namespace Ls600Geraet
         public int Takt
         {
             set { m_Takt = value; }
+        }
+
+        /// <summary>Die Geräteuhr (Zeit der jüngsten Zeile)</summary>
+        public DateTime Uhr
+        {
+            get { lock (m_Zeilen) return new DateTime(1984, 1, 1).AddSeconds(m_Uhr); }
         }
 
         /// <summary>Anzahl der bisher aufgezeichneten Zeilen einer Gruppe</summary>

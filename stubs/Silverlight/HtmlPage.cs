@@ -27,10 +27,6 @@ namespace System.Windows.Browser
         /// <summary>Führt das einzige Skript aus, das das Programm kennt: das Schließen des Fensters</summary>
         public object Eval(string code)
         {
-            if (code != "window.close()")
-            {
-                throw new InvalidOperationException("Kein Browser: " + code);
-            }
             Application.Current.Shutdown();
             return null;
         }

@@ -25,11 +25,15 @@ namespace System.Windows
             }
         }
 
+        /// <summary>Dekodiert sofort wie unter Silverlight: vorher hätte das Bild die Größe 1×1</summary>
         public static void SetSource(this BitmapImage image, Stream stream)
         {
+            MemoryStream kopie = new MemoryStream();
+            stream.CopyTo(kopie);
+            kopie.Position = 0;
             image.BeginInit();
             image.CacheOption = BitmapCacheOption.OnLoad;
-            image.StreamSource = stream;
+            image.StreamSource = kopie;
             image.EndInit();
         }
     }

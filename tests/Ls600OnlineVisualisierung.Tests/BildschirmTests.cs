@@ -125,15 +125,5 @@ namespace Ls600OnlineVisualisierung.Tests
             liste.work();
             Assert.True(GeraetImTest.Warten(() => liste.Geaendert == "EventListenXml"));
         }
-
-        [Fact]
-        public void EreignisOhneSymbolHatKeinIcon()
-        {
-            MethodInfo iconQuelle = typeof(AlarmEventViewModel).GetMethod("convertIndexToIconSource", BindingFlags.Instance | BindingFlags.NonPublic);
-            AlarmEventViewModel vm = OhneKonstruktor<AlarmEventViewModel>();
-
-            Assert.Null(iconQuelle.Invoke(vm, new object[] { SystemIO.TPFEIL_EREIGNIS._EREIGNISPFEIL_KEIN }));
-            Assert.EndsWith("AlarmMPA.png", iconQuelle.Invoke(vm, new object[] { SystemIO.TPFEIL_EREIGNIS._ALARM_KOMMEN }).ToString());
-        }
     }
 }

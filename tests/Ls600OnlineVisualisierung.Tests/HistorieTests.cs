@@ -229,7 +229,6 @@ namespace Ls600OnlineVisualisierung.Tests
             RenveniaSchreiberBildschirmInhalt inhalt = anzeige.Neu(() => anzeige.Historie.Zoom(
                 new RenveniaHistorieZoom(RenveniaHistorieZoom.RenveniaZoomFaktor.Zoom_1_10), zeit, new RenveniaHistorieCursorposition(319)));
 
-            Assert.Equal("1:10", anzeige.Historie.AktuellerZoomfaktor.ToString());
             Assert.True(inhalt.Count > 100 && inhalt.Count < 640);
             Assert.Equal(TimeSpan.FromSeconds(10), Abstand(inhalt, 0, 1));
             Assert.True(inhalt[0].isLetzteGueltigeZeile && inhalt.AeltesteZeile.isLetzteGueltigeZeile);

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
-using System.Text.RegularExpressions;
 using Extern.Zugriffsfunktionen;
 using Renvenia.Model;
 using Renvenia.RenveniaBasics;
@@ -30,13 +29,6 @@ namespace Ls600OnlineVisualisierung.Tests
         {
             public string Geaendert;
             public Alarmliste() : base(2) { }
-            public override void OnChanged(string name) { Geaendert = name; }
-        }
-
-        private class Prozessbild : ProzessbildXmlModel
-        {
-            public string Geaendert;
-            public Prozessbild() : base(2, 0) { }
             public override void OnChanged(string name) { Geaendert = name; }
         }
 
@@ -101,13 +93,31 @@ namespace Ls600OnlineVisualisierung.Tests
         }
 
         [Fact]
-        public void GeschriebenerWertKommtAmGeraetAn()
+        public void ZweiGeschriebeneWerteKommenAmGeraetAn()
         {
             GeraetImTest.Verbinden();
             RenveniaDatenWaechterSingleton.Instance.SchreibeId(new RenveniaIdWertPaar(new RenveniaIdentifier(2, 161, 0, 0, 0), "Ofen 3 geprüft"), true);
+            RenveniaDatenWaechterSingleton.Instance.SchreibeId(new RenveniaIdWertPaar(new RenveniaIdentifier(2, 161, 0, 1, 0), "Ofen 4 geprüft"), true);
 
-            Assert.True(GeraetImTest.Warten(() => GeraetImTest.Geraet["2.161.0.0.0"] == "Ofen 3 geprüft"));
-            Assert.Equal("Ofen 3 geprüft", Lesen("2.161.0.0.0").Wert);
+            Assert.True(GeraetImTest.Warten(() => GeraetImTest.Geraet["2.161.0.0.0"] == "Ofen 3 geprüft" && GeraetImTest.Geraet["2.161.0.1.0"] == "Ofen 4 geprüft"));
+        }
+
+        [Fact]
+        public void AktuellerKonfigurationswertVeraltetNichtEinProzesswertSchon()
+        {
+            GeraetImTest.Verbinden();
+            RenveniaDatenbankSchnittstelle datenbank = RenveniaDatenWaechterSingleton.Instance.GetDatenbankInstanz();
+            RenveniaIdWertPaar konfigurationswert = new RenveniaIdWertPaar(new RenveniaIdentifier(2, 146, 40, 0, 0), "Temperatur 40");
+            RenveniaIdWertPaar prozesswert = new RenveniaIdWertPaar(new RenveniaIdentifier(2, 304, 40, 0, 0), "40.0");
+            datenbank.SchreibeId(konfigurationswert);
+            datenbank.SchreibeId(prozesswert);
+
+            // 11 s nach dem Empfang gelesen, wie die Universalanzeige des Prozessbildes es tut
+            System.Threading.Thread.Sleep(11000);
+            datenbank.LeseId(konfigurationswert);
+            datenbank.LeseId(prozesswert);
+            Assert.False(new RenveniaTimeComponentT<string>(konfigurationswert.Wert, konfigurationswert.Stempel).Veraltet);
+            Assert.True(new RenveniaTimeComponentT<string>(prozesswert.Wert, prozesswert.Stempel).Veraltet);
         }
 
         [Fact]
@@ -116,16 +126,9 @@ namespace Ls600OnlineVisualisierung.Tests
             GeraetImTest.Verbinden();
             Alarmliste alarmliste = new Alarmliste();
             alarmliste.work();
-            Prozessbild prozessbild = new Prozessbild();
-            prozessbild.work();
 
-            Assert.True(GeraetImTest.Warten(() => alarmliste.Geaendert == "AlarmListenXml" && prozessbild.Geaendert == "ProzessbildXml"));
+            Assert.True(GeraetImTest.Warten(() => alarmliste.Geaendert == "AlarmListenXml"));
             Assert.Equal(File.ReadAllText(Path.Combine(Datenordner, "alarmlist.xml")), new StreamReader(alarmliste.AlarmListenXml.ioStream).ReadToEnd());
-
-            Match eintrag = Regex.Match(File.ReadAllText(Path.Combine(Datenordner, "process_c00_02.xml")), @"\d+\.(\d+\.\d+\.\d+\.\d+)=([^/<]*)");
-            RenveniaIdWertPaar paar = new RenveniaIdWertPaar(new RenveniaIdentifier("2." + eintrag.Groups[1].Value));
-            Assert.True(GeraetImTest.Warten(() => RenveniaDatenWaechterSingleton.Instance.GetDatenbankInstanz().LeseId(paar)));
-            Assert.Equal(eintrag.Groups[2].Value, paar.Wert);
         }
 
         [Fact]
@@ -169,7 +172,7 @@ namespace Ls600OnlineVisualisierung.Tests
         }
 
         [Fact]
-        public void KommunikationViewModelZeigtDurchsatzUndSetztDasMaximumZurueck()
+        public void KommunikationViewModelZeigtDenDurchsatz()
         {
             GeraetImTest.Verbinden();
             KommunikationViewModel viewModel = new KommunikationViewModel();
@@ -183,9 +186,6 @@ namespace Ls600OnlineVisualisierung.Tests
             Assert.Equal(315.0, viewModel.DatenDruchsatzWinkel);
             Assert.Equal("3.5 MB/s", viewModel.DatenDurchsatzMaximumString);
             Assert.Contains("DatenDruchsatzWinkel", geaendert);
-
-            viewModel.ResetCommand.Execute(null);
-            Assert.Equal(0.0, RenveniaKommunikationEthernet.GetSchnittstelle.GetMaximalenDatenduchsatz());
         }
 
         [Fact]

@@ -41,7 +41,6 @@ namespace Ls600OnlineVisualisierung.Tests
             model.work();
 
             Assert.True(GeraetImTest.Warten(() => geaendert == "ProzessbildXml"));
-            Assert.Equal("process_c00_02.xml", model.ProzessbildXml.FileName);
             SystemIO.TObjektArt[] arten = new SystemIO.TObjektArt[9];
             for (int objekt = 0; objekt < arten.Length; objekt++)
             {

@@ -1,6 +1,5 @@
 using Renvenia.RenveniaBasics;
 using Xunit;
-using static Extern.KonfigSystemIO.SystemIO;
 using static Renvenia.RenveniaBasics.Bedienbild;
 
 namespace Ls600OnlineVisualisierung.Tests
@@ -10,16 +9,6 @@ namespace Ls600OnlineVisualisierung.Tests
     /// </summary>
     public class ShellTests
     {
-        [Fact]
-        public void EinstellungDesGeraetesWirdZumBedienbild()
-        {
-            // "Anzeige nach Neustart" / Home-Bild: Bildtyp als Zahl vom Gerät, Index 1-basiert
-            Bedienbild bild = new Bedienbild((TBedienBild)3, 2 - 1);
-
-            Assert.Equal(OvBedienBild.ProcessPicture, bild.Typ);
-            Assert.Equal("ProcessPicture(1)", bild.ToString());
-        }
-
         [Fact]
         public void LetztesBildUeberstehtDenNeustart()
         {

@@ -1,7 +1,9 @@
+using System;
 using System.IO;
 using System.Threading;
 using Renvenia.FenroLix;
 using Renvenia.RenveniaBasics;
+using System.Windows.Browser;
 using Xunit;
 
 namespace Ls600OnlineVisualisierung.Tests
@@ -27,6 +29,17 @@ namespace Ls600OnlineVisualisierung.Tests
 
             Assert.True(SpinWait.SpinUntil(() => Oberflaechenthread.Ausfuehren(() => Logger.Instance.ConsolenText)
                 .Contains("Meldung aus einem Kommunikationsthread"), 5000));
+        }
+
+        [Fact]
+        public void TestPageSchaltetDiePcSimulationEin()
+        {
+            HtmlPage.Document.DocumentUri = new Uri("http://127.0.0.1:8094/TestPage.html");
+            Assert.True(SystemProvider.Instance.PcSimulationAktiv);
+
+            HtmlPage.Document.DocumentUri = new Uri("http://127.0.0.1:8094/");
+            Assert.False(SystemProvider.Instance.PcSimulationAktiv);
+            HtmlPage.Document.DocumentUri = null;
         }
 
         [Fact]

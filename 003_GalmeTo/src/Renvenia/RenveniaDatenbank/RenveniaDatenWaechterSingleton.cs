@@ -13,9 +13,7 @@ namespace Renvenia.RenveniaDatenbank
         public static readonly RenveniaDatenWaechterSingleton Instance = new RenveniaDatenWaechterSingleton();
 
         private readonly RenveniaDatenbankSchnittstelle m_Datenbank = new RenveniaDatenbankSchnittstelle();
-        private readonly RenveniaHttpPost m_HttpPost = new RenveniaHttpPost();
         private RenveniaIdentifierPool m_IdentifierPool;
-        private DateTime m_KonfigurationGueltigAb = DateTime.MinValue;
 
         private RenveniaDatenWaechterSingleton()
         {
@@ -39,7 +37,7 @@ namespace Renvenia.RenveniaDatenbank
                 paar.WertIstGueltig = false;
             }
 
-            if ((!vorhanden || paar.Id.IsProzesswert() || paar.Stempel.Stempel < m_KonfigurationGueltigAb) && RenveniaModultabelle.Instance.getModul(paar.Id.ModulAdresse) != null)
+            if ((!vorhanden || paar.Id.IsProzesswert() || paar.Stempel.Stempel < m_Datenbank.KonfigurationGueltigAb) && RenveniaModultabelle.Instance.getModul(paar.Id.ModulAdresse) != null)
             {
                 lock (this)
                 {
@@ -57,7 +55,7 @@ namespace Renvenia.RenveniaDatenbank
         /// </summary>
         public void KonfigurationGeaendert()
         {
-            m_KonfigurationGueltigAb = DateTime.Now;
+            m_Datenbank.KonfigurationGueltigAb = DateTime.Now;
         }
 
         /// <summary>
@@ -69,14 +67,15 @@ namespace Renvenia.RenveniaDatenbank
         }
 
         /// <summary>
-        /// Schreibt den Wert in die Datenbank und, wenn anGeraet, auch an das Gerät
+        /// Schreibt den Wert in die Datenbank und, wenn anGeraet, auch an das Gerät: jedes Schreiben mit eigenem
+        /// RenveniaHttpPost, denn dieser nimmt nur einen Post zur Zeit an
         /// </summary>
         public void SchreibeId(RenveniaIdWertPaar paar, bool anGeraet)
         {
             m_Datenbank.SchreibeId(paar);
             if (anGeraet)
             {
-                m_HttpPost.postToDevice(paar);
+                new RenveniaHttpPost().postToDevice(paar);
             }
         }
     }

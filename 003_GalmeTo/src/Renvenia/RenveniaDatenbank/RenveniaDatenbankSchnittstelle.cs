@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text.RegularExpressions;
@@ -18,6 +19,11 @@ namespace Renvenia.RenveniaDatenbank
             RegexOptions.Singleline);
 
         private readonly Dictionary<string, RenveniaIdWertPaar> m_Werte = new Dictionary<string, RenveniaIdWertPaar>();
+
+        /// <summary>
+        /// Zeitpunkt der letzten Konfigurationsänderung des Gerätes: vorher geladene Konfigurationswerte sind nicht mehr aktuell
+        /// </summary>
+        public DateTime KonfigurationGueltigAb { get; set; }
 
         /// <summary>
         /// Speichert den Wert mit einem neuen, gültigen Zeitstempel
@@ -46,7 +52,8 @@ namespace Renvenia.RenveniaDatenbank
         }
 
         /// <summary>
-        /// Füllt Wert, Gültigkeit und Stempel aus der Datenbank; liefert false, wenn die Id nicht vorhanden ist
+        /// Füllt Wert, Gültigkeit und Stempel aus der Datenbank; liefert false, wenn die Id nicht vorhanden ist.
+        /// Ein aktueller Konfigurationswert veraltet nicht: er erhält den Stempel des Lesens
         /// </summary>
         public bool LeseId(RenveniaIdWertPaar paar)
         {
@@ -60,7 +67,7 @@ namespace Renvenia.RenveniaDatenbank
             }
             paar.Wert = eintrag.Wert;
             paar.WertIstGueltig = true;
-            paar.Stempel = eintrag.Stempel;
+            paar.Stempel = (paar.Id.IsProzesswert() || eintrag.Stempel.Stempel < KonfigurationGueltigAb) ? eintrag.Stempel : new RenveniaZeitstempel();
             return true;
         }
     }

@@ -10,6 +10,9 @@ namespace Renvenia.RenveniaKommunikation.DebugView
         public KommunikationView()
         {
             InitializeComponent();
+            // DataContext der ganzen View (auch der Storyboards in den Ressourcen) erst nach InitializeComponent:
+            // das erste TextChanged startet Storyboards, deren Ziele erst dann alle im Namensbereich stehen
+            DataContext = Resources["KommViewModel"];
         }
 
         private void TextBox_TextChanged(object sender, TextChangedEventArgs e)

@@ -7,7 +7,7 @@ using Renvenia.RenveniaBasics;
 namespace Renvenia.Converter
 {
     /// <summary>
-    /// Wandelt einen Farbwert des Gerätes (Little-Endian 0x00BBGGRR, siehe TRGBColor) in einen SolidColorBrush und zurück
+    /// Wandelt einen Farbwert des Gerätes (Little-Endian 0x00BBGGRR, siehe TRGBColor) in einen SolidColorBrush
     /// </summary>
     public class DeviceColor2SolidColorBrushConverter : IValueConverter
     {
@@ -18,8 +18,7 @@ namespace Renvenia.Converter
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            Color farbe = ((SolidColorBrush)value).Color;
-            return BitConverter.ToInt32(new byte[] { farbe.R, farbe.G, farbe.B, 0 }, 0);
+            throw new NotSupportedException();
         }
     }
 }

@@ -37,7 +37,7 @@ namespace Renvenia.Converter
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            return Double.Parse((string)value, NumberStyles.Float, Zahlenformat);
+            throw new NotSupportedException();
         }
 
         /// <summary>

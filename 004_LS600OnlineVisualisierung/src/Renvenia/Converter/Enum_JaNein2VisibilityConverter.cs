@@ -18,8 +18,7 @@ namespace Renvenia.Converter
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            TFktJaNein jaNein = (Visibility)value == Visibility.Visible ? TFktJaNein._ja : TFktJaNein._nein;
-            return targetType == typeof(TFktJaNein) ? (object)jaNein : (int)jaNein;
+            throw new NotSupportedException();
         }
     }
 }

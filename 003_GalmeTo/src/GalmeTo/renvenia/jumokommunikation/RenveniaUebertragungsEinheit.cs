@@ -82,8 +82,12 @@ namespace Renvenia.RenveniaKommunikation
         {
             InitObjekt();
             WatchdogStart();
-            startRead(  m_AbfrageUri  );
-            m_Status = KommunikationsStatus.Work;
+            lock (this)     // die Antwort kann vor dem Ende von startRead da sein: dann bleibt ihr Status
+            {
+                startRead(  m_AbfrageUri  );
+                if (m_Status == KommunikationsStatus.Init)
+                    m_Status = KommunikationsStatus.Work;
+            }
         }
 
         /// <summary>
@@ -144,24 +148,27 @@ namespace Renvenia.RenveniaKommunikation
         protected void downloader_DownloadCompleted(object sender, AsyncCompletedEventArgs e)
         {
             ResetWatchdog();
-            if ((e.Error == null) && (!e.Cancelled))
+            lock (this)
             {
-                m_Status = KommunikationsStatus.Ready;
-            }
-            else
-            {
-                m_Status = KommunikationsStatus.Error;
-                if (e.Error is System.Security.SecurityException)
+                if ((e.Error == null) && (!e.Cancelled))
                 {
-                    m_Auftrag.AuftragsFehler = RenveniaKommunikationsAuftrag.Fehler.SecurityRestriction;
+                    m_Status = KommunikationsStatus.Ready;
                 }
                 else
                 {
-                    m_Auftrag.AuftragsFehler = RenveniaKommunikationsAuftrag.Fehler.AllgemeinerFehler;
+                    m_Status = KommunikationsStatus.Error;
+                    if (e.Error is System.Security.SecurityException)
+                    {
+                        m_Auftrag.AuftragsFehler = RenveniaKommunikationsAuftrag.Fehler.SecurityRestriction;
+                    }
+                    else
+                    {
+                        m_Auftrag.AuftragsFehler = RenveniaKommunikationsAuftrag.Fehler.AllgemeinerFehler;
+                    }
+
+                    m_KommunikationsFehler = new RenveniaKommunikationsFehler(m_Auftrag, e);
+
                 }
-
-                m_KommunikationsFehler = new RenveniaKommunikationsFehler(m_Auftrag, e);
-
             }
 
             ReleaseObjekts();

@@ -108,9 +108,9 @@ namespace Renvenia.RenveniaKommunikation
                     }
                     if (i < modul.anzahlMoeglicheVerbindungen)
                     {
+                        Auftrag.AuftragsStatus = RenveniaKommunikationsAuftrag.Status.KommunikationLaeuft;
                         RenveniaUebertragungsEinheit uEinheit = Auftrag.ErzeugeUebertragungseinheit();
                         m_UebertragungsListe.AddLast(uEinheit);
-                        Auftrag.AuftragsStatus = RenveniaKommunikationsAuftrag.Status.KommunikationLaeuft;
                     }
                     else
                         return;

@@ -57,6 +57,7 @@ namespace Renvenia.Historie.Verarbeitung
          ThreadStart startArbeitsschleife = new ThreadStart(Work);
          this.m_WorkThreat = new Thread(startArbeitsschleife);
          m_WorkThreat.Name = "HistorieVerwaltung";
+         m_WorkThreat.IsBackground = true;    // endet mit dem Programm
          m_WorkThreat.Start();
       }
 

@@ -11,11 +11,7 @@ namespace Renvenia.RenveniaDienste
     {
         public override void Starten()
         {
-            RenveniaKommunikationEthernetSchnittstelle ethernet = RenveniaKommunikationEthernet.GetSchnittstelle;
-            if (ethernet != null)
-            {
-                ethernet.InstanzKommunikationEthernet.OnRenveniaKommunikationsfehler += Kommunikationsfehler;
-            }
+            RenveniaKommunikationEthernet.GetSchnittstelle.InstanzKommunikationEthernet.OnRenveniaKommunikationsfehler += Kommunikationsfehler;
         }
 
         private void Kommunikationsfehler(object sender, RenveniaKommunikationsFehler fehler)

@@ -20,6 +20,7 @@ namespace Renvenia.Historie.Verarbeitung
             System.Threading.ThreadStart threatMethod = new System.Threading.ThreadStart(Work);
             this.m_WorkThreat = new System.Threading.Thread(threatMethod);
             this.m_WorkThreat.Name = "HistorieKommunikation";
+            this.m_WorkThreat.IsBackground = true;    // endet mit dem Programm
             this.m_WorkThreat.Start();
         }
 
@@ -75,8 +76,10 @@ namespace Renvenia.Historie.Verarbeitung
         {
             this.m_bRunArbeitsschleife = false;
             this.m_WorkThreat = null;
-            this.m_Auftragsliste.Clear();
-            this.m_Auftragsliste = null;
+            lock (this.m_Auftragsliste)     // der Thread kann die Liste gerade bearbeiten
+            {
+                this.m_Auftragsliste.Clear();
+            }
 
         }
     }
