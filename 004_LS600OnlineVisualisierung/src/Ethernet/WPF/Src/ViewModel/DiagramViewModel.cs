@@ -1177,10 +1177,10 @@ namespace Renvenia.ViewModel
 
                                 PointCollection channel1Points;
                                 if ( this.Ausrichtung == Diagrammausrichtung.vertikal ) {
-                                    channel1Points = spur.GetPoints( this.AnalogSpurBreiteWertAchse, skalierungsAnfang, skalierungsEnde, Orientation.Vertical );
+                                    channel1Points = spur.GetPoints( this.AnalogSpurBreiteWertAchse, skalierungsAnfang, skalierungsEnde, Orientation.Horizontal );
                                 }
                                 else {
-                                    channel1Points = spur.GetPoints( this.AnalogSpurBreiteWertAchse, skalierungsAnfang, skalierungsEnde, Orientation.Horizontal );
+                                    channel1Points = spur.GetPoints( this.AnalogSpurBreiteWertAchse, skalierungsAnfang, skalierungsEnde, Orientation.Vertical );
                                 }
 
                                 SolidColorBrush lineBrush = getAnalogKanalFarbe( i );
