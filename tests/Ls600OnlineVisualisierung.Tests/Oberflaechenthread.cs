@@ -1,5 +1,6 @@
 using System;
 using System.Threading;
+using System.Windows;
 using System.Windows.Threading;
 using HarmonyLib;
 using Xunit;
@@ -19,7 +20,8 @@ namespace Ls600OnlineVisualisierung.Tests
     /// <summary>
     /// Der Oberflächen-Thread der Tests: ein Thread mit laufendem Dispatcher, wie ihn das Programm hat.
     /// Monos WindowsBase kennt Dispatcher.BeginInvoke(Delegate, params object[]) nur als NotImplementedException;
-    /// die Tests leiten den Aufruf auf die Überladung mit Priorität um, die Mono hat.
+    /// die Tests leiten den Aufruf auf die Überladung mit Priorität um, die Mono hat. DependencyObject.Equals/GetHashCode
+    /// (ModelVerwaltung vergleicht die Modelle) fehlen dort ebenso; sie vergleichen hier die Referenzen, wie WPF es tut.
     /// </summary>
     public static class Oberflaechenthread
     {
@@ -28,15 +30,32 @@ namespace Ls600OnlineVisualisierung.Tests
         [System.Runtime.CompilerServices.ModuleInitializer]
         internal static void Einrichten()
         {
-            new Harmony("Ls600OnlineVisualisierung.Tests").Patch(
+            Harmony harmony = new Harmony("Ls600OnlineVisualisierung.Tests");
+            harmony.Patch(
                 AccessTools.Method(typeof(Dispatcher), "BeginInvoke", new[] { typeof(Delegate), typeof(object[]) }),
                 new HarmonyMethod(typeof(Oberflaechenthread), nameof(BeginInvokeMitPrioritaet)));
+            harmony.Patch(AccessTools.Method(typeof(DependencyObject), "Equals", new[] { typeof(object) }),
+                new HarmonyMethod(typeof(Oberflaechenthread), nameof(GleicheReferenz)));
+            harmony.Patch(AccessTools.Method(typeof(DependencyObject), "GetHashCode"),
+                new HarmonyMethod(typeof(Oberflaechenthread), nameof(HashDerReferenz)));
             Ausfuehren(() => Renvenia.FenroLix.Logger.Instance.ToString());
         }
 
         private static bool BeginInvokeMitPrioritaet(Dispatcher __instance, Delegate method, object[] args, ref DispatcherOperation __result)
         {
             __result = __instance.BeginInvoke(DispatcherPriority.Normal, new Action(() => method.DynamicInvoke(args)));
+            return false;
+        }
+
+        private static bool GleicheReferenz(DependencyObject __instance, object __0, ref bool __result)
+        {
+            __result = ReferenceEquals(__instance, __0);
+            return false;
+        }
+
+        private static bool HashDerReferenz(DependencyObject __instance, ref int __result)
+        {
+            __result = System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(__instance);
             return false;
         }
 
