@@ -1,8 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using System.Runtime.Serialization;
 using Extern.KonfigSystemIO;
-using Extern.Zugriffsfunktionen;
 using Renvenia.Model;
 using Renvenia.RenveniaBasics;
 using Renvenia.ViewModel;
@@ -11,9 +11,8 @@ using Xunit;
 namespace Ls600OnlineVisualisierung.Tests
 {
     /// <summary>
-    /// Textbild, Zähler, Chargen, Alarm- und Ereignisliste gegen den Geräte-Stand-in. Die ViewModels lassen sich unter Mono
-    /// nicht bauen (ModelVerwaltung.addModel ruft DependencyObject.Equals, das WindowsBase dort nicht hat); ihre Eigenschaften
-    /// ohne WPF-Typen laufen deshalb auf einem ViewModel ohne Konstruktor, dem das Modell gesetzt wird.
+    /// Textbild, Zähler, Chargen, Alarm- und Ereignisliste gegen den Geräte-Stand-in. Textbild und Chargen laufen durch ihre ViewModels,
+    /// gebaut auf dem Oberflächen-Thread wie von der View; die Zählerdetails auf einem ViewModel ohne Konstruktor, dem das Modell gesetzt wird.
     /// </summary>
     public class BildschirmTests
     {
@@ -33,6 +32,30 @@ namespace Ls600OnlineVisualisierung.Tests
             return GeraetImTest.Warten(() => { model.work(); return bedingung(); });
         }
 
+        /// <summary>Baut das ViewModel auf dem Oberflächen-Thread und sammelt dort seine Änderungsmeldungen</summary>
+        private static T Bauen<T>(List<string> geaendert) where T : ViewModelBase, new()
+        {
+            GeraetImTest.Verbinden();
+            return Oberflaechenthread.Ausfuehren(() =>
+            {
+                T vm = new T();
+                vm.PropertyChanged += (sender, e) => geaendert.Add(e.PropertyName);
+                return vm;
+            });
+        }
+
+        /// <summary>Wartet, bis der Name gemeldet ist</summary>
+        private static bool Gemeldet(List<string> geaendert, string name)
+        {
+            return GeraetImTest.Warten(() => Oberflaechenthread.Ausfuehren(() => geaendert.Contains(name)));
+        }
+
+        /// <summary>Vergisst die Meldungen bis jetzt, nachdem der Oberflächen-Thread die schon wartenden zugestellt hat</summary>
+        private static void Vergessen(params List<string>[] listen)
+        {
+            Oberflaechenthread.Ausfuehren(() => { foreach (List<string> liste in listen) liste.Clear(); return true; });
+        }
+
         private static T OhneKonstruktor<T>(params object[] feldUndWert)
         {
             object vm = FormatterServices.GetUninitializedObject(typeof(T));
@@ -44,25 +67,18 @@ namespace Ls600OnlineVisualisierung.Tests
         }
 
         [Fact]
-        public void TextbildZeigtDieKanaeleDerGruppeMitIhrenAttributen()
+        public void TextbildFaerbtDenWertWennAmGeraetEinAlarmKommt()
         {
-            GroupDataModel gruppe = Oberflaechenthread.Ausfuehren(() => new GroupDataModel(2, 0));
-            Assert.True(Holen(gruppe, () => gruppe.PropertyDictionary["Analogwert5Selektor"].Wert != ""));
+            List<string> geaendert = new List<string>();
+            TextBildViewModel vm = Bauen<TextBildViewModel>(geaendert);
+            RenveniaIdWertPaar alarm1 = vm.Model.Alarm1ProzesswertAnalogwert2;
+            Assert.True(GeraetImTest.Warten(() => alarm1.Wert == "FALSE" && Array.TrueForAll(new[] { 0, 1, 2, 3, 4, 5 }, i => vm.Analogwert(i).Wert != "")));
+            Vergessen(geaendert);
 
-            RenveniaSelektor kanal5 = new RenveniaSelektor(gruppe.PropertyDictionary["Analogwert5Selektor"].Wert);
-            RenveniaIdWertPaar bezeichner = new RenveniaIdWertPaar(HandleSelektorAttribute.getSelektorBezeichnerAttribut(kanal5));
-            RenveniaIdWertPaar alarm1 = new RenveniaIdWertPaar(HandleSelektorAttribute.getSelektorAlarm1ProzesswertAttribut(kanal5));
-            RenveniaIdWertPaar alarm1Art = new RenveniaIdWertPaar(HandleSelektorAttribute.getSelektorAlarm1ArtAttribut(kanal5));
-            Assert.True(GeraetImTest.Warten(() =>
-            {
-                foreach (RenveniaIdWertPaar paar in new[] { bezeichner, alarm1, alarm1Art })
-                    Renvenia.RenveniaDatenbank.RenveniaDatenWaechterSingleton.Instance.LeseId(paar);
-                return bezeichner.Wert != "" && alarm1.Wert != "" && alarm1Art.Wert != "";
-            }));
+            GeraetImTest.Geraet[alarm1.Id.ToString()] = "TRUE";   // Wert 17.3 bleibt
 
-            Assert.Equal("Temperatur 5", bezeichner.Wert);
-            Assert.True(alarm1.bWert);
-            Assert.Equal(SystemIO.TAlarmArt._alarm_list, (SystemIO.TAlarmArt)alarm1Art.iWert);
+            Assert.True(Gemeldet(geaendert, "AnalogwertFarbeAlarm2"));
+            GeraetImTest.Geraet[alarm1.Id.ToString()] = "FALSE";
         }
 
         [Fact]

@@ -56,6 +56,30 @@ namespace Renvenia.ViewModel
                 case "Analogwert4":
                 case "Analogwert5":
                 case "Analogwert6":
+                case "Alarm1ProzesswertAnalogwert1":
+                case "Alarm1ProzesswertAnalogwert2":
+                case "Alarm1ProzesswertAnalogwert3":
+                case "Alarm1ProzesswertAnalogwert4":
+                case "Alarm1ProzesswertAnalogwert5":
+                case "Alarm1ProzesswertAnalogwert6":
+                case "Alarm2ProzesswertAnalogwert1":
+                case "Alarm2ProzesswertAnalogwert2":
+                case "Alarm2ProzesswertAnalogwert3":
+                case "Alarm2ProzesswertAnalogwert4":
+                case "Alarm2ProzesswertAnalogwert5":
+                case "Alarm2ProzesswertAnalogwert6":
+                case "Alarm1ArtAnalogwert1":
+                case "Alarm1ArtAnalogwert2":
+                case "Alarm1ArtAnalogwert3":
+                case "Alarm1ArtAnalogwert4":
+                case "Alarm1ArtAnalogwert5":
+                case "Alarm1ArtAnalogwert6":
+                case "Alarm2ArtAnalogwert1":
+                case "Alarm2ArtAnalogwert2":
+                case "Alarm2ArtAnalogwert3":
+                case "Alarm2ArtAnalogwert4":
+                case "Alarm2ArtAnalogwert5":
+                case "Alarm2ArtAnalogwert6":
                     OnChanged("AnalogwertFarbeAlarm1");
                     OnChanged("AnalogwertFarbeAlarm2");
                     OnChanged("AnalogwertFarbeAlarm3");
