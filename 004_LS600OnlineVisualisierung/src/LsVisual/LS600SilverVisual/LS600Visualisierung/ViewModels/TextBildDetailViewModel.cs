@@ -140,6 +140,7 @@ namespace Renvenia.ViewModel
                 case ("Alarm1GrenzwertAnalogwert5"):
                 case ("Alarm1GrenzwertAnalogwert6"):
                     OnChanged("AlarmAktiv");
+                    OnChanged("AlarmText");
                     OnChanged("Alarm1Wert");
                     break;
                 case ("Alarm2GrenzwertAnalogwert1"):        //13.Alarm2 Grenzwert
@@ -149,6 +150,7 @@ namespace Renvenia.ViewModel
                 case ("Alarm2GrenzwertAnalogwert5"):
                 case ("Alarm2GrenzwertAnalogwert6"):
                     OnChanged("AlarmAktiv");
+                    OnChanged("AlarmText");
                     OnChanged("Alarm2Wert");
                     break;
                 case ("Alarm1ProzesswertAnalogwert1"):      //14.Alarm1 Prozesswert
@@ -158,6 +160,7 @@ namespace Renvenia.ViewModel
                 case ("Alarm1ProzesswertAnalogwert5"):
                 case ("Alarm1ProzesswertAnalogwert6"):
                     OnChanged("AlarmAktiv");
+                    OnChanged("AlarmText");
                     OnChanged("isAlarm1Aktiv");
                     OnChanged("AnalogwertFarbeAlarm");
                     break;
@@ -168,6 +171,7 @@ namespace Renvenia.ViewModel
                 case ("Alarm2ProzesswertAnalogwert5"):
                 case ("Alarm2ProzesswertAnalogwert6"):
                     OnChanged("AlarmAktiv");
+                    OnChanged("AlarmText");
                     OnChanged("isAlarm2Aktiv");
                     OnChanged("AnalogwertFarbeAlarm");
                     break;
@@ -217,6 +221,24 @@ namespace Renvenia.ViewModel
                     break;
                 case ("Binaerkontakte5Selektor"):           // 24.Binärkontakte 05
                     OnChanged("TrennlinieBinaer5");
+                    break;
+                case ("Alarm1TextAnalogwert1"):             // 25.Alarm1 Text
+                case ("Alarm1TextAnalogwert2"):
+                case ("Alarm1TextAnalogwert3"):
+                case ("Alarm1TextAnalogwert4"):
+                case ("Alarm1TextAnalogwert5"):
+                case ("Alarm1TextAnalogwert6"):
+                    OnChanged("Alarm1Text");
+                    OnChanged("AlarmText");
+                    break;
+                case ("Alarm2TextAnalogwert1"):             // 26.Alarm2 Text
+                case ("Alarm2TextAnalogwert2"):
+                case ("Alarm2TextAnalogwert3"):
+                case ("Alarm2TextAnalogwert4"):
+                case ("Alarm2TextAnalogwert5"):
+                case ("Alarm2TextAnalogwert6"):
+                    OnChanged("Alarm2Text");
+                    OnChanged("AlarmText");
                     break;
             }
             
