@@ -109,19 +109,23 @@ namespace Ls600OnlineVisualisierung.Tests
         }
 
         [Fact]
-        public void ChargeUndAbgeschlosseneChargeZeigenTitelUndZeilen()
+        public void ChargenZeigenTitelUndEineAmGeraetUmbenannteZeile()
         {
-            ChargenModel charge = Oberflaechenthread.Ausfuehren(() => new ChargenModel(2, 0));
-            ChargenAbgeschlossenModel abgeschlossen = Oberflaechenthread.Ausfuehren(() => new ChargenAbgeschlossenModel(2, 0));
-            Assert.True(Holen(charge, () => charge.RechteSpalte3.Wert != "" && charge.ChargenName.Wert != ""));
-            Assert.True(Holen(abgeschlossen, () => abgeschlossen.RechteSpalte4.Wert != "" && abgeschlossen.ChargenName.Wert != ""));
+            List<string> geaendert = new List<string>(), geaendertAbgeschlossen = new List<string>();
+            ChargenViewModel charge = Bauen<ChargenViewModel>(geaendert);
+            ChargenAbgeschlossenViewModel abgeschlossen = Bauen<ChargenAbgeschlossenViewModel>(geaendertAbgeschlossen);
+            Assert.True(GeraetImTest.Warten(() => charge.LinkeSpalte3 == "Bediener" && abgeschlossen.LinkeSpalte3 == "Bediener"
+                && charge.TitelZeilenText.EndsWith(" - Charge 1") && abgeschlossen.TitelZeilenText.EndsWith(" - Charge 4710")));
+            Vergessen(geaendert, geaendertAbgeschlossen);
 
-            ChargenViewModel vm = OhneKonstruktor<ChargenViewModel>("m_ChargenModel", charge);
-            Assert.EndsWith(" - Charge 1", vm.TitelZeilenText);
-            Assert.Equal("Bediener", vm.LinkeSpalte3);
-            Assert.Equal("Master", vm.RechteSpalte3);
-            Assert.Equal("Charge 4710", abgeschlossen.ChargenName.Wert);
-            Assert.Equal("09.12.2026 06:00", abgeschlossen.RechteSpalte4.Wert);
+            GeraetImTest.Geraet["2.175.2.0.0"] = "Schichtleiter";
+            GeraetImTest.Geraet["2.180.2.0.0"] = "Schichtleiter";
+
+            Assert.True(Gemeldet(geaendert, "LinkeSpalte3") && Gemeldet(geaendertAbgeschlossen, "LinkeSpalte3"));
+            Assert.Equal("Schichtleiter", charge.LinkeSpalte3);
+            Assert.Equal("Schichtleiter", abgeschlossen.LinkeSpalte3);
+            GeraetImTest.Geraet["2.175.2.0.0"] = "Bediener";
+            GeraetImTest.Geraet["2.180.2.0.0"] = "Bediener";
         }
 
         [Fact]

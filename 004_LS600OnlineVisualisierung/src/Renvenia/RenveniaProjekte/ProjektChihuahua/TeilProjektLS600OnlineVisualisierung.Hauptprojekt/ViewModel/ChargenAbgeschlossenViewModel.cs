@@ -56,6 +56,15 @@ namespace Renvenia.ViewModel
                     OnChanged("RechteSpalte10");
                     break;
                 case "LinkeSpalte1":
+                case "LinkeSpalte2":
+                case "LinkeSpalte3":
+                case "LinkeSpalte4":
+                case "LinkeSpalte5":
+                case "LinkeSpalte6":
+                case "LinkeSpalte7":
+                case "LinkeSpalte8":
+                case "LinkeSpalte9":
+                case "LinkeSpalte10":
                     OnChanged("LinkeSpalte1");
                     OnChanged("LinkeSpalte2");
                     OnChanged("LinkeSpalte3");
