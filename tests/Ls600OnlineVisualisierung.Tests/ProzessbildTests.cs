@@ -5,12 +5,14 @@ using Extern.Zugriffsfunktionen;
 using Renvenia.Model;
 using Renvenia.RenveniaBasics;
 using Renvenia.RenveniaDatenbank;
+using Renvenia.ViewModel;
 using Xunit;
 
 namespace Ls600OnlineVisualisierung.Tests
 {
     /// <summary>
-    /// Prozessbild 0 des Geräte-Stand-ins: die Prozessbilddatei über ihr Modell in der Datenbank, ihr Lesen durch HandleProzessbild, die Zahlenformatierung der Objekte
+    /// Prozessbild 0 des Geräte-Stand-ins: die Prozessbilddatei über ihr Modell in der Datenbank, ihr Lesen durch HandleProzessbild, die Zahlenformatierung der Objekte;
+    /// Prozessbild 2 durch sein ViewModel: wann es als geladen gilt
     /// </summary>
     public class ProzessbildTests
     {
@@ -53,6 +55,27 @@ namespace Ls600OnlineVisualisierung.Tests
             Assert.False(HandleProzessbild.GetBargraphMitAlarmmarkierungen(0, 4));
             Assert.True(HandleProzessbild.GetBargraphMitAlarmmarkierungen(0, 7));
             Assert.False(HandleProzessbild.GetObjektExistiert(0, 9));
+        }
+
+        [Fact]
+        public void ProzessbildGiltErstMitSeinerHintergrundfarbeAlsGeladen()
+        {
+            const string Hintergrundfarbe = "2.90.2.2.0";
+            GeraetImTest.Geraet[Hintergrundfarbe] = null;   // das Gerät liefert die Farbe erst nach der Datei
+            bool dateiDa = false;
+            ProzessbildViewModel vm = Oberflaechenthread.Ausfuehren(() =>
+            {
+                ProzessbildViewModel neu = new ProzessbildViewModel();
+                neu.BildIndex = 2;
+                neu.ProzessbildXmlModel.PropertyChanged += (sender, e) => dateiDa = true;
+                return neu;
+            });
+
+            Assert.True(GeraetImTest.Warten(() => dateiDa));
+            Assert.False(vm.bXMLGeladen);
+            GeraetImTest.Geraet[Hintergrundfarbe] = "0xFFFFFF";
+            Assert.True(GeraetImTest.Warten(() => vm.bXMLGeladen));
+            Assert.Equal(0xFFFFFF, vm.Model.ProzessbildHintergrundFarbe.iWert);
         }
 
         [Fact]

@@ -13,6 +13,7 @@ namespace Renvenia.ViewModel
 
         private int m_BildIndex = 0;
         private bool m_XMLGeladen = false;
+        private bool m_XMLEmpfangen = false;
 
         public ProzessbildViewModel()
         {
@@ -25,11 +26,17 @@ namespace Renvenia.ViewModel
         {
             if (e.PropertyName == "ProzessbildXml")
             {
-                bXMLGeladen = true;
+                m_XMLEmpfangen = true;
             }
             else if (e.PropertyName == "ProzessbildName")
             {
                 OnChanged("TitelZeilenText");
+            }
+
+            // erst geladen, wenn auch die Werte von m_Model (Hintergrundfarbe und -bild) da sind
+            if (m_XMLEmpfangen && m_Model.AllValuesValid)
+            {
+                bXMLGeladen = true;
             }
         }
 
@@ -62,6 +69,7 @@ namespace Renvenia.ViewModel
                 if (m_ProzessbildXmlModel != null)
                     removeModelFromKommunikation(m_ProzessbildXmlModel);                                            // alten Datengenerator aus der Kommunikation entfernen
                 bXMLGeladen = false;
+                m_XMLEmpfangen = false;
                 m_ProzessbildXmlModel = new ProzessbildXmlModel(RenveniaDeviceModultabelle.ModulAdresseLs600, m_BildIndex);     // Datengenerator an der Adresse des Prozessbildes instanzieren
                 AddModelToKommunikation(m_ProzessbildXmlModel);                                                             // in Kommunikation aufnehmen
 
