@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using Extern.KonfigSystemIO;
@@ -85,7 +86,8 @@ namespace Ls600OnlineVisualisierung.Tests
         public void ZaehlerDetailZeigtTypWerteUndZeitenDesGewaehltenZaehlers()
         {
             ZaehlerModel zaehler = Oberflaechenthread.Ausfuehren(() => new ZaehlerModel(2));
-            Assert.True(Holen(zaehler, () => zaehler.ZaehlerIntegrator2StopAb.Wert != ""));
+            // alle Werte des Zählers 2; sie kommen in mehreren Antworten
+            Assert.True(Holen(zaehler, () => zaehler.PropertyDictionary.Values.All(p => p.Id.FunktionsId != 70 || p.Id.FunktionsInstanz != 1 || p.Wert != "")));
 
             ZaehlerBildDetailViewModel detail = OhneKonstruktor<ZaehlerBildDetailViewModel>("m_ZaehlerModel", zaehler, "zeitwertungueltig", Ungueltig);
             detail.ZIIndex = 1;
