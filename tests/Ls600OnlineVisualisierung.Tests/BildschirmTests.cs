@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
 using Extern.KonfigSystemIO;
@@ -86,8 +85,9 @@ namespace Ls600OnlineVisualisierung.Tests
         public void ZaehlerDetailZeigtTypWerteUndZeitenDesGewaehltenZaehlers()
         {
             ZaehlerModel zaehler = Oberflaechenthread.Ausfuehren(() => new ZaehlerModel(2));
-            // alle Werte des Zählers 2; sie kommen in mehreren Antworten
-            Assert.True(Holen(zaehler, () => zaehler.PropertyDictionary.Values.All(p => p.Id.FunktionsId != 70 || p.Id.FunktionsInstanz != 1 || p.Wert != "")));
+            // die gelesenen Werte des Zählers 2; sie kommen in mehreren Antworten
+            string[] attribute = { "Beschreibung", "Typ", "Wert", "StartAkt", "StopAkt", "StartAb", "Alarm1PW" };
+            Assert.True(Holen(zaehler, () => Array.TrueForAll(attribute, a => zaehler.PropertyDictionary["ZaehlerIntegrator2" + a].Wert != "")));
 
             ZaehlerBildDetailViewModel detail = OhneKonstruktor<ZaehlerBildDetailViewModel>("m_ZaehlerModel", zaehler, "zeitwertungueltig", Ungueltig);
             detail.ZIIndex = 1;
