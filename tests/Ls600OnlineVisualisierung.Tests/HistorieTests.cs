@@ -70,7 +70,6 @@ namespace Ls600OnlineVisualisierung.Tests
 
             RenveniaSchreiberBildschirmInhalt inhalt = speicher.getBildschim(Zeit(100), cursor, out empfehlung);
 
-            Assert.Equal(0, cursor.Position);
             Assert.Equal(Jetzt, inhalt[0].Zeitstempel.DatumUhrzeit);
             Assert.Equal(640, inhalt.Count);
         }
@@ -246,6 +245,25 @@ namespace Ls600OnlineVisualisierung.Tests
             Assert.Equal(640, inhalt.Count);
             Assert.Equal(zeit.DatumUhrzeit, inhalt[100].Zeitstempel.DatumUhrzeit);
             anzeige.Historie.Close();
+        }
+
+        [Fact]
+        public void ZoomNaheDemJuengstenEndeBehaeltDieJuengstenZeilen()
+        {
+            GruppeEinrichten();
+            DiagramModel model = Oberflaechenthread.Ausfuehren(() => new DiagramModel(2, Gruppe));
+            Assert.True(GeraetImTest.Warten(() => model.AktuellerBildschirminhalt != null));
+            RenveniaSchreiberBildschirmInhalt alt = model.AktuellerBildschirminhalt;
+            DateTime zeit = alt[100].Zeitstempel.DatumUhrzeit;
+
+            // 1:1: die gewählte Zeile steht in der Zoomreihe, keine 319 Zeilen über ihr
+            model.ZoomUmschalten((int)RenveniaHistorieZoom.RenveniaZoomFaktor.Zoom_1_1, 100);
+            Assert.True(GeraetImTest.Warten(() => model.AktuellerBildschirminhalt != alt));
+
+            RenveniaSchreiberBildschirmInhalt inhalt = model.AktuellerBildschirminhalt;
+            Assert.True(inhalt[0].isLetzteGueltigeZeile && inhalt[0].Zeitstempel.DatumUhrzeit >= alt[0].Zeitstempel.DatumUhrzeit);
+            Assert.Equal(zeit, inhalt[(int)(inhalt[0].Zeitstempel.DatumUhrzeit - zeit).TotalSeconds].Zeitstempel.DatumUhrzeit);
+            model.Destroy();
         }
 
         [Fact]

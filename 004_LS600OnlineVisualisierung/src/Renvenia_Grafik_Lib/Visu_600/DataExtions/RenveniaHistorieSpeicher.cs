@@ -134,7 +134,7 @@ namespace Renvenia.Historie.Verarbeitung
                   if (JuengsteZeile.isLetzteGueltigeZeile)
                   {
                      anfang = 0;
-                     cursor.Position = 0;
+                     cursor = new RenveniaHistorieCursorposition(0);
                      if (RenveniaHistorieVerwaltung.HistorieLogLevel == RenveniaHistorieVerwaltung.LogausgabeLevel.Trace)
                      {
                         Logger.Instance.Debug("[H#] Anfangsbereich einschränken (" + anfang + ")");
