@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text;
 using Extern.KonfigSystemIO;
 using Extern.Zugriffsfunktionen;
 using Renvenia.Model;
@@ -54,6 +55,21 @@ namespace Ls600OnlineVisualisierung.Tests
             Assert.False(HandleProzessbild.GetBargraphMitAlarmmarkierungen(0, 4));
             Assert.True(HandleProzessbild.GetBargraphMitAlarmmarkierungen(0, 7));
             Assert.False(HandleProzessbild.GetObjektExistiert(0, 9));
+        }
+
+        [Fact]
+        public void NachKonfigurationsaenderungExistiertNurWasDieNeueDateiHaelt()
+        {
+            GeraetImTest.Verbinden();
+            RenveniaDatenbankSchnittstelle datenbank = RenveniaDatenWaechterSingleton.Instance.GetDatenbankInstanz();
+            datenbank.SchreibeStream(new MemoryStream(Encoding.UTF8.GetBytes("<Wert>2.93.7.0.0=1//2.93.7.1.0=4//2.93.7.2.0=5</Wert>")), ModulAdresse);
+            Assert.True(HandleProzessbild.GetObjektExistiert(7, 2));
+
+            RenveniaDatenWaechterSingleton.Instance.KonfigurationGeaendert();
+            datenbank.SchreibeStream(new MemoryStream(Encoding.UTF8.GetBytes("<Wert>2.93.7.0.0=1//2.93.7.1.0=4</Wert>")), ModulAdresse);
+
+            Assert.True(HandleProzessbild.GetObjektExistiert(7, 1));
+            Assert.False(HandleProzessbild.GetObjektExistiert(7, 2));
         }
 
         [Fact]

@@ -131,12 +131,13 @@ namespace Extern.Zugriffsfunktionen
         #region Objektattribute
 
         /// <summary>
-        /// Ein Objekt existiert, wenn die Prozessbilddatei seine Objektart in die Datenbank geschrieben hat
+        /// Ein Objekt existiert, wenn die Prozessbilddatei seine Objektart seit der letzten Konfigurationsänderung in die Datenbank geschrieben hat
         /// </summary>
         public static bool GetObjektExistiert(int prozessbild, int objekt)
         {
             RenveniaIdWertPaar paar = new RenveniaIdWertPaar(ModulAdresseLs600, (int)ObjektAttribut.ObjektArt, prozessbild, objekt, 0);
-            return DatenWaechter.GetDatenbankInstanz().LeseId(paar);
+            RenveniaDatenbankSchnittstelle datenbank = DatenWaechter.GetDatenbankInstanz();
+            return datenbank.LeseId(paar) && paar.Stempel.Stempel >= datenbank.KonfigurationGueltigAb;
         }
 
         public static SystemIO.TObjektArt GetObjektArt(int prozessbild, int objekt)
