@@ -84,6 +84,7 @@ namespace Renvenia.ViewModel
                 case "EreignisbetriebText":
                 case "GruppenSpeicherrateNormalbetrieb":
                 case "GruppenSpeicherrateZeitbetrieb":
+                case "GruppenSpeicherrateEreignisbetrieb":
                     OnChanged( "GruppenBetriebsartEnum" );
                     OnChanged( "GruppenStatus" );
                     break;
