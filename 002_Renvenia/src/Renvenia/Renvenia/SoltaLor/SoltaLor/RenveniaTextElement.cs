@@ -61,7 +61,7 @@ namespace Renvenia.SoltaLor
                 {
                         set
                         {
-                                SetValue(TextProperty, value.Trim());
+                                SetValue(TextProperty, value == null ? "" : value.Trim());
                         }
                         get { return ((string)GetValue(TextProperty)); }
 
