@@ -4,6 +4,7 @@ using System.Net;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
+using System.Windows.Media.Imaging;
 using Jillzhang.GifUtility;
 
 namespace Renvenia.SoltaLor
@@ -93,13 +94,34 @@ namespace Renvenia.SoltaLor
             }
             else
             {
-                throw new FileNotFoundException("Fehler beim Übertragen eines Bitmaps");
+                System.Diagnostics.Debug.WriteLine("Fehler beim Übertragen eines Bitmaps");
             }
         }
 
         private Image ShowGif(System.IO.Stream imageStream)
         {
             Image functionReturnValue;
+
+            MemoryStream kopie = new MemoryStream();   // die Antwort ist nicht immer rücksetzbar
+            imageStream.CopyTo(kopie);
+            imageStream.Close();
+            kopie.Position = 0;
+            imageStream = kopie;
+            byte[] kopf = new byte[3];
+            int gelesen = imageStream.Read(kopf, 0, 3);
+            imageStream.Seek(0, SeekOrigin.Begin);
+            if (gelesen < 3 || kopf[0] != (byte)'G' || kopf[1] != (byte)'I' || kopf[2] != (byte)'F')
+            {
+                BitmapImage bitmap = new BitmapImage();
+                bitmap.SetSource(imageStream);
+                functionReturnValue = new Image();
+                functionReturnValue.Stretch = Stretch.None;
+                functionReturnValue.Width = bitmap.PixelWidth;
+                functionReturnValue.Height = bitmap.PixelHeight;
+                functionReturnValue.Source = bitmap;
+                imageStream.Close();
+                return functionReturnValue;
+            }
 
             GifImage gif = GIFDecoder.Decode(imageStream);
             if (gif.Frames.Count == 0)
