@@ -320,8 +320,8 @@ namespace Renvenia.SoltaLor
 
           m_BargraphFuellung.Fill = BargraphVordergrundEingefroren;
           m_TextProzentWeiss.Foreground = RenveniaTextElement.TextFarbeEingefroren;
-          SolidColorBrush altePinselfarbe = (SolidColorBrush)Fill;
-          if (altePinselfarbe.Color != Colors.Transparent)
+          SolidColorBrush altePinselfarbe = Fill as SolidColorBrush;
+          if ((Fill != null) && ((altePinselfarbe == null) || (altePinselfarbe.Color != Colors.Transparent)))
           {
             Fill = BargraphHintergrundEingefroren;
           }
