@@ -61,7 +61,7 @@ namespace Renvenia.SoltaLor
 
     private void Command_CanExecuteChanged(object sender, EventArgs e)
     {
-      ICommand command = sender as ICommand;
+      ICommand command = sender as ICommand ?? this.Command;
       if (command.CanExecute(this.CommandParameter))
       {
         this.ButtonGesperrt = false;
