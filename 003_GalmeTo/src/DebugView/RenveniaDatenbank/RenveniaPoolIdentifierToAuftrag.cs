@@ -25,7 +25,14 @@ namespace Renvenia.RenveniaDatenbank
         {
             while (true)
             {
-                work();
+                try
+                {
+                    work();
+                }
+                catch (ArgumentOutOfRangeException ex)
+                {
+                    System.Diagnostics.Debug.WriteLine(ex.Message);
+                }
                 System.Threading.Thread.Sleep(100);
             }
         }
