@@ -50,6 +50,11 @@ namespace Renvenia.RenveniaKommunikation
         /// </summary>
         private Timer m_VerbindungErhoehenTimer = null;
 
+        /// <summary>
+        /// Alle noch ausstehenden Timer für die temporäre Verbindungserhöhung
+        /// </summary>
+        private List<Timer> m_VerbindungErhoehenTimerListe = new List<Timer>();
+
         private RenveniaDatenWaechterSingleton m_DatenWaechter = null;
         private RenveniaDatenbankSchnittstelle m_DatenbankSchnittstelle = null;
 
@@ -89,6 +94,12 @@ namespace Renvenia.RenveniaKommunikation
                 {
                     m_VerbindungErhoehenTimer.Dispose();
                     m_VerbindungErhoehenTimer = null;
+                }
+                lock (m_VerbindungErhoehenTimerListe)
+                {
+                    foreach (Timer offenerTimer in m_VerbindungErhoehenTimerListe)
+                        offenerTimer.Dispose();
+                    m_VerbindungErhoehenTimerListe.Clear();
                 }
             }
         }
@@ -193,7 +204,22 @@ namespace Renvenia.RenveniaKommunikation
                                 {
                                     kommModul.reduziereVerbindungsanzahl();
                                 }
-                                m_VerbindungErhoehenTimer = new Timer(verbindungserhoehungCallback, kommModul, 10000, Timeout.Infinite);
+                                Timer neuerTimer = null;
+                                neuerTimer = new Timer((modulObject) =>
+                                {
+                                    verbindungserhoehungCallback(modulObject);
+                                    lock (m_VerbindungErhoehenTimerListe)
+                                    {
+                                        m_VerbindungErhoehenTimerListe.Remove(neuerTimer);
+                                    }
+                                    neuerTimer.Dispose();
+                                }, kommModul, Timeout.Infinite, Timeout.Infinite);
+                                lock (m_VerbindungErhoehenTimerListe)
+                                {
+                                    m_VerbindungErhoehenTimerListe.Add(neuerTimer);
+                                }
+                                m_VerbindungErhoehenTimer = neuerTimer;
+                                neuerTimer.Change(10000, Timeout.Infinite);
                                 kommAuftrag.AuftragsFehler = RenveniaKommunikationsAuftrag.Fehler.KeinFehler;
                                 kommAuftrag.AuftragsStatus = RenveniaKommunikationsAuftrag.Status.FreigegebenFuerKommunikation;
                             }
