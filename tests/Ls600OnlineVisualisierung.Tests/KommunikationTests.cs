@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using Extern.Zugriffsfunktionen;
 using Renvenia.Model;
@@ -135,6 +137,8 @@ namespace Ls600OnlineVisualisierung.Tests
         public void GeraetOhneAntwortMeldetZeitueberschreitungUndWirdWiederGefragt()
         {
             int port = GeraetImTest.FreierPort();
+            TcpListener stumm = new TcpListener(IPAddress.Loopback, port);   // nimmt die Verbindung an und antwortet nicht
+            stumm.Start();
             RenveniaModul modul = new RenveniaModul(7, 0, "", new Uri("http://127.0.0.1:" + port + "/"), 7, 5, Zugriffsfunktionen.isDeviceProzesswert);
             RenveniaModultabelle.Instance.addModul(modul);
             List<RenveniaKommunikationsFehler> fehler = new List<RenveniaKommunikationsFehler>();
@@ -148,8 +152,7 @@ namespace Ls600OnlineVisualisierung.Tests
                 Assert.True(GeraetImTest.Warten(() => RenveniaKommunikationEthernet.GetSchnittstelle.GetAnzahlEinheitenGesammt(7) == 1));
                 Assert.True(RenveniaKommunikationsVerwaltung.GetSchnittstelle.GetAnzahlAuftraegeInBearbeitung() >= 1);
 
-                // Das Gerät antwortet wieder; die 20 s des Watchdogs sind hier sofort abgelaufen
-                geraet.Start(port);
+                // Die 20 s des Watchdogs sind hier sofort abgelaufen; danach antwortet das Gerät wieder
                 LinkedList<RenveniaUebertragungsEinheit> einheiten = (LinkedList<RenveniaUebertragungsEinheit>)typeof(RenveniaKommunikationEthernet)
                     .GetField("m_UebertragungsListe", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(GeraetImTest.Ethernet);
                 RenveniaUebertragungsEinheit einheit;
@@ -161,12 +164,15 @@ namespace Ls600OnlineVisualisierung.Tests
                     .GetValue(einheit)).Change(0, System.Threading.Timeout.Infinite);
 
                 Assert.True(GeraetImTest.Warten(() => fehler.Exists(f => f.FehlerhafterAuftrag.AuftragsModulAdresse == 7 && f.Uebertragungsfehler == null)));
+                stumm.Stop();
+                geraet.Start(port);
                 Assert.True(GeraetImTest.Warten(() => modul.anzahlMoeglicheVerbindungen == 4));
                 Assert.True(GeraetImTest.Warten(() => Lesen("7.227.0.1.0").Wert == "33"));
             }
             finally
             {
                 GeraetImTest.Ethernet.OnRenveniaKommunikationsfehler -= melden;
+                stumm.Stop();
                 geraet.Stop();
             }
         }

@@ -114,6 +114,7 @@ namespace Renvenia.RenveniaKommunikation
 
                     Ionic.Zlib.ZlibStream unzipStream = new Ionic.Zlib.ZlibStream(unzipedStream, Ionic.Zlib.CompressionMode.Decompress, true);
                     RenveniaKommunikationsAuftrag.CopyStream(antwort, unzipStream);
+                    unzipStream.Close();
                 }
                 catch (System.Exception)
                 {

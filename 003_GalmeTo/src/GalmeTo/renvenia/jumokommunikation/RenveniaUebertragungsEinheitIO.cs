@@ -89,6 +89,7 @@ namespace Renvenia.RenveniaKommunikation
                     Ionic.Zlib.ZlibStream a = new Ionic.Zlib.ZlibStream(MemStream, Ionic.Zlib.CompressionMode.Decompress, true);
 
                     RenveniaKommunikationsAuftrag.CopyStream(unzipStream, a);
+                    a.Close();
 
                     MemStream.Seek(0, SeekOrigin.Begin);
                     MyStream = new StreamReader(MemStream, System.Text.Encoding.UTF8);
@@ -96,7 +97,6 @@ namespace Renvenia.RenveniaKommunikation
                     string antwort = MyStream.ReadToEnd();
 
                     m_Auftrag.PushAntwort(antwort);
-                    downloader_DownloadCompleted(sender, e);
                 }
                 catch (System.Exception)
                 {
@@ -111,6 +111,8 @@ namespace Renvenia.RenveniaKommunikation
                     }
                 }
             }
+
+            downloader_DownloadCompleted(sender, e);
         }
 
         /// <summary>
