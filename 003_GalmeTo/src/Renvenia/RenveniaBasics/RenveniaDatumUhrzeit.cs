@@ -117,6 +117,12 @@ namespace Renvenia.RenveniaBasics
 			catch( FormatException )
 			{
 			}
+			catch( IndexOutOfRangeException )
+			{
+			}
+			catch( OverflowException )
+			{
+			}
 			return timeObject;
 		}
 
