@@ -261,7 +261,7 @@ namespace Renvenia.RenveniaBasics
 
 		public override bool Equals( Object obj )
 		{
-			return base.Equals( obj );
+			return ( this == ( obj as RenveniaIdentifier ) );
 		}
 	}
 }
