@@ -53,7 +53,7 @@ namespace Renvenia.RenveniaKommunikation
         {
             bool hatGeklappt = false;
 
-            lock (this)
+            lock (m_IdWertListe)
             {
                 if (KannIdHinzugefuegtWerden)
                 {
