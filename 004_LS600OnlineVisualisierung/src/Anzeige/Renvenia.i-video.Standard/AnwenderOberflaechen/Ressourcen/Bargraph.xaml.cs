@@ -69,7 +69,7 @@ namespace Ressourcen
         #region AnalogKanalFarbe
         public static readonly DependencyProperty AnalogKanalFarbeProperty =
             DependencyProperty.Register("AnalogKanalFarbe", typeof(Brush), typeof(Bargraph),
-                new PropertyMetadata(null));
+                new PropertyMetadata(null, AnalogWertPropertyChange));
 
 
 
@@ -319,7 +319,7 @@ namespace Ressourcen
         #region BargraphHintergrundHoehe
         public static readonly DependencyProperty BargraphHintergrundHoeheProperty =
             DependencyProperty.Register("BargraphHintergrundHoehe", typeof(double), typeof(Bargraph),
-                new PropertyMetadata(0.0));
+                new PropertyMetadata(0.0, AnalogWertPropertyChange));
 
 
 
@@ -664,6 +664,7 @@ namespace Ressourcen
                     Bargraphsender.Alarm1Line.Visibility = Visibility.Collapsed;
                     break;
             }
+            Bargraphhintergundaktualisierung(sender);
         }
         #endregion
         #region Alarm2Visible
@@ -709,6 +710,7 @@ namespace Ressourcen
                     Bargraphsender.Alarm2Line.Visibility = Visibility.Collapsed;
                     break;
             }
+            Bargraphhintergundaktualisierung(sender);
         }
         #endregion
 
