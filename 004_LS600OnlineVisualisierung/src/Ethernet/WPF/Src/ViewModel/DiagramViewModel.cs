@@ -60,10 +60,13 @@ namespace Renvenia.ViewModel
                         }
 
                         // wenn der alte Bildschirminhalt gerade empfangen wurde, dann einen neuen Abruf starten
-                        DispatcherTimer dTimer = new DispatcherTimer();
-                        dTimer.Interval = zeitBisAufruf;
-                        dTimer.Tick += new EventHandler( dTimer_Tick );
-                        dTimer.Start();
+                        if ( this.m_RefreshTimer == null ) {
+                            this.m_RefreshTimer = new DispatcherTimer();
+                            this.m_RefreshTimer.Tick += new EventHandler( dTimer_Tick );
+                        }
+                        this.m_RefreshTimer.Stop();
+                        this.m_RefreshTimer.Interval = zeitBisAufruf;
+                        this.m_RefreshTimer.Start();
                     }
                     else {
                         OnChanged( "TimeLineDatumUhrzeit" );
@@ -356,6 +359,7 @@ namespace Renvenia.ViewModel
         #region Attribute und Properties
         // Zeitpunkt, zu dem der letzte Abruf gestartet wurde
         private DateTime m_StartpunktAbruf;
+        private DispatcherTimer m_RefreshTimer;
 
         // Frequenz, mit der aktuelle Werte angefordert werden
         private readonly TimeSpan m_RefreshInterval = new TimeSpan( 0, 0, 0, 2, 0 );
@@ -527,6 +531,7 @@ namespace Renvenia.ViewModel
                         double tempLetzteSichtbareZeile = 0;
                         if ( DiagramModel != null ) {
                             tempLetzteSichtbareZeile = DiagramModel.LetzteSichtbareZeile;
+                            removeModelFromKommunikation( DiagramModel );
                         }
 
                         this.DiagramModel = new DiagramModel( RenveniaDeviceModultabelle.ModulAdresseLs600, BildIndex );
@@ -755,6 +760,9 @@ namespace Renvenia.ViewModel
                     if (currentIndex == m_AnalogIndexMap[this.anzahlAktiverAnalogspuren, index]) {
                         double nominalValue = 0;
                         if ( HistorieAktiv ) {
+                            if ( DiagramModel.AktuellerBildschirminhalt == null || this.PositionSelectedLine >= DiagramModel.AktuellerBildschirminhalt.Count ) {
+                                break;
+                            }
                             nominalValue = DiagramModel.AktuellerBildschirminhalt[this.PositionSelectedLine].AnalogWert[i];
                         }
                         else {
