@@ -345,6 +345,10 @@ namespace Renvenia.ViewModel
         case "Charge5Aktiv":
           OnChanged("ChargenbildAnzeigen");
           break;
+
+        case "FDAOptionVorhanden":
+          OnChanged("KommentarEingabeAnzeigen");
+          break;
       }
     }
     #endregion
