@@ -91,7 +91,7 @@ namespace Renvenia.Model
 
         public void ZoomUmschalten(int Zoomlevel, int TimelinePosition)
         {
-            if (Zoomlevel >= 0 && Zoomlevel <= 6)
+            if (Zoomlevel >= 0 && Zoomlevel <= 6 && AktuellerBildschirminhalt != null)
             {
                 RenveniaHistorieZoom Zoom = new RenveniaHistorieZoom((RenveniaHistorieZoom.RenveniaZoomFaktor)Zoomlevel);
                 RenveniaDatumUhrzeit ZeitschritenZeitstempel = AktuellerBildschirminhalt.getZeile( TimelinePosition ).Zeitstempel;
