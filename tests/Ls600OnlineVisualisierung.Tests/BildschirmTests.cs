@@ -90,6 +90,8 @@ namespace Ls600OnlineVisualisierung.Tests
             Assert.True(Holen(zaehler, () => Array.TrueForAll(attribute, a => zaehler.PropertyDictionary["ZaehlerIntegrator2" + a].Wert != "")));
 
             ZaehlerBildDetailViewModel detail = OhneKonstruktor<ZaehlerBildDetailViewModel>("m_ZaehlerModel", zaehler, "zeitwertungueltig", Ungueltig);
+            List<string> geaendert = new List<string>();
+            detail.PropertyChanged += (sender, e) => geaendert.Add(e.PropertyName);
             detail.ZIIndex = 1;
 
             Assert.Equal("Energie", detail.ZIBeschreibung.Wert);
@@ -99,6 +101,7 @@ namespace Ls600OnlineVisualisierung.Tests
             Assert.Equal(Ungueltig, detail.ZIStopZeitAkt);   // 06.02.2120 06:28:15
             Assert.Equal(Ungueltig, detail.ZIStartZeitAb);   // 01.01.1984 00:00:00
             Assert.True(detail.isAlarm1Aktiv);
+            Assert.Contains("ZIStartZeitAb", geaendert);   // die Werte der letzten Periode folgen dem gewählten Zähler
         }
 
         [Fact]

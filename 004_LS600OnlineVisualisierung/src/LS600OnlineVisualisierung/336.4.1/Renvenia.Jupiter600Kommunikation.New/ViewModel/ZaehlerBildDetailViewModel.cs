@@ -674,6 +674,23 @@ namespace Renvenia.ViewModel
         OnChanged("ZIStopZeitAkt");
         OnChanged("Alarm1Wert");
         OnChanged("Alarm2Wert");
+        OnChanged("ZIWertAb");
+        OnChanged("ZIEinheitAb");
+        OnChanged("ZIStartZeitAb");
+        OnChanged("ZIStopZeitAb");
+        OnChanged("ZIKommaFormat");
+        OnChanged("ZIKommaFormatAb");
+        OnChanged("ZITyp");
+        OnChanged("ZISkalaAnfang");
+        OnChanged("ZISkalaEnde");
+        OnChanged("Alarm1Typ");
+        OnChanged("Alarm2Typ");
+        OnChanged("Alarm1Art");
+        OnChanged("Alarm2Art");
+        OnChanged("isAlarm1Aktiv");
+        OnChanged("isAlarm2Aktiv");
+        OnChanged("AnalogwertFarbeAlarm");
+        OnChanged("BargraphFarbe");
       }
     }
 
