@@ -723,6 +723,15 @@ namespace Renvenia.ViewModel
                 OnChanged("Alarm2Wert");
                 OnChanged("Alarm1Typ");
                 OnChanged("Alarm2Typ");
+                OnChanged("Alarm1Art");
+                OnChanged("Alarm2Art");
+                OnChanged("isAlarm1Aktiv");
+                OnChanged("isAlarm2Aktiv");
+                OnChanged("Alarm1Text");
+                OnChanged("Alarm2Text");
+                OnChanged("AlarmText");
+                OnChanged("AlarmAktiv");
+                OnChanged("AnalogwertFarbeAlarm");
             }
         }
 
