@@ -49,6 +49,7 @@ namespace Renvenia.ViewModel
         private int m_BildIndex = 0;
         private LinkedList<ZeitMarke> m_ZeitmarkenList = new LinkedList<ZeitMarke>();
         private DateTime m_StartpunktAbruf;
+        private DispatcherTimer m_RefreshTimer;
 
         public DigitalDiagramViewModel()
         {
@@ -77,9 +78,14 @@ namespace Renvenia.ViewModel
                     // schöner linearer Prozess, um auf den aktuellen Wert zu warten. Das ganze kann auch als ladevorgang bezeichnet
                     // werden. Daher wollen wir hier ein wenig kleinere Pausen (falls die Datenabholung sehr schnell geht) zulassen
 
-                    DispatcherTimer dTimer = new DispatcherTimer { Interval = zeitbisnächstenAbruf };
-                    dTimer.Tick += new EventHandler(dTimer_Tick);
-                    dTimer.Start();
+                    if (m_RefreshTimer == null)
+                    {
+                        m_RefreshTimer = new DispatcherTimer();
+                        m_RefreshTimer.Tick += new EventHandler(dTimer_Tick);
+                    }
+                    m_RefreshTimer.Stop();
+                    m_RefreshTimer.Interval = zeitbisnächstenAbruf;
+                    m_RefreshTimer.Start();
 
                     break;
 
