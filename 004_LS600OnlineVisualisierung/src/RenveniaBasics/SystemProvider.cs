@@ -55,7 +55,7 @@ namespace Renvenia.RenveniaBasics
                 //Versionsnummer aus Executing-Assembly-String extrahieren
                 string m_StrVersion = Assembly.GetExecutingAssembly().FullName;
 
-                Regex m_RegExVersion = new Regex(@"(?<=Version=)([0-9]{1,3}.[0-9]{1,3}.[0-9]{1,3}.[0-9]{1,3}.[0-9]{1,3})");
+                Regex m_RegExVersion = new Regex(@"(?<=Version=)([0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3}\.[0-9]{1,3})");
                 Match m_Match = m_RegExVersion.Match(m_StrVersion);
 
                 if (m_Match.Success)
