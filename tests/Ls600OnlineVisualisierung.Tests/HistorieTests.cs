@@ -72,6 +72,10 @@ namespace Ls600OnlineVisualisierung.Tests
 
             Assert.Equal(Jetzt, inhalt[0].Zeitstempel.DatumUhrzeit);
             Assert.Equal(640, inhalt.Count);
+
+            // Der Speicher endet auch unten, mit weniger als 640 Zeilen nach dem Ausgangspunkt: der Bildschirm bleibt oben
+            inhalt = Speicher(645, 1, true, true).getBildschim(Zeit(10), new RenveniaHistorieCursorposition(319), out empfehlung);
+            Assert.Equal(Jetzt, inhalt[0].Zeitstempel.DatumUhrzeit);
         }
 
         [Fact]

@@ -170,7 +170,7 @@ namespace Renvenia.Historie.Verarbeitung
             }
 
             //Ende
-            int frameRechts = 639 - cursor.Position;
+            int frameRechts = anfang + 639 - startIndex;
             int historieRechts = m_SpeicherListe.Count - 1 - startIndex;            
 
             if (historieRechts >= frameRechts)
