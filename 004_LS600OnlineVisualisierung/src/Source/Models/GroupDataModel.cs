@@ -224,6 +224,9 @@ namespace Renvenia.Model
             properties.Add("BeschreibungBinaerkontakte5", new RenveniaIdWertPaar());
             properties.Add("BeschreibungBinaerkontakte6", new RenveniaIdWertPaar());
 
+            properties.Add("UeberschriftFenster", new RenveniaIdWertPaar());
+            properties.Add("Hintergrund", new RenveniaIdWertPaar());
+
             // Trennzeichen fix. 
             properties.Add("DezimalTrennzeichen", new RenveniaIdWertPaar(new RenveniaIdentifier(modulAdresse, 2, 0, 3, 0)));
             #endregion Texte
