@@ -25,6 +25,7 @@ namespace Renvenia.ProzessbildObjekte
         private int m_ObjektNummer;
         private int m_IndexDargestelltesBild;
         private Grid m_BitmapContent;
+        private WebClient m_AktuellerDownload;
 
         public RenveniaProzessbildObjektIcon(RenveniaProzessbildObjekt ProzessbildObjektReferenz, int ObjNr)
             : base()
@@ -99,12 +100,15 @@ namespace Renvenia.ProzessbildObjekte
             BildLoeschen();
 
             WebClient wc = new WebClient();
+            m_AktuellerDownload = wc;
             wc.OpenReadCompleted += new OpenReadCompletedEventHandler(imgDownloader_OpenReadCompletedPng);
             wc.OpenReadAsync(UrlBildQuelle);
         }
 
         void imgDownloader_OpenReadCompletedPng(object sender, OpenReadCompletedEventArgs e)
         {
+            if (sender != m_AktuellerDownload)
+                return;
             if (e.Error == null && e.Result != null)
             {
                 // Laden des Bildes erfolgreich
@@ -125,6 +129,7 @@ namespace Renvenia.ProzessbildObjekte
             {
                 // Laden des PNG-Bildes nicht erfolgreich, versuche BMP-Bild zu laden
                 WebClient wc = new WebClient();
+                m_AktuellerDownload = wc;
                 wc.OpenReadCompleted += new OpenReadCompletedEventHandler(imgDownloader_OpenReadCompletedBmp);
                 Uri requestUri = GetBitmapUri(this.m_IndexDargestelltesBild, "bmp");
                 wc.OpenReadAsync(requestUri);                
@@ -133,6 +138,8 @@ namespace Renvenia.ProzessbildObjekte
 
         void imgDownloader_OpenReadCompletedBmp(object sender, OpenReadCompletedEventArgs e)
         {
+            if (sender != m_AktuellerDownload)
+                return;
             if (e.Error == null && e.Result != null)
             {
                 ExtendedImage img = new ExtendedImage();
@@ -178,6 +185,7 @@ namespace Renvenia.ProzessbildObjekte
 
         public void BildLoeschen()
         {
+             m_AktuellerDownload = null;
              m_BitmapContent.Children.Clear();
         }
 
