@@ -263,6 +263,7 @@ namespace Renvenia.RenveniaBasics
                                 {
                                     strReadStream.Write(fileBuffer, 0, j);
                                 }
+                                strReadStream.Position = 0;
                             }
                         }
                         else
