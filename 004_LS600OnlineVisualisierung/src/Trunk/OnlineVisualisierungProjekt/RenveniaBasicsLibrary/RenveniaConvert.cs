@@ -57,9 +57,9 @@ namespace Renvenia.RenveniaBasics
       // Minute mehr als eine übrig:
       if (spanne.TotalMinutes > 1)
       {
-        laufzeitString = spanne.Minutes.ToString()
+        laufzeitString = ((long)spanne.TotalMinutes).ToString()
           + "min "
-          + WandelAufNachkommastellen(spanne.TotalSeconds - spanne.Minutes * 60, 0)
+          + WandelAufNachkommastellen(spanne.TotalSeconds - (long)spanne.TotalMinutes * 60, 0)
           + "s";
       }
       else if (spanne.TotalSeconds > 1)
