@@ -22,7 +22,7 @@ namespace Renvenia.Historie
 
         public IEnumerator<RenveniaSchreiberBildschirmZeile> GetEnumerator()
         {
-            return (IEnumerator<RenveniaSchreiberBildschirmZeile>)m_BildschirmZeilen.GetEnumerator();
+            return m_BildschirmZeilen.GetEnumerator();
         }
 
         /// <summary>
@@ -116,7 +116,7 @@ namespace Renvenia.Historie
 
             for (int i = 0; i < aWerte.Length; i++)
             {
-                aWerte[i] = (double)this.m_BildschirmZeilen[i].AnalogWert[iAnalogKanal];
+                aWerte[i] = this.m_BildschirmZeilen[i].AnalogWert[iAnalogKanal];
             }
             RenveniaAnalogSpur AnalogSpur = new RenveniaAnalogSpur();
             AnalogSpur.PushLine(aWerte);

@@ -101,7 +101,7 @@ namespace Renvenia.ProzessbildObjekte
 
             // Konvertierung und Zuweisung der Objektvordergrundfarbe (Skalentextfarbe) zur Skalentextfarbe
             this.SkalierungTextFarbe = new DeviceColor2SolidColorBrushConverter().Convert(
-                (object)m_ProzessbildObjektReferenz.Vordergrundfarbe(m_ObjektNummer), null, null, null) as SolidColorBrush;
+                m_ProzessbildObjektReferenz.Vordergrundfarbe(m_ObjektNummer), null, null, null) as SolidColorBrush;
 
 
             // Alarmtyp Min und Max ermitteln

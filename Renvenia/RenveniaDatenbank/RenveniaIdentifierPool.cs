@@ -39,8 +39,7 @@ namespace Renvenia.RenveniaDatenbank
             Monitor.Enter(this);
             if (!IdVorhanden(id))
             {
-                RenveniaPoolEintrag myEintrag = new RenveniaPoolEintrag(id);
-                m_IdPool.AddLast(myEintrag);
+                m_IdPool.AddLast(new RenveniaPoolEintrag(id));
             }
             Monitor.Exit(this);
         }

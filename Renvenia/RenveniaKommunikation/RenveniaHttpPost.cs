@@ -50,7 +50,7 @@ namespace Renvenia.RenveniaKommunikation
             if (m_AktuellerStatus == Zustaende.Sleep) // HTTP-POST-Request darf nur ausgeführt werden, wenn Ablage nicht schon aktiv ist
             {
                 m_AktuellerStatus = Zustaende.Working;
-                Uri uri = new Uri(deviceIp, "UE/");
+                Uri uri = new Uri(deviceIp, RenveniaKommunikationsAuftrag.CgiVerzeichnis);
                 string data = rId.Id.ToString() + "=" + rId.Wert;
 
                 WebClient myWebClient = new WebClient();

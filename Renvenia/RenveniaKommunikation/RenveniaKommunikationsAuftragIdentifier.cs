@@ -155,7 +155,7 @@ namespace Renvenia.RenveniaKommunikation
         {
             string regExMuster = "[0-9]{1,5}.[0-9]{1,5}.[0-9]{1,5}.[0-9]{1,5}.[0-9]{1,5}";
             System.Text.RegularExpressions.Regex rAntwortFormat =
-                new System.Text.RegularExpressions.Regex("(?<ID>" + regExMuster + ")=(?<Data>.*?)(?=(//" + regExMuster + ")|</Wert>)");
+                new System.Text.RegularExpressions.Regex("(?<ID>" + regExMuster + ")=(?<Data>.*?)(?=(" + m_DatenTrennerString + regExMuster + ")|</Wert>)");
 
             for (System.Text.RegularExpressions.Match rMatch = rAntwortFormat.Match(AntwortStr); rMatch.Success; rMatch = rMatch.NextMatch())
             {
@@ -206,8 +206,7 @@ namespace Renvenia.RenveniaKommunikation
                 // Nur Daten aus der Idliste in die Datenbank kopieren, welche auch mit gültigen Werten beschrieben wurden. D.h. Alle Ids wo der Identifier benutzt wurde und die Werte zurück geliefert wurden
                 if (rIdWertPaar.WertIstGueltig)
                 {
-                    RenveniaIdWertPaar rIdenWertPaar = new RenveniaIdWertPaar(rIdWertPaar);
-                    Datenbankschnittstelle.SchreibeId(rIdenWertPaar);
+                    Datenbankschnittstelle.SchreibeId(new RenveniaIdWertPaar(rIdWertPaar));
                 }
 
 

@@ -293,17 +293,17 @@ namespace Renvenia.RenveniaKommunikation
         /// <returns>Anzahl der Auftraege deren Status gleich dem übergebene Parameter</returns>
         public int GetAnzahlAuftraegeMitStatus(RenveniaKommunikationsAuftrag.Status Auftragsstatus)
         {
-            int iAnzahlOffeneAuftraege = 0;
+            int anzahl = 0;
             lock (m_AuftragsListe)
             {
-                foreach (RenveniaKommunikationsAuftrag fertigenAuftrag in m_AuftragsListe)
+                foreach (RenveniaKommunikationsAuftrag auftrag in m_AuftragsListe)
                 {
-                    if (fertigenAuftrag.AuftragsStatus == Auftragsstatus)
-                        iAnzahlOffeneAuftraege++;
+                    if (auftrag.AuftragsStatus == Auftragsstatus)
+                        anzahl++;
                 }
             }
 
-            return iAnzahlOffeneAuftraege;
+            return anzahl;
         }
 
         /// <summary>
@@ -313,17 +313,17 @@ namespace Renvenia.RenveniaKommunikation
         /// <returns>Anzahl der Auftraege deren Status ungleich dem übergebene Parameter</returns>
         public int GetAnzahlAuftraegeOhneStatus(RenveniaKommunikationsAuftrag.Status Auftragsstatus)
         {
-            int iAnzahlOffeneAuftraege = 0;
+            int anzahl = 0;
             lock (m_AuftragsListe)
             {
-                foreach (RenveniaKommunikationsAuftrag fertigenAuftrag in m_AuftragsListe)
+                foreach (RenveniaKommunikationsAuftrag auftrag in m_AuftragsListe)
                 {
-                    if (fertigenAuftrag.AuftragsStatus != Auftragsstatus)
-                        iAnzahlOffeneAuftraege++;
+                    if (auftrag.AuftragsStatus != Auftragsstatus)
+                        anzahl++;
                 }
             }
 
-            return iAnzahlOffeneAuftraege;
+            return anzahl;
         }
 
         /// <summary>
@@ -332,13 +332,13 @@ namespace Renvenia.RenveniaKommunikation
         /// <returns>Anzahl der KommunikationsAuftraege</returns>
         public int GetAnzahlAlleAuftraege()
         {
-            int iAnzahlOffeneAuftraege = 0;
+            int anzahl = 0;
             lock (m_AuftragsListe)
             {
-                iAnzahlOffeneAuftraege = m_AuftragsListe.Count;
+                anzahl = m_AuftragsListe.Count;
             }
 
-            return iAnzahlOffeneAuftraege;
+            return anzahl;
         }
 
         // #####################################################################

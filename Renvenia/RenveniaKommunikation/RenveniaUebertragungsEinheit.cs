@@ -109,7 +109,7 @@ namespace Renvenia.RenveniaKommunikation
         /// </summary>
         private void InitObjekt()
         {
-            Uri geraetAdresse = new Uri( m_Auftrag.getGeraeteIp(), "UE/");
+            Uri geraetAdresse = new Uri( m_Auftrag.getGeraeteIp(), RenveniaKommunikationsAuftrag.CgiVerzeichnis);
             m_AbfrageUri = new Uri(geraetAdresse, m_Auftrag.GetAuftragsString());
         }
 
@@ -251,7 +251,7 @@ namespace Renvenia.RenveniaKommunikation
             {
                 if (m_KommunikationsWatchdog != null)
                 {
-                    m_KommunikationsWatchdog.Change(-1, Timeout.Infinite);
+                    m_KommunikationsWatchdog.Change(Timeout.Infinite, Timeout.Infinite);
                     m_KommunikationsWatchdog = null;
                 }
             }

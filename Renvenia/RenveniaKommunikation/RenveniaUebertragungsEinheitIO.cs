@@ -77,24 +77,24 @@ namespace Renvenia.RenveniaKommunikation
         {
             if ((e.Error == null) && (!e.Cancelled))
             {
-                Stream unzipStream;
-                MemoryStream MemStream;
-                StreamReader MyStream = null;
+                Stream gezippteAntwort;
+                MemoryStream entpackteAntwort;
+                StreamReader reader = null;
                 try
                 {
-                    unzipStream = new MemoryStream();   // die Antwort ist nicht immer rücksetzbar
-                    RenveniaKommunikationsAuftrag.CopyStream(e.Result, unzipStream);
-                    unzipStream.Seek(0, SeekOrigin.Begin);
-                    MemStream = new MemoryStream();
-                    Ionic.Zlib.ZlibStream a = new Ionic.Zlib.ZlibStream(MemStream, Ionic.Zlib.CompressionMode.Decompress, true);
+                    gezippteAntwort = new MemoryStream();   // die Antwort ist nicht immer rücksetzbar
+                    RenveniaKommunikationsAuftrag.CopyStream(e.Result, gezippteAntwort);
+                    gezippteAntwort.Seek(0, SeekOrigin.Begin);
+                    entpackteAntwort = new MemoryStream();
+                    Ionic.Zlib.ZlibStream zlibStream = new Ionic.Zlib.ZlibStream(entpackteAntwort, Ionic.Zlib.CompressionMode.Decompress, true);
 
-                    RenveniaKommunikationsAuftrag.CopyStream(unzipStream, a);
-                    a.Close();
+                    RenveniaKommunikationsAuftrag.CopyStream(gezippteAntwort, zlibStream);
+                    zlibStream.Close();
 
-                    MemStream.Seek(0, SeekOrigin.Begin);
-                    MyStream = new StreamReader(MemStream, System.Text.Encoding.UTF8);
+                    entpackteAntwort.Seek(0, SeekOrigin.Begin);
+                    reader = new StreamReader(entpackteAntwort, System.Text.Encoding.UTF8);
 
-                    string antwort = MyStream.ReadToEnd();
+                    string antwort = reader.ReadToEnd();
 
                     m_Auftrag.PushAntwort(antwort);
                 }
@@ -105,9 +105,9 @@ namespace Renvenia.RenveniaKommunikation
                 }
                 finally
                 {
-                    if (MyStream != null)
+                    if (reader != null)
                     {
-                        MyStream.Close();
+                        reader.Close();
                     }
                 }
             }

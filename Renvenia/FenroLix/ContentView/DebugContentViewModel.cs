@@ -27,8 +27,7 @@ namespace Renvenia.FenroLix.ContentView
         {
             DebugContentViewModel viewModel = (sender as DebugContentViewModel);
 
-            var anewLayoutGrid = e.NewValue as Grid;
-            viewModel.LayoutGrid = anewLayoutGrid;
+            viewModel.LayoutGrid = e.NewValue as Grid;
 
             viewModel.InvalidateCommands();
         }

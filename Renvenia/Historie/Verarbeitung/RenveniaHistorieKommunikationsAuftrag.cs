@@ -62,9 +62,9 @@ namespace Renvenia.Historie.Verarbeitung
                 else
                 {
                     // JobId auslesen
-                    string x = ((RenveniaKommunikationsAuftragString)sender).Antwort;
+                    string antwort = ((RenveniaKommunikationsAuftragString)sender).Antwort;
                     Regex r = new Regex("<Job-ID.*?>(?<JobId>.*?)</?Job-ID.*?>");
-                    Match match = r.Match(x);
+                    Match match = r.Match(antwort);
                     if (match.Success)
                     {
                         JobId = Convert.ToInt32(match.Groups["JobId"].Value);
@@ -95,8 +95,7 @@ namespace Renvenia.Historie.Verarbeitung
         private void AuftragPollen()
         {
             // Auftrag
-            bool stream = true;
-            RenveniaKommunikationsAuftragXmlFile kommunikationsAuftrag = new RenveniaKommunikationsAuftragXmlFile(this, this, RenveniaDeviceModultabelle.ModulAdresseLs600, stream);
+            RenveniaKommunikationsAuftragXmlFile kommunikationsAuftrag = new RenveniaKommunikationsAuftragXmlFile(this, this, RenveniaDeviceModultabelle.ModulAdresseLs600, true);
             kommunikationsAuftrag.PushFileName(GetCgiPollString());
             RenveniaKommunikationsVerwaltung.GetSchnittstelle.AddAuftrag(kommunikationsAuftrag);
             kommunikationsAuftrag.OnRenveniaAuftragsstatusAenderung += pollAuftrag_OnRenveniaAuftragsstatusAenderung;
@@ -307,27 +306,25 @@ namespace Renvenia.Historie.Verarbeitung
             List<RenveniaSchreiberBildschirmZeile> uebrigeZeilenZumLoeschen = new List<RenveniaSchreiberBildschirmZeile>();
             foreach (RenveniaSchreiberBildschirmZeile zeile in empfangeneZeilen)
             {
-                RenveniaSchreiberBildschirmZeile aktuelleZeile = zeile;
-                if (aktuelleZeile.Zeitstempel == letzterZeitstempel)
+                if (zeile.Zeitstempel == letzterZeitstempel)
                 {
                     if (++zeitstempelAnzahl >= 8)
                     {
                         Logger.Instance.Warn("[H!] Mehr als 8 Zeitstempel zu einer Sekunde!");
-                        uebrigeZeilenZumLoeschen.Add(aktuelleZeile);
+                        uebrigeZeilenZumLoeschen.Add(zeile);
                     }
                 }
                 else
                 {
                     zeitstempelAnzahl = 0;
-                    letzterZeitstempel = aktuelleZeile.Zeitstempel;
+                    letzterZeitstempel = zeile.Zeitstempel;
                 }
             }
             // alle entfernen
             int anzahlGeloeschterZeilen = uebrigeZeilenZumLoeschen.Count;
             foreach (RenveniaSchreiberBildschirmZeile zeile in uebrigeZeilenZumLoeschen)
             {
-                RenveniaSchreiberBildschirmZeile aktuelleZeile = zeile;
-                empfangeneZeilen.Remove(aktuelleZeile);
+                empfangeneZeilen.Remove(zeile);
             }
             return anzahlGeloeschterZeilen;
         }
@@ -536,8 +533,7 @@ namespace Renvenia.Historie.Verarbeitung
             url += "&time=";
             if (m_HistorieAuftrag.Auftragsart == RenveniaHistorieAuftrag.HistorieAuftragsart.VorwaertsAbruf)
             {
-                RenveniaDatumUhrzeit dattim = m_Speicher.getJuengsteZeile().ZeitstempelOhneMillisekunden;
-                url += dattim.getRenveniaTimeString();
+                url += m_Speicher.getJuengsteZeile().ZeitstempelOhneMillisekunden.getRenveniaTimeString();
             }
             else if (m_HistorieAuftrag.Auftragsart == RenveniaHistorieAuftrag.HistorieAuftragsart.RueckwaertsAbruf)
             {
@@ -554,8 +550,7 @@ namespace Renvenia.Historie.Verarbeitung
 
         private string GetCgiPollString()
         {
-            string url = "getRecorderData.xml&Job-ID=" + JobId;
-            return url;
+            return "getRecorderData.xml&Job-ID=" + JobId;
         }
     }
 }

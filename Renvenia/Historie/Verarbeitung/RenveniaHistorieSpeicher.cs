@@ -361,9 +361,7 @@ namespace Renvenia.Historie.Verarbeitung
             for (int i = Anfangspunkt; i < Endpunkt; i++)
                ausgabeListe.Add(m_SpeicherListe[i]);
 
-            RenveniaSchreiberBildschirmInhalt daten;
-            daten = new RenveniaSchreiberBildschirmInhalt(ausgabeListe);
-            return daten;
+            return new RenveniaSchreiberBildschirmInhalt(ausgabeListe);
          }
          else
          {

@@ -117,18 +117,18 @@ namespace Renvenia.RenveniaKommunikation.DebugView
         {
             get 
             {
-                double dTemp1, dTemp2;
+                double durchsatz, winkel;
 
                 if (!Double.IsNaN(DatenDurchsatzGemittelt))
                 {
-                    dTemp1 = DatenDurchsatzGemittelt;
+                    durchsatz = DatenDurchsatzGemittelt;
 
-                    if (dTemp1 > 3072)
+                    if (durchsatz > 3072)
                     {
-                        dTemp1 = 3072.0;
+                        durchsatz = 3072.0;
                     }
-                    dTemp2 = (270 * (dTemp1)) / 3072.0;
-                    return dTemp2 + 135;
+                    winkel = (270 * (durchsatz)) / 3072.0;
+                    return winkel + 135;
                 }
                 else
                 {
@@ -141,23 +141,23 @@ namespace Renvenia.RenveniaKommunikation.DebugView
 
         string RangeUmschaltungDatendurchsatz(double Durchsatz)
         {
-            string strTemp1 = "";
-            string strTemp2 = "";
+            string text = "";
+            string einheit = "";
             System.Globalization.NumberFormatInfo NumbFormInfo;
 
             if (Durchsatz > Math.Pow(1024, 2))
             {
                 Durchsatz /= Math.Pow(1024, 2);
-                strTemp2 = " MB/s";
+                einheit = " MB/s";
             }
             else if (Durchsatz > 1024)
             {
                 Durchsatz /= 1024;
-                strTemp2 = " kB/s";
+                einheit = " kB/s";
             }
             else
             {
-                strTemp2 = " B/s";
+                einheit = " B/s";
             }
 
             NumbFormInfo = new System.Globalization.NumberFormatInfo();
@@ -165,10 +165,10 @@ namespace Renvenia.RenveniaKommunikation.DebugView
             NumbFormInfo.NumberDecimalDigits = 1;
             NumbFormInfo.NumberGroupSeparator = "";
 
-            strTemp1 = string.Format(Durchsatz.ToString("N", NumbFormInfo));
-            strTemp1 += strTemp2;
+            text = string.Format(Durchsatz.ToString("N", NumbFormInfo));
+            text += einheit;
 
-            return (strTemp1);
+            return (text);
         }
     }
 
