@@ -755,10 +755,10 @@ namespace Renvenia.SoltaLor
                 else
                 {
                     double skalierungsbreite = skalierungMax - skalierungMin;
-                    double icTranslateX = -1 * skalierungMin;
+                    double skalaVersatz = -1 * skalierungMin;
                     if (skalierungsbreite != 0)
                     {
-                        rueckgabewert = (grenzwert + icTranslateX) * (this.Height) / skalierungsbreite;
+                        rueckgabewert = (grenzwert + skalaVersatz) * (this.Height) / skalierungsbreite;
                     }
                     else
                     {

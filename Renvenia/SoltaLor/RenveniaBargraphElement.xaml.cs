@@ -12,7 +12,7 @@ namespace Renvenia.SoltaLor
     #region DPs
 
     public static readonly DependencyProperty ProzentwertProperty =
-        DependencyProperty.Register("Prozentwert", typeof(double), typeof(RenveniaBargraphElement), new PropertyMetadata((double)0.0, RenveniaBargraphElementProzesswertChanged));
+        DependencyProperty.Register("Prozentwert", typeof(double), typeof(RenveniaBargraphElement), new PropertyMetadata(0.0, RenveniaBargraphElementProzentwertChanged));
 
     virtual public double Prozentwert
     {
@@ -20,7 +20,7 @@ namespace Renvenia.SoltaLor
       set { SetValue(ProzentwertProperty, value); }
     }
 
-    static void RenveniaBargraphElementProzesswertChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
+    static void RenveniaBargraphElementProzentwertChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
     {
       RenveniaBargraphElement TargetObject = (RenveniaBargraphElement)sender;
       TargetObject.prozentwertAenderung((double)e.NewValue);
@@ -64,7 +64,7 @@ namespace Renvenia.SoltaLor
     }
 
     public static readonly DependencyProperty SkalierungsAnfangProperty =
-        DependencyProperty.Register("SkalierungsAnfang", typeof(double), typeof(RenveniaBargraphElement), new PropertyMetadata((double)0.0, RenveniaBargraphElementSkalierungsAnfangChanged));
+        DependencyProperty.Register("SkalierungsAnfang", typeof(double), typeof(RenveniaBargraphElement), new PropertyMetadata(0.0, RenveniaBargraphElementSkalierungsAnfangChanged));
 
     virtual public double SkalierungsAnfang
     {
@@ -79,7 +79,7 @@ namespace Renvenia.SoltaLor
     }
 
     public static readonly DependencyProperty SkalierungsEndeProperty =
-        DependencyProperty.Register("SkalierungsEnde", typeof(double), typeof(RenveniaBargraphElement), new PropertyMetadata((double)0.0, RenveniaBargraphElementSkalierungsEndeChanged));
+        DependencyProperty.Register("SkalierungsEnde", typeof(double), typeof(RenveniaBargraphElement), new PropertyMetadata(0.0, RenveniaBargraphElementSkalierungsEndeChanged));
 
     virtual public double SkalierungsEnde
     {
@@ -94,7 +94,7 @@ namespace Renvenia.SoltaLor
     }
 
     public static readonly DependencyProperty IstwertProperty =
-        DependencyProperty.Register("Istwert", typeof(double), typeof(RenveniaBargraphElement), new PropertyMetadata((double)0.0, RenveniaBargraphElementIstwertChanged));
+        DependencyProperty.Register("Istwert", typeof(double), typeof(RenveniaBargraphElement), new PropertyMetadata(0.0, RenveniaBargraphElementIstwertChanged));
 
     virtual public double Istwert
     {

@@ -50,7 +50,7 @@ namespace Renvenia.SoltaLor
         public override void Add(UIElement Element)
         {
             BildLoeschen();
-            if (((object)Element).GetType().IsSubclassOf(typeof(RenveniaWindow))) { throw new NeverAddRenveniaWindowException(); }
+            if (Element.GetType().IsSubclassOf(typeof(RenveniaWindow))) { throw new NeverAddRenveniaWindowException(); }
             this.m_BitmapContent.Children.Add(Element);
         }
 
@@ -63,8 +63,7 @@ namespace Renvenia.SoltaLor
         public Uri GetBitmapUri(string dateiEndung)
         {
             string strBMP = m_BildPfadAbsolut.Replace(System.IO.Path.GetExtension(m_BildPfadAbsolut), "." + dateiEndung);
-            Uri uri = new Uri(strBMP, UriKind.Absolute);
-            return uri;
+            return new Uri(strBMP, UriKind.Absolute);
         }
 
         public void BildQuelle(Uri UrlBildQuelle)

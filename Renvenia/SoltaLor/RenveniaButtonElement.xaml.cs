@@ -110,9 +110,7 @@ namespace Renvenia.SoltaLor
 
     public override int Message(RenveniaMessage NeueMessage)
     {
-      int ret = 0;
-      ret = base.Message(NeueMessage);
-      return ret;
+      return base.Message(NeueMessage);
     }
 
     #endregion

@@ -32,8 +32,8 @@ namespace Renvenia.SoltaLor
 
                 private void ZeichneKreuz()
                 {
-                        KreuzBitmap test = new KreuzBitmap();
-                        this.Add(test);
+                        KreuzBitmap kreuz = new KreuzBitmap();
+                        this.Add(kreuz);
                 }
                 
         }

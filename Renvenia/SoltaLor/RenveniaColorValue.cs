@@ -36,8 +36,8 @@ namespace Renvenia.SoltaLor
             {
                 //Ermitteln der RGB-Werte aus der Indexzahl
                 //Umrechnen der Indexzahl nach Normalwerten
-                byte Rot = (byte)System.Math.Floor((double)(deviceColor / 32.0));
-                byte Gruen = (byte)System.Math.Floor((double)((deviceColor - (Rot * 32)) / 4.0));
+                byte Rot = (byte)System.Math.Floor(deviceColor / 32.0);
+                byte Gruen = (byte)System.Math.Floor((deviceColor - (Rot * 32)) / 4.0);
                 byte Blau = (byte)(deviceColor - (Rot * 32) - (Gruen * 4));
 
                 switch (Rot)

@@ -105,18 +105,18 @@ namespace Renvenia.SoltaLor
 
         private void AddElements()
         {
-            Polyline lineInput = new Polyline();
-            lineInput.StrokeThickness = 1;
-            lineInput.Stroke = RenveniaRahmenElement.Blaugrau;
+            Polyline trennlinie = new Polyline();
+            trennlinie.StrokeThickness = 1;
+            trennlinie.Stroke = RenveniaRahmenElement.Blaugrau;
 
-            Point pointInput = new Point(0, 0.5);
-            Point pointOutput = new Point(Width, 0.5);
-            System.Windows.Media.PointCollection collectionInput = new System.Windows.Media.PointCollection();
-            collectionInput.Add(pointInput);
-            collectionInput.Add(pointOutput);
-            lineInput.Points = collectionInput;
+            Point linienAnfang = new Point(0, 0.5);
+            Point linienEnde = new Point(Width, 0.5);
+            System.Windows.Media.PointCollection linienPunkte = new System.Windows.Media.PointCollection();
+            linienPunkte.Add(linienAnfang);
+            linienPunkte.Add(linienEnde);
+            trennlinie.Points = linienPunkte;
            
-            m_spDialogFenster.Children.Add(lineInput);
+            m_spDialogFenster.Children.Add(trennlinie);
         }
 
         /// <summary>

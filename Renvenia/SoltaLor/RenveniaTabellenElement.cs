@@ -103,7 +103,7 @@ namespace Renvenia.SoltaLor
 
         public void AddZeile(RenveniaTabellenZeile zeile)
         {
-            double YPosition = m_AktuelleHoeheAllerZeilen + (double)m_ZeilenAbstand * (double)m_AktuelleAnzahlZeilen;
+            double YPosition = m_AktuelleHoeheAllerZeilen + m_ZeilenAbstand * (double)m_AktuelleAnzahlZeilen;
             zeile.SetValue(Canvas.TopProperty, YPosition);
             zeile.Fill = new SolidColorBrush(Colors.Transparent);
 

@@ -168,7 +168,7 @@ namespace Renvenia.SoltaLor
 
             RenveniaMessage NeueMessage = new RenveniaMessage();
             NeueMessage.Type = RenveniaMessage.MessageType.Entfernen;
-            NeueMessage.iData = 1;
+            NeueMessage.iData = (int)GrundFuerSchliessen.CloseButton;
             NeueMessage.Sender = this;
 
             this.Message(NeueMessage);
