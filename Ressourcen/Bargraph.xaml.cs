@@ -200,7 +200,7 @@ namespace Ressourcen
                 AnalogWertProzent = 0;
             }
               
-            Brush analogkanalfarbe = (Brush)Bar.AnalogKanalFarbe;
+            Brush analogkanalfarbe = Bar.AnalogKanalFarbe;
             
 
             if (Bar.Alarm1ProzesswertAnalogwert && Bar.Alarm1ArtAnalogwert ==SystemIO.TAlarmArt._alarm_list)
@@ -234,8 +234,7 @@ namespace Ressourcen
             Bar.Alarm2Min.Fill = Bar.AnalogKanalFarbe;
             Bar.Alarm2Max.Fill = Bar.AnalogKanalFarbe;
 
-            double UmrechnungBargraph = (AnalogWertProzent * Bar.BargraphHintergrundHoehe) / 100;
-            Bar.BargraphVordergrundHoehe = UmrechnungBargraph;
+            Bar.BargraphVordergrundHoehe = (AnalogWertProzent * Bar.BargraphHintergrundHoehe) / 100;
             Double alarm1wert = Bar.Alarm1Wert;
             Double alarm2wert = Bar.Alarm2Wert;
             Double AlarmLine1;
@@ -443,11 +442,11 @@ namespace Ressourcen
         {
             Bargraph Bargraphsender = sender as Bargraph;
             double Position = (double)e.NewValue;
-            Thickness Bargraph = new Thickness();
+            Thickness margin = new Thickness();
             Double Abstand = 10;
-            Bargraph.Bottom = Position + Abstand;
+            margin.Bottom = Position + Abstand;
 
-            Bargraphsender.Alarm1GrenzwertMin.Margin = Bargraph;
+            Bargraphsender.Alarm1GrenzwertMin.Margin = margin;
         }
         #endregion
 
@@ -467,11 +466,11 @@ namespace Ressourcen
         {
             Bargraph Bargraphsender = sender as Bargraph;
             double Position = (double)e.NewValue;
-            Thickness Bargraph = new Thickness();
+            Thickness margin = new Thickness();
             Double Abstand = 20;
-            Bargraph.Bottom = Position + Abstand;
+            margin.Bottom = Position + Abstand;
 
-            Bargraphsender.Alarm1GrenzwertMax.Margin = Bargraph;
+            Bargraphsender.Alarm1GrenzwertMax.Margin = margin;
         }
         #endregion
 
@@ -491,11 +490,11 @@ namespace Ressourcen
         {
             Bargraph Bargraphsender = sender as Bargraph;
             double Position = (double)e.NewValue;
-            Thickness Bargraph = new Thickness();
+            Thickness margin = new Thickness();
             Double Abstand = 10;
-            Bargraph.Bottom = Position + Abstand;
+            margin.Bottom = Position + Abstand;
 
-            Bargraphsender.Alarm2GrenzwertMin.Margin = Bargraph;
+            Bargraphsender.Alarm2GrenzwertMin.Margin = margin;
         }
         #endregion
 
@@ -515,11 +514,11 @@ namespace Ressourcen
         {
             Bargraph Bargraphsender = sender as Bargraph;
             double Position = (double)e.NewValue;
-            Thickness Bargraph = new Thickness();
+            Thickness margin = new Thickness();
             Double Abstand = 20;
-            Bargraph.Bottom = Position + Abstand;
+            margin.Bottom = Position + Abstand;
 
-            Bargraphsender.Alarm2GrenzwertMax.Margin = Bargraph;
+            Bargraphsender.Alarm2GrenzwertMax.Margin = margin;
         }
         #endregion
 
@@ -539,22 +538,22 @@ namespace Ressourcen
         {
             Bargraph Bargraphsender = sender as Bargraph;
             double Position = (double)e.NewValue;
-            Thickness Bargraph = new Thickness();
+            Thickness margin = new Thickness();
             Double Abstand = 10;
-            Bargraph.Bottom = Position + Abstand;
+            margin.Bottom = Position + Abstand;
 
-            Bargraphsender.Alarm1Min.Margin = Bargraph;
+            Bargraphsender.Alarm1Min.Margin = margin;
             Bargraphsender.Alarm1GrenzwertMinPosition = Position;
 
             Double Abstandmax = 20;
-            Bargraph.Bottom = Position + Abstandmax;
+            margin.Bottom = Position + Abstandmax;
 
-            Bargraphsender.Alarm1Max.Margin = Bargraph;
+            Bargraphsender.Alarm1Max.Margin = margin;
             Bargraphsender.Alarm1GrenzwertMaxPosition = Position;
 
-            Bargraph.Bottom = Position;
+            margin.Bottom = Position;
 
-            Bargraphsender.Alarm1Line.Margin = Bargraph;
+            Bargraphsender.Alarm1Line.Margin = margin;
 
         }
         #endregion
@@ -575,22 +574,22 @@ namespace Ressourcen
         {
             Bargraph Bargraphsender = sender as Bargraph;
             double Position = (double)e.NewValue;
-            Thickness Bargraph = new Thickness();
+            Thickness margin = new Thickness();
             Double Abstand = 10;
-            Bargraph.Bottom = Position + Abstand;
+            margin.Bottom = Position + Abstand;
 
-            Bargraphsender.Alarm2Min.Margin = Bargraph;
+            Bargraphsender.Alarm2Min.Margin = margin;
             Bargraphsender.Alarm2GrenzwertMinPosition = Position;
 
             Double Abstandmax = 20;
-            Bargraph.Bottom = Position + Abstandmax;
+            margin.Bottom = Position + Abstandmax;
 
-            Bargraphsender.Alarm2Max.Margin = Bargraph;
+            Bargraphsender.Alarm2Max.Margin = margin;
             Bargraphsender.Alarm2GrenzwertMaxPosition = Position;
 
-            Bargraph.Bottom = Position;
+            margin.Bottom = Position;
 
-            Bargraphsender.Alarm2Line.Margin = Bargraph;
+            Bargraphsender.Alarm2Line.Margin = margin;
         }
         #endregion
 

@@ -19,8 +19,8 @@ namespace Renvenia.Command
 
             if (Application.Current.RootVisual.GetType() == typeof(Ls600OnlineVisualisierung.MainPage))
             {
-                Ls600OnlineVisualisierung.MainPage Port = (Ls600OnlineVisualisierung.MainPage)Application.Current.RootVisual;
-                LayoutElement = Port.LayoutRoot;
+                Ls600OnlineVisualisierung.MainPage mainPage = (Ls600OnlineVisualisierung.MainPage)Application.Current.RootVisual;
+                LayoutElement = mainPage.LayoutRoot;
             }
 
             if (LayoutElement != null)

@@ -13,14 +13,14 @@ namespace Renvenia.Command
             m_WindowToClose = window;
         }
 
-        void ClosedWindow()
+        void CloseView()
         {
             Grid LayoutElement = null;
 
             if (Application.Current.RootVisual.GetType() == typeof(Ls600OnlineVisualisierung.MainPage))
             {
-                Ls600OnlineVisualisierung.MainPage Port = (Ls600OnlineVisualisierung.MainPage)Application.Current.RootVisual;
-                LayoutElement = Port.LayoutRoot;
+                Ls600OnlineVisualisierung.MainPage mainPage = (Ls600OnlineVisualisierung.MainPage)Application.Current.RootVisual;
+                LayoutElement = mainPage.LayoutRoot;
             }
 
             if (LayoutElement != null)
@@ -40,7 +40,7 @@ namespace Renvenia.Command
 
         public override void Execute(object parameter)
         {
-            ClosedWindow();
+            CloseView();
         }
 
         public override bool CanExecute(object parameter)

@@ -3,7 +3,7 @@ using Renvenia.View;
 namespace Renvenia.Command
 {
     /// <summary>
-    /// 打开批次页面Command入口
+    /// Öffnet das Chargenbild einer Gruppe
     /// </summary>
     public class OpenChargeViewCommand : OpenViewCommand
     {
@@ -15,7 +15,7 @@ namespace Renvenia.Command
         }
 
         /// <summary>
-        /// 构建新的视图
+        /// Erzeugt die View des Chargenbildes
         /// </summary>
         protected override System.Windows.FrameworkElement createNewView()
         {

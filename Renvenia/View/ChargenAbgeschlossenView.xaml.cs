@@ -23,18 +23,18 @@ namespace Renvenia.View
         public static readonly DependencyProperty IndexProperty =
             DependencyProperty.Register(
                 "Index", typeof(int), typeof(ChargenAbgeschlossenView),
-                new PropertyMetadata((int)0, ChargenAbgeschlossenView.IndexChanged));
+                new PropertyMetadata(0, ChargenAbgeschlossenView.IndexChanged));
 
         private static void IndexChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
-            ChargenAbgeschlossenView despCtrl = sender as ChargenAbgeschlossenView;
-            int despIndex = (int)e.NewValue;
+            ChargenAbgeschlossenView view = sender as ChargenAbgeschlossenView;
+            int neuerIndex = (int)e.NewValue;
 
-            ChargenAbgeschlossenViewModel viewModel = despCtrl.Resources["ChargenAbgeschlossenViewModelDataSource"] as ChargenAbgeschlossenViewModel;
+            ChargenAbgeschlossenViewModel viewModel = view.Resources["ChargenAbgeschlossenViewModelDataSource"] as ChargenAbgeschlossenViewModel;
 
             if (null != viewModel)
             {
-                viewModel.BildIndex = despIndex;
+                viewModel.BildIndex = neuerIndex;
             }
         }
     }

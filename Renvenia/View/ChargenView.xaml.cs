@@ -23,18 +23,18 @@ namespace Renvenia.View
         public static readonly DependencyProperty IndexProperty =
             DependencyProperty.Register(
                 "Index", typeof(int), typeof(ChargenView),
-                new PropertyMetadata((int)0, ChargenView.IndexChanged));
+                new PropertyMetadata(0, ChargenView.IndexChanged));
 
         private static void IndexChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
-            ChargenView despCtrl = sender as ChargenView;
-            int despIndex = (int)e.NewValue;
+            ChargenView view = sender as ChargenView;
+            int neuerIndex = (int)e.NewValue;
 
-            ChargenViewModel viewModel = despCtrl.Resources["ChargenViewModelDataSource"] as ChargenViewModel;
+            ChargenViewModel viewModel = view.Resources["ChargenViewModelDataSource"] as ChargenViewModel;
 
             if (null != viewModel)
             {
-                viewModel.BildIndex = despIndex;
+                viewModel.BildIndex = neuerIndex;
             }
         }
     }

@@ -34,8 +34,7 @@ namespace Renvenia.View
 
         private DiagramViewModel getViewModel()
         {
-            DiagramViewModel viewModel = Resources["DiagramViewModelDataSource"] as DiagramViewModel;
-            return viewModel;
+            return Resources["DiagramViewModelDataSource"] as DiagramViewModel;
         }
 
         void AnalogSpuren_SizeChanged(object sender, SizeChangedEventArgs e)

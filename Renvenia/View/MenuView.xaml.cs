@@ -112,10 +112,10 @@ namespace Renvenia.View
              * Menü blendet ein
              */
             MenuView view = sender as MenuView;
-            bool isOpen = (bool)e.NewValue;
+            bool isCovered = (bool)e.NewValue;
             SolidColorBrush activeBrush;
 
-            if (isOpen)
+            if (isCovered)
             {
                 activeBrush = Application.Current.Resources["Renvenia_Dunkelblau"]    as SolidColorBrush;
                 view.MenuEntryList.IsHitTestVisible = false;

@@ -133,7 +133,7 @@ namespace Renvenia.View
         static void BackRefreshNavigationChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
         {
             NavigationsleisteView ViewInstanz = sender as NavigationsleisteView;
-            Boolean BackNavigation = (Boolean)e.NewValue;
+            Boolean BackRefreshNavigation = (Boolean)e.NewValue;
 
             ViewInstanz.MenueIcons.Visibility = Visibility.Collapsed;
             ViewInstanz.BackIcon.Visibility = Visibility.Visible;

@@ -236,16 +236,14 @@ namespace Renvenia.View
                 //Erst Rahmen & Rechtecke anzeigen, diese dann im Hintergrund
                 foreach (IProzessbildObjekt objekt in m_ObjektListe)
                 {
-                    IProzessbildObjekt currentObj = objekt;
-                    if (currentObj.GetType() == typeof(RenveniaProzessbildObjektRahmen) || currentObj.GetType() == typeof(RenveniaProzessbildObjektRechteck))
-                        m_ProzessbildCanvas.Children.Add(currentObj.Graphics);
+                    if (objekt.GetType() == typeof(RenveniaProzessbildObjektRahmen) || objekt.GetType() == typeof(RenveniaProzessbildObjektRechteck))
+                        m_ProzessbildCanvas.Children.Add(objekt.Graphics);
                 }
                 //Jetzt alle weiteren Objekte anzeigen
                 foreach (IProzessbildObjekt objekt in m_ObjektListe)
                 {
-                    IProzessbildObjekt currentObj = objekt;
-                    if (currentObj.GetType() != typeof(RenveniaProzessbildObjektRahmen) && currentObj.GetType() != typeof(RenveniaProzessbildObjektRechteck))
-                        m_ProzessbildCanvas.Children.Add(currentObj.Graphics);
+                    if (objekt.GetType() != typeof(RenveniaProzessbildObjektRahmen) && objekt.GetType() != typeof(RenveniaProzessbildObjektRechteck))
+                        m_ProzessbildCanvas.Children.Add(objekt.Graphics);
                 }
             }
             else

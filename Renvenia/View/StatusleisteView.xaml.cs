@@ -45,8 +45,8 @@ namespace Renvenia.View
     private static void DetailDownMenusAusklappbarChanged(DependencyObject sender, DependencyPropertyChangedEventArgs e)
     {
       StatusleisteView view = sender as StatusleisteView;
-      bool isSchließbar = (bool)e.NewValue;
-      if (!isSchließbar)
+      bool isAusklappbar = (bool)e.NewValue;
+      if (!isAusklappbar)
       {
         view.TimeDetailDownMenu.Visibility = Visibility.Collapsed;
         view.StatusDetailDownMenu.Visibility = Visibility.Collapsed;
