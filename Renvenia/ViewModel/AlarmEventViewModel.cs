@@ -179,11 +179,11 @@ namespace Renvenia.ViewModel
 
                 if ( DatenQuelle == DatenQuellenBeschreibung.AlarmListe)
                 {
-                    inputStream = (AlarmXmlModel.AlarmListenXml.ioStream as Stream);
+                    inputStream = AlarmXmlModel.AlarmListenXml.ioStream;
                 }
                 else if ( DatenQuelle == DatenQuellenBeschreibung.EventListe)
                 {
-                    inputStream = (EventXmlModel.EventListenXml.ioStream as Stream);
+                    inputStream = EventXmlModel.EventListenXml.ioStream;
                 }
 
                 if (inputStream != null)
@@ -203,29 +203,29 @@ namespace Renvenia.ViewModel
                             if (inputMatchOk1.Success == true)
                             {
                                 //erstelle neue Klasse tDatenListe
-                                AlarmEventListItem datenListe = new AlarmEventListItem();
+                                AlarmEventListItem listItem = new AlarmEventListItem();
 
                                 Match matchDate = m_DateRegExp.Match(dataString);
-                                datenListe.DatumText = matchDate.Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                                listItem.DatumText = matchDate.Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
                                 Match matchTime = m_TimeRegExp.Match(dataString);
-                                datenListe.UhrzeitText = matchTime.Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                                listItem.UhrzeitText = matchTime.Value.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
                                 Match matchSymbol = m_SymbolRegExp.Match(dataString);
                                 int intValue = matchSymbol.Value.Length == 0 ? 0 : System.Convert.ToInt16(matchSymbol.Value.ToString(System.Globalization.CultureInfo.InvariantCulture));
                                 Uri iconSource = convertIndexToIconSource((SystemIO.TPFEIL_EREIGNIS)intValue);
-                                datenListe.EreignisIconSource = iconSource == null ? null : new BitmapImage(iconSource);
+                                listItem.EreignisIconSource = iconSource == null ? null : new BitmapImage(iconSource);
 
                                 Match matchEventDesc1 = m_DescriptionRegExp.Match(dataString);
-								datenListe.EreignisText = RenveniaStringWandlungen.HtmlCodierungWandeln(matchEventDesc1.Value.ToString(System.Globalization.CultureInfo.InvariantCulture));
+								listItem.EreignisText = RenveniaStringWandlungen.HtmlCodierungWandeln(matchEventDesc1.Value.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
                                 Match matchEventDesc2 = m_AddDescriptionRegExp.Match(dataString);
 								String addDescrString = RenveniaStringWandlungen.HtmlCodierungWandeln(matchEventDesc2.Value.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
-                                ToolTipService.SetToolTip(datenListe, datenListe.EreignisText + " " + addDescrString);
+                                ToolTipService.SetToolTip(listItem, listItem.EreignisText + " " + addDescrString);
 
                                 //neuen Klasse zu DatenListe hinzufügen
-                                listAlarmEventItems.Add(datenListe);
+                                listAlarmEventItems.Add(listItem);
                             }
                         }
                     }
@@ -336,7 +336,7 @@ namespace Renvenia.ViewModel
                 UIElement viewToClose = null;
 
                 // Achtung! Code abhängig von frontend xaml
-                Grid mainLayoutRoot = (Grid)MainLayoutRoot;
+                Grid mainLayoutRoot = MainLayoutRoot;
                 if (mainLayoutRoot != null)
                 {
                     foreach (UIElement element in mainLayoutRoot.Children)

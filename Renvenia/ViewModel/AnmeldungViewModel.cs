@@ -380,8 +380,7 @@ namespace Renvenia.ViewModel
             RenveniaDiensteVerwaltung.Instance.DienstStarten(new RenveniaBenutzeraktivitaetenDienst());
 
 
-            ICommand OpenFirstViewCommand = new OpenFirstViewCommand();
-            CommandProzessor.Instance.addCommand(OpenFirstViewCommand);
+            CommandProzessor.Instance.addCommand(new OpenFirstViewCommand());
         }
 
         private Visibility m_WaitScreenVisibibility;

@@ -145,7 +145,7 @@ namespace Renvenia.ViewModel
       get
       {
         TFktJaNein fktJaNein = TFktJaNein._nein;
-        if (Model.ZaehlerIntegratorbildAnzeigen.iWert == 1)
+        if ((TFktJaNein)Model.ZaehlerIntegratorbildAnzeigen.iWert == TFktJaNein._ja)
         {
           TZaehlFktArt[] zaehler =
           {
@@ -199,7 +199,7 @@ namespace Renvenia.ViewModel
       get
       {
         TFktJaNein fktJaNein = TFktJaNein._nein;
-        if (Model.ProzessbildAnzeigen.iWert == 1)
+        if ((TFktJaNein)Model.ProzessbildAnzeigen.iWert == TFktJaNein._ja)
         {
           bool[] pbAktiv =
           {
@@ -225,7 +225,7 @@ namespace Renvenia.ViewModel
       get
       {
         TFktJaNein fktJaNein = TFktJaNein._nein;
-        if (Model.ChargenbildAnzeigen.iWert == 1)
+        if ((TFktJaNein)Model.ChargenbildAnzeigen.iWert == TFktJaNein._ja)
         {
           bool[] chargenAktiv =
           {
@@ -261,28 +261,28 @@ namespace Renvenia.ViewModel
     {
       get
       {
-        List<MenuEntry> testItemList = new List<MenuEntry>();
+        List<MenuEntry> menuEntries = new List<MenuEntry>();
 
         foreach(MenuEntryData menuEntryData in m_MenuEntryData)
         {
-          MenuEntry testItem = new MenuEntry();
-          testItem.BitmapSource = new BitmapImage(menuEntryData.bitmapSource);
-          testItem.ButtonCommand = menuEntryData.buttonCommand;
+          MenuEntry menuEntry = new MenuEntry();
+          menuEntry.BitmapSource = new BitmapImage(menuEntryData.bitmapSource);
+          menuEntry.ButtonCommand = menuEntryData.buttonCommand;
           Binding bezeichnungsTextBinding = new Binding(menuEntryData.bezeichnungsTextBindingPath);
           bezeichnungsTextBinding.Mode = BindingMode.OneWay;
           bezeichnungsTextBinding.Source = Model;
-          testItem.SetBinding(MenuEntry.BezeichnungsTextProperty, bezeichnungsTextBinding);
+          menuEntry.SetBinding(MenuEntry.BezeichnungsTextProperty, bezeichnungsTextBinding);
           
           Binding visibilityBinding = new Binding(menuEntryData.visibilityBindingPath);
           visibilityBinding.Mode = BindingMode.OneWay;
           visibilityBinding.Source = menuEntryData.visibilityBindingSource;
           visibilityBinding.Converter = new Enum_JaNein2VisibilityConverter();
-          testItem.SetBinding(TextBlock.VisibilityProperty, visibilityBinding);
+          menuEntry.SetBinding(TextBlock.VisibilityProperty, visibilityBinding);
           
-          testItemList.Add(testItem);
+          menuEntries.Add(menuEntry);
         }
         
-        return testItemList;
+        return menuEntries;
       }
     }
 

@@ -441,58 +441,58 @@ namespace Renvenia.ViewModel
 
 		public TAlarmArt Alarm1Art(int index)
 		{
-            TAlarmArt farbe = TAlarmArt._alarm_off;
+            TAlarmArt alarmArt = TAlarmArt._alarm_off;
 
 			switch (index)
 			{
 				case 0:
-					farbe = (TAlarmArt)m_Model.Alarm1ArtAnalogwert1.iWert;
+					alarmArt = (TAlarmArt)m_Model.Alarm1ArtAnalogwert1.iWert;
 					break;
 				case 1:
-					farbe = (TAlarmArt)m_Model.Alarm1ArtAnalogwert2.iWert;
+					alarmArt = (TAlarmArt)m_Model.Alarm1ArtAnalogwert2.iWert;
 					break;
 				case 2:
-					farbe = (TAlarmArt)m_Model.Alarm1ArtAnalogwert3.iWert;
+					alarmArt = (TAlarmArt)m_Model.Alarm1ArtAnalogwert3.iWert;
 					break;
 				case 3:
-					farbe = (TAlarmArt)m_Model.Alarm1ArtAnalogwert4.iWert;
+					alarmArt = (TAlarmArt)m_Model.Alarm1ArtAnalogwert4.iWert;
 					break;
 				case 4:
-					farbe = (TAlarmArt)m_Model.Alarm1ArtAnalogwert5.iWert;
+					alarmArt = (TAlarmArt)m_Model.Alarm1ArtAnalogwert5.iWert;
 					break;
 				case 5:
-					farbe = (TAlarmArt)m_Model.Alarm1ArtAnalogwert6.iWert;
+					alarmArt = (TAlarmArt)m_Model.Alarm1ArtAnalogwert6.iWert;
 					break;
 			}
-			return farbe;
+			return alarmArt;
 		}
 
 		public TAlarmArt Alarm2Art(int index)
 		{
-            TAlarmArt farbe = TAlarmArt._alarm_off;
+            TAlarmArt alarmArt = TAlarmArt._alarm_off;
 
 			switch (index)
 			{
 				case 0:
-					farbe = (TAlarmArt)m_Model.Alarm2ArtAnalogwert1.iWert;
+					alarmArt = (TAlarmArt)m_Model.Alarm2ArtAnalogwert1.iWert;
 					break;
 				case 1:
-					farbe = (TAlarmArt)m_Model.Alarm2ArtAnalogwert2.iWert;
+					alarmArt = (TAlarmArt)m_Model.Alarm2ArtAnalogwert2.iWert;
 					break;
 				case 2:
-					farbe = (TAlarmArt)m_Model.Alarm2ArtAnalogwert3.iWert;
+					alarmArt = (TAlarmArt)m_Model.Alarm2ArtAnalogwert3.iWert;
 					break;
 				case 3:
-					farbe = (TAlarmArt)m_Model.Alarm2ArtAnalogwert4.iWert;
+					alarmArt = (TAlarmArt)m_Model.Alarm2ArtAnalogwert4.iWert;
 					break;
 				case 4:
-					farbe = (TAlarmArt)m_Model.Alarm2ArtAnalogwert5.iWert;
+					alarmArt = (TAlarmArt)m_Model.Alarm2ArtAnalogwert5.iWert;
 					break;
 				case 5:
-					farbe = (TAlarmArt)m_Model.Alarm2ArtAnalogwert6.iWert;
+					alarmArt = (TAlarmArt)m_Model.Alarm2ArtAnalogwert6.iWert;
 					break;
 			}
-			return farbe;
+			return alarmArt;
 		}
 
 		public RenveniaIdWertPaar Analogwert1 { get { return Analogwert(0); } }

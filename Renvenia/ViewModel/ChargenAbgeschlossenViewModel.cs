@@ -102,9 +102,7 @@ namespace Renvenia.ViewModel
         {
             get
             {
-                String rueckgabe;
-                rueckgabe = m_ChargenModel.ChargenBildText.Wert + " - " + m_ChargenModel.ChargenName.Wert;
-                return rueckgabe;
+                return m_ChargenModel.ChargenBildText.Wert + " - " + m_ChargenModel.ChargenName.Wert;
             }
         }
 

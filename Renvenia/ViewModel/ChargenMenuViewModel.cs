@@ -113,29 +113,29 @@ namespace Renvenia.ViewModel
     {
       get
       {
-        List<MenuEntry> testItemList = new List<MenuEntry>();
+        List<MenuEntry> menuEntries = new List<MenuEntry>();
 
         foreach (MenuEntryData menuEntryData in m_MenuEntryData)
         {
           int modelIndex = m_MenuEntryData.IndexOf(menuEntryData);
-          MenuEntry testItem = new MenuEntry();          
-          testItem.ButtonCommand = menuEntryData.buttonCommand;
+          MenuEntry menuEntry = new MenuEntry();          
+          menuEntry.ButtonCommand = menuEntryData.buttonCommand;
           Binding bezeichnungsTextBinding = new Binding(menuEntryData.bezeichnungsTextBindingPath);
           bezeichnungsTextBinding.Mode = BindingMode.OneWay;
           bezeichnungsTextBinding.Source = Model;
-          testItem.SetBinding(MenuEntry.BezeichnungsTextProperty, bezeichnungsTextBinding);
+          menuEntry.SetBinding(MenuEntry.BezeichnungsTextProperty, bezeichnungsTextBinding);
 
           String bindingPath = "Chargenbild"+(modelIndex+1)+"Vorhanden";
           Binding vorhandenBinding = new Binding(bindingPath);
           vorhandenBinding.Mode = BindingMode.OneWay;
           vorhandenBinding.Source = this;
           
-          testItem.SetBinding(UIElement.VisibilityProperty, vorhandenBinding);
+          menuEntry.SetBinding(UIElement.VisibilityProperty, vorhandenBinding);
 
-          testItemList.Add(testItem);
+          menuEntries.Add(menuEntry);
         }
         
-        return testItemList;
+        return menuEntries;
       }
     }
 

@@ -528,14 +528,14 @@ namespace Renvenia.ViewModel
                         this.AddModelToKommunikation( this.m_GroupDataModel );
                         this.AddModelToKommunikation( this.m_ModelAlarmFarben );
 
-                        double tempLetzteSichtbareZeile = 0;
+                        int tempLetzteSichtbareZeile = 0;
                         if ( DiagramModel != null ) {
                             tempLetzteSichtbareZeile = DiagramModel.LetzteSichtbareZeile;
                             removeModelFromKommunikation( DiagramModel );
                         }
 
                         this.DiagramModel = new DiagramModel( RenveniaDeviceModultabelle.ModulAdresseLs600, BildIndex );
-                        DiagramModel.LetzteSichtbareZeile = (int) tempLetzteSichtbareZeile;
+                        DiagramModel.LetzteSichtbareZeile = tempLetzteSichtbareZeile;
 
                         this.AddModelToKommunikation( this.DiagramModel );
                         /* Die Liste der Zeitmarken sollte geloescht werden, 
@@ -636,8 +636,7 @@ namespace Renvenia.ViewModel
             ZeitMarke[] zeitmarken = new ZeitMarke[m_ZeitmarkenList.Count];
             m_ZeitmarkenList.CopyTo( zeitmarken, 0 );
             if ( index >= 0 && index < zeitmarken.Length ) {
-                ZeitMarke retVal = zeitmarken[index];
-                return retVal;
+                return zeitmarken[index];
             }
             else {
                 return new ZeitMarke();
@@ -934,9 +933,9 @@ namespace Renvenia.ViewModel
         private string getAnalogKanalBezeichner ( int index ) {
             string result = "";
             if ( index < 6 ) {
-                RenveniaBitfeld jB = new RenveniaBitfeld( (ulong) DiagramModel.LangtextAnzeigen.iWert );
+                RenveniaBitfeld langtextBits = new RenveniaBitfeld( (ulong) DiagramModel.LangtextAnzeigen.iWert );
 
-                if ( jB.GetBit( 4 ) ) {
+                if ( langtextBits.GetBit( 4 ) ) {
                     string[] bezeichnerListe = {    GroupDataModel.BeschreibungAnalogwert1.Wert,
                                                     GroupDataModel.BeschreibungAnalogwert2.Wert,
                                                     GroupDataModel.BeschreibungAnalogwert3.Wert,
@@ -1092,9 +1091,8 @@ namespace Renvenia.ViewModel
                 farbe = farbidxListe[index];
             }
 
-            TRGBColor oldColor = new TRGBColor( farbe );
-            SolidColorBrush analogspurbrush = new SolidColorBrush( oldColor.Color ); ;
-            return analogspurbrush;
+            TRGBColor rgbFarbe = new TRGBColor( farbe );
+            return new SolidColorBrush( rgbFarbe.Color );
         }
 
         private SolidColorBrush getBinaerKanalFarbe ( int index ) {
@@ -1109,9 +1107,8 @@ namespace Renvenia.ViewModel
                 };
                 farbe = farbidxListe[index];
             }
-            TRGBColor oldColor = new TRGBColor( farbe );
-            SolidColorBrush binaerspurbrush = new SolidColorBrush( oldColor.Color );
-            return binaerspurbrush;
+            TRGBColor rgbFarbe = new TRGBColor( farbe );
+            return new SolidColorBrush( rgbFarbe.Color );
         }
 
         public double AnalogSpurBreiteWertAchse
@@ -1179,36 +1176,36 @@ namespace Renvenia.ViewModel
                         if ( this.isAnalogKanalAktiv( i ) ) {
                             RenveniaAnalogSpur spur = DiagramModel.getAnalogSpurHistorie( i );
                             if ( spur != null ) {
-                                PathFigure channel1Figure = new PathFigure();
+                                PathFigure channelFigure = new PathFigure();
 
                                 double skalierungsAnfang = this.getAnalogKanalMinSkalierung( i );
                                 double skalierungsEnde = this.getAnalogKanalMaxSkalierung( i );
 
-                                PointCollection channel1Points;
+                                PointCollection channelPoints;
                                 if ( this.Ausrichtung == Diagrammausrichtung.vertikal ) {
-                                    channel1Points = spur.GetPoints( this.AnalogSpurBreiteWertAchse, skalierungsAnfang, skalierungsEnde, Orientation.Horizontal );
+                                    channelPoints = spur.GetPoints( this.AnalogSpurBreiteWertAchse, skalierungsAnfang, skalierungsEnde, Orientation.Horizontal );
                                 }
                                 else {
-                                    channel1Points = spur.GetPoints( this.AnalogSpurBreiteWertAchse, skalierungsAnfang, skalierungsEnde, Orientation.Vertical );
+                                    channelPoints = spur.GetPoints( this.AnalogSpurBreiteWertAchse, skalierungsAnfang, skalierungsEnde, Orientation.Vertical );
                                 }
 
                                 SolidColorBrush lineBrush = getAnalogKanalFarbe( i );
 
-                                if ( channel1Points.Count > 0 ) {
-                                    channel1Figure.StartPoint = channel1Points[0];
-                                    channel1Points.RemoveAt( 0 );
-                                    foreach ( Point p in channel1Points ) {
+                                if ( channelPoints.Count > 0 ) {
+                                    channelFigure.StartPoint = channelPoints[0];
+                                    channelPoints.RemoveAt( 0 );
+                                    foreach ( Point p in channelPoints ) {
                                         LineSegment segment = new LineSegment();
                                         segment.Point = p;
-                                        channel1Figure.Segments.Add( segment );
+                                        channelFigure.Segments.Add( segment );
                                     }
                                 }
 
-                                PathGeometry channel1Geometry = new PathGeometry();
-                                channel1Geometry.Figures = new PathFigureCollection();
-                                channel1Geometry.Figures.Add( channel1Figure );
+                                PathGeometry channelGeometry = new PathGeometry();
+                                channelGeometry.Figures = new PathFigureCollection();
+                                channelGeometry.Figures.Add( channelFigure );
 
-                                Path channel1 = new Path() {
+                                Path channelPath = new Path() {
                                     Stroke = lineBrush,
                                     StrokeThickness = 1,
                                     UseLayoutRounding = false,
@@ -1216,9 +1213,9 @@ namespace Renvenia.ViewModel
                                     HorizontalAlignment = hAlignment,
                                     VerticalAlignment = vAlignment
                                 };
-                                channel1.Data = channel1Geometry;
+                                channelPath.Data = channelGeometry;
 
-                                analogChannels.Children.Add( channel1 );
+                                analogChannels.Children.Add( channelPath );
                             }
                         }
                     }
@@ -2080,10 +2077,10 @@ namespace Renvenia.ViewModel
         {
             get
             {
-                Thickness[] themen = {new Thickness( 0, PositionSelectedLine, 0, 0 ),
+                Thickness[] margins = {new Thickness( 0, PositionSelectedLine, 0, 0 ),
                                       new Thickness( 0, 0, PositionSelectedLine, 0 )
                                      };
-                return themen[(int) Ausrichtung];
+                return margins[(int) Ausrichtung];
             }
         }
 
@@ -2215,11 +2212,11 @@ namespace Renvenia.ViewModel
                 }
             }
 
-            if ( isAlarm1Aktiv( i ) && Alarm1Art( i ) == 2 ) {
+            if ( isAlarm1Aktiv( i ) && Alarm1Art( i ) == (int) Extern.KonfigSystemIO.SystemIO.TAlarmArt._alarm_list ) {
                 TRGBColor farbe = new TRGBColor( m_ModelAlarmFarben.FarbeAlarm1.iWert );
                 retVal = new SolidColorBrush( farbe.Color );
             }
-            if ( isAlarm2Aktiv( i ) && Alarm2Art( i ) == 2 ) {
+            if ( isAlarm2Aktiv( i ) && Alarm2Art( i ) == (int) Extern.KonfigSystemIO.SystemIO.TAlarmArt._alarm_list ) {
                 TRGBColor farbe = new TRGBColor( m_ModelAlarmFarben.FarbeAlarm2.iWert );
                 retVal = new SolidColorBrush( farbe.Color );
             }
@@ -2289,11 +2286,11 @@ namespace Renvenia.ViewModel
                 }
             }
 
-            if ( isAlarm1Aktiv( i ) && Alarm1Art( i ) == 2 ) {
+            if ( isAlarm1Aktiv( i ) && Alarm1Art( i ) == (int) Extern.KonfigSystemIO.SystemIO.TAlarmArt._alarm_list ) {
                 TRGBColor farbe = new TRGBColor( m_ModelAlarmFarben.FarbeAlarm1.iWert );
                 retVal = new SolidColorBrush( farbe.Color );
             }
-            if ( isAlarm2Aktiv( i ) && Alarm2Art( i ) == 2 ) {
+            if ( isAlarm2Aktiv( i ) && Alarm2Art( i ) == (int) Extern.KonfigSystemIO.SystemIO.TAlarmArt._alarm_list ) {
                 TRGBColor farbe = new TRGBColor( m_ModelAlarmFarben.FarbeAlarm2.iWert );
                 retVal = new SolidColorBrush( farbe.Color );
             }

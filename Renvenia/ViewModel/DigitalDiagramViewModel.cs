@@ -772,17 +772,16 @@ namespace Renvenia.ViewModel
             int iFarbe = 0;
             if (index < 6)
             {
-                int[] ids = { GroupDataModel.FarbeBinaerkontakt1.iWert, 
+                int[] farbidxListe = { GroupDataModel.FarbeBinaerkontakt1.iWert, 
                                 GroupDataModel.FarbeBinaerkontakt2.iWert,
                                 GroupDataModel.FarbeBinaerkontakt3.iWert,
                                 GroupDataModel.FarbeBinaerkontakt4.iWert,
                                 GroupDataModel.FarbeBinaerkontakt5.iWert,
                                 GroupDataModel.FarbeBinaerkontakt6.iWert };
-                iFarbe = ids[index];   
+                iFarbe = farbidxListe[index];   
             }
             TRGBColor farbe = new TRGBColor(iFarbe);
-            SolidColorBrush brush = new SolidColorBrush(farbe.Color);
-            return brush;
+            return new SolidColorBrush(farbe.Color);
         }
 
         private void HistoryHochExecuted(object parameter)

@@ -316,18 +316,18 @@ namespace Renvenia.ViewModel
         public Visibility getGruppenVisibility(int modelIndex, bool onlyBinary, bool diagrammAnsicht)
         {
             TGruppeStatus grStatus = (TGruppeStatus)Models[modelIndex].GruppenStatus.iWert;
-            bool notHigiderig = false;
+            bool gruppeAktiv = false;
 
             if (diagrammAnsicht)
             {
-                notHigiderig = grStatus == TGruppeStatus._granzeigespeichern;
+                gruppeAktiv = grStatus == TGruppeStatus._granzeigespeichern;
             }
             else
             {
-                notHigiderig = grStatus != TGruppeStatus._grabgeschaltet;
+                gruppeAktiv = grStatus != TGruppeStatus._grabgeschaltet;
             }
 
-            if (!notHigiderig)
+            if (!gruppeAktiv)
             {
                 return Visibility.Collapsed;
 

@@ -150,7 +150,7 @@ namespace Renvenia.ViewModel
             {
                 if (this._CanExecuteChanged != null)
                 {
-                    this._CanExecuteChanged((object)this, new EventArgs());
+                    this._CanExecuteChanged(this, new EventArgs());
                 }
             }
         }

@@ -142,7 +142,7 @@ namespace Renvenia.ViewModel
                 ProzessbildModel.Prozessbild10Aktiv
             };
 
-            bool bProzessbildAktiv = (bool)(wpProzessbildAktiv[modelIndex].bWert);
+            bool bProzessbildAktiv = wpProzessbildAktiv[modelIndex].bWert;
             if (bProzessbildAktiv == true)
             {
                 return Visibility.Visible;
@@ -230,7 +230,7 @@ namespace Renvenia.ViewModel
             {
                 if (this._CanExecuteChanged != null)
                 {
-                    this._CanExecuteChanged((object)this, new System.EventArgs());
+                    this._CanExecuteChanged(this, new System.EventArgs());
                 }
             }
         }

@@ -119,16 +119,14 @@ namespace Renvenia.ViewModel
         {
             get
             { 
-                System.Windows.Media.Brush b = SystemProvider.Instance.DebugColor;  
-                return b;
+                return SystemProvider.Instance.DebugColor;
             }
         }
         public System.Windows.Visibility WaitScreenTextVisibility
         {
             get
             {
-                System.Windows.Visibility vi = SystemProvider.Instance.PcSimulationAktiv == true ?  System.Windows.Visibility.Visible :  System.Windows.Visibility.Collapsed;
-                return vi;
+                return SystemProvider.Instance.PcSimulationAktiv == true ?  System.Windows.Visibility.Visible :  System.Windows.Visibility.Collapsed;
  
             }
         }

@@ -375,12 +375,12 @@ namespace Renvenia.ViewModel
         {
             Brush Farbe = (Brush)Application.Current.Resources["Weiß-Schrift"];
             TRGBColor normFarbe;
-            if (isAlarm1Aktiv(index) && (Alarm1Art(index)==2))
+            if (isAlarm1Aktiv(index) && (Alarm1Art(index) == (int)Extern.KonfigSystemIO.SystemIO.TAlarmArt._alarm_list))
             {
                 normFarbe = new TRGBColor(m_ModelAlarmFarben.FarbeAlarm1.iWert);
                 Farbe = new SolidColorBrush(normFarbe.Color);
             }
-            if (isAlarm2Aktiv(index) && (Alarm2Art(index)==2))
+            if (isAlarm2Aktiv(index) && (Alarm2Art(index) == (int)Extern.KonfigSystemIO.SystemIO.TAlarmArt._alarm_list))
             {
                 normFarbe = new TRGBColor(m_ModelAlarmFarben.FarbeAlarm2.iWert);
                 Farbe = new SolidColorBrush(normFarbe.Color);

@@ -702,9 +702,7 @@ namespace Renvenia.ViewModel
       get
       {
         // Holen die Brushes aus dem Ressources
-        Brush brFarbe = (Brush)Application.Current.Resources["Mittelgrau-Schrift"]; ;
-
-        return brFarbe;
+        return (Brush)Application.Current.Resources["Mittelgrau-Schrift"];
       }
     }
 
@@ -721,12 +719,12 @@ namespace Renvenia.ViewModel
         Brush brFarbe = (Brush)Application.Current.Resources["Weiß-Schrift"];
         TRGBColor rgbFarbe;
 
-        if (this.isAlarm1Aktiv && (this.Alarm1Art == 2))
+        if (this.isAlarm1Aktiv && (this.Alarm1Art == (int)Extern.KonfigSystemIO.SystemIO.TAlarmArt._alarm_list))
         {
           rgbFarbe = new RenveniaBasics.TRGBColor(m_ModelAlarmFarben.FarbeAlarm1.iWert);
           brFarbe = new SolidColorBrush(rgbFarbe.Color);
         }
-        if (this.isAlarm2Aktiv && (this.Alarm2Art == 2))
+        if (this.isAlarm2Aktiv && (this.Alarm2Art == (int)Extern.KonfigSystemIO.SystemIO.TAlarmArt._alarm_list))
         {
           rgbFarbe = new RenveniaBasics.TRGBColor(m_ModelAlarmFarben.FarbeAlarm2.iWert);
           brFarbe = new SolidColorBrush(rgbFarbe.Color);

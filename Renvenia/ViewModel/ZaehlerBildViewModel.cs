@@ -387,7 +387,7 @@ namespace Renvenia.ViewModel
                 case "ZaehlerIntegrator30Alarm2PW":
                     OnChanged("isAlarm1Aktiv");
                     OnChanged("isAlarm2Aktiv");
-                    for (int i = 1; i <= 30; i++)
+                    for (int i = 1; i <= ZaehlerModel.AnzahlZaehler; i++)
                         OnChanged("ZIWertFarbeAlarm" + i);
                     break;
             }
@@ -1807,13 +1807,13 @@ namespace Renvenia.ViewModel
             Brush FarbeAlarm = (Brush)Application.Current.Resources["Weiß-Schrift"];
 
             TRGBColor oRGBColor;
-            if (isAlarm1Aktiv(index) && Alarm1Art(index) == 2)
+            if (isAlarm1Aktiv(index) && Alarm1Art(index) == (int)Extern.KonfigSystemIO.SystemIO.TAlarmArt._alarm_list)
             {
                 oRGBColor = new TRGBColor(m_ModelAlarmFarben.FarbeAlarm1.iWert);
                 FarbeAlarm = new SolidColorBrush(oRGBColor.Color);
             }
 
-            if (isAlarm2Aktiv(index) && Alarm2Art(index) == 2)
+            if (isAlarm2Aktiv(index) && Alarm2Art(index) == (int)Extern.KonfigSystemIO.SystemIO.TAlarmArt._alarm_list)
             {
                 oRGBColor = new TRGBColor(m_ModelAlarmFarben.FarbeAlarm2.iWert);
                 FarbeAlarm = new SolidColorBrush(oRGBColor.Color);
