@@ -376,7 +376,7 @@ namespace Extern.Zugriffsfunktionen
                 int Subindex = SystemIO.AnalogSelectorIDTable[tableIndex, 4];
 
                 RenveniaSelektor currentSelektor = new RenveniaSelektor(Packet, Order, Index, Tab, Subindex);
-                if ((RenveniaIdentifier)analogSelektor == (RenveniaIdentifier)currentSelektor)
+                if (analogSelektor == currentSelektor)
                 {
                     AttributTabellenIndex = tableIndex;
 
@@ -410,7 +410,7 @@ namespace Extern.Zugriffsfunktionen
                 int Subindex = SystemIO.BinaerSelectorIDTable[tableIndex, 4];
 
                 RenveniaSelektor currentSelektor = new RenveniaSelektor(Packet, Order, Index, Tab, Subindex);
-                if ((RenveniaIdentifier)binaerSelektor == (RenveniaIdentifier)currentSelektor)
+                if (binaerSelektor == currentSelektor)
                 {
                     AttributTabellenIndex = tableIndex;
                     break;

@@ -206,9 +206,7 @@ namespace Extern.Zugriffsfunktionen
 
         static private int GetModulProduktCode()
         {
-            int ModulAdr = 0;
-            ModulAdr = 706520;
-            return ModulAdr;
+            return RenveniaDeviceModul.DeviceProduktcode;
         }
 
         public static string GetBedientext(HandleTexte.KurzText textNr)
@@ -258,8 +256,7 @@ namespace Extern.Zugriffsfunktionen
 
         public static bool isTextProzesswert(RenveniaIdentifier id)
         {
-            bool Rueckgabe = false;
-            return Rueckgabe;
+            return false;
         }
 
         private const int m_ObjektIdFunktionsHeader = 0xFFFF;
@@ -274,9 +271,7 @@ namespace Extern.Zugriffsfunktionen
             id.FunktionsInstanz = 0;
             id.ObjektInstanz = 0;
             id.ObjektId = ObjektIdFunktionsHeader;
-            string rString = GetStrukturTextBasic(id, 0);
-
-            return rString;
+            return GetStrukturTextBasic(id, 0);
         }
 
         public static string GetFunktionsHeader(int modulAdr, int fId)
@@ -289,9 +284,7 @@ namespace Extern.Zugriffsfunktionen
         {
             id.FunktionsInstanz = 0;
             id.ObjektInstanz = 0;
-            string rString = GetStrukturTextBasic(id, 0);
-
-            return rString;
+            return GetStrukturTextBasic(id, 0);
         }
 
         public static string GetStrukturHeader(int modulAdr, int fId, int oId)
@@ -304,9 +297,7 @@ namespace Extern.Zugriffsfunktionen
         {
             // TextIndex 0 von TextLib einmalig auf 1 umpolen wegen Kompatibilität
             iText++;
-            string rString = GetStrukturTextBasic(id, iText);
-
-            return rString;
+            return GetStrukturTextBasic(id, iText);
         }
 
         public static string GetStrukturText(int modulAdr, int fId, int oId, int iText)
@@ -456,9 +447,7 @@ namespace Extern.Zugriffsfunktionen
             //Da der übergebene Index bei 0 anfangt, muss
             //noch einmal +1 gerechnet werden
             kNummer++;
-            string outText = inText.Replace("##", kNummer.ToString());
-
-            return outText;
+            return inText.Replace("##", kNummer.ToString());
         }
 
         public static string GetStringEinheit(SystemIO.EINHEIT EinheitEnum)

@@ -94,8 +94,7 @@ namespace Renvenia.Model
                             if (it.Value.InDatenbankSchreiben)
                             {
                                 Renvenia.RenveniaDatenbank.RenveniaDatenbankSchnittstelle datenbankSchnittstelle = Renvenia.RenveniaDatenbank.RenveniaDatenWaechterSingleton.Instance.GetDatenbankInstanz();
-                                var deviceModulAdresse = Renvenia.RenveniaBasics.RenveniaDeviceModultabelle.ModulAdresseLs600;
-                                datenbankSchnittstelle.SchreibeStream(xmlAuftrag.ioStream, deviceModulAdresse);
+                                datenbankSchnittstelle.SchreibeStream(xmlAuftrag.ioStream, Renvenia.RenveniaBasics.RenveniaDeviceModultabelle.ModulAdresseLs600);
                             }
                             else
                             {

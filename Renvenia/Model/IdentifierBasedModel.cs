@@ -48,13 +48,13 @@ namespace Renvenia.Model
             {
                 if (keyValueIdWertPaar.Value.Id.IsInvalid()) continue;                  // den Wert holen wir erst gar nicht ab
 
-                bool isDataChanged = false;
+                bool mussGelesenWerden = false;
                 if (keyValueIdWertPaar.Value.Stempel == null)                               // wenn das Item mit dem Identifier (RenveniaIdWertPaar) noch keine Zeitstempel hat 
-                    isDataChanged = true;                                               // dann holen wir den Wert ab
+                    mussGelesenWerden = true;                                           // dann holen wir den Wert ab
                 else if (keyValueIdWertPaar.Value.Stempel.Alter >= RefreshInterval)         // ansonsten, wenn der aktuelle Wert aufgrund seines Zeit-Alters neu angefordert werden muss
-                    isDataChanged = true;
+                    mussGelesenWerden = true;
 
-                if (isDataChanged)
+                if (mussGelesenWerden)
                 {
                     string temp = keyValueIdWertPaar.Value.Wert;
                     RenveniaZeitstempel tempStempel = keyValueIdWertPaar.Value.Stempel;
@@ -67,7 +67,7 @@ namespace Renvenia.Model
                     else
                     {
                         if (tempStempel != keyValueIdWertPaar.Value.Stempel &&
-                            keyValueIdWertPaar.Value.Stempel.Stempel != DateTime.MinValue) // #3250 Busfehler
+                            keyValueIdWertPaar.Value.Stempel.Stempel != DateTime.MinValue) // Busfehler
                         {
                             continue;
                         }

@@ -40,20 +40,20 @@ namespace Renvenia.Model
             : base(modulAdresse)
         {
             var properties = new Dictionary<string, RenveniaIdWertPaar>();
-            int texte = HandleTexte.ModulAdresseTexte;
+            int modulAdresseTexte = HandleTexte.ModulAdresseTexte;
 
-            properties.Add("ZahlerBildText", new RenveniaIdWertPaar(new RenveniaIdentifier(texte, 30, 9, 1, 0)));
+            properties.Add("ZahlerBildText", new RenveniaIdWertPaar(new RenveniaIdentifier(modulAdresseTexte, 30, 9, 1, 0)));
 
             // Texte eines Aufzählungswertes liegen auf Instanz Wert+1, der Kopftext eines Objektes auf Instanz 0
             for (int typ = 0; typ < m_TypBezeichner.Length; typ++)
             {
                 properties.Add("ZaehlerIntegratorTypBezeichner" + m_TypBezeichner[typ],
-                    new RenveniaIdWertPaar(new RenveniaIdentifier(texte, FunktionsIdZaehler, typ + 1, Array.IndexOf(m_Attribute, "Typ"), 0)));
+                    new RenveniaIdWertPaar(new RenveniaIdentifier(modulAdresseTexte, FunktionsIdZaehler, typ + 1, Array.IndexOf(m_Attribute, "Typ"), 0)));
             }
             for (int b = 0; b < m_Bezeichner.GetLength(0); b++)
             {
                 properties.Add("ZaehlerIntegratorBezeichner" + m_Bezeichner[b, 0],
-                    new RenveniaIdWertPaar(new RenveniaIdentifier(texte, FunktionsIdZaehler, 0, Array.IndexOf(m_Attribute, m_Bezeichner[b, 1]), 0)));
+                    new RenveniaIdWertPaar(new RenveniaIdentifier(modulAdresseTexte, FunktionsIdZaehler, 0, Array.IndexOf(m_Attribute, m_Bezeichner[b, 1]), 0)));
             }
 
             for (int n = 1; n <= AnzahlZaehler; n++)

@@ -52,8 +52,7 @@ namespace Renvenia.RenveniaBasics
           // nicht abzurunden, sondern als Treppenstufenansicht (Polylinie) zu erzeugen
           if (wertIndex + 1 < anzahlWerte)
           {
-            double yNextTemp = SpurKoordinaten[wertIndex + 1];
-            yNext = convertFehlerfaelle(yNextTemp, minSkalierung, maxSkalierung);
+            yNext = convertFehlerfaelle(SpurKoordinaten[wertIndex + 1], minSkalierung, maxSkalierung);
             if (y != yNext)
             {
               x = this.messwert2Pixelposition(yNext, minSkalierung, maxSkalierung, anzeigenBreite);

@@ -26,14 +26,12 @@ namespace Renvenia.RenveniaBasics
 
 		private ulong IndexToBinaerWert( int Index )
 		{
-			ulong zweierPotenz = (ulong)Math.Pow( 2, Index );
-			return zweierPotenz;
+			return (ulong)Math.Pow( 2, Index );
 		}
 
 		private int BinaerWertToIndex( ulong Wert )
 		{
-			int Index = (int)(Math.Log( Wert, 2 ));
-			return Index;
+			return (int)(Math.Log( Wert, 2 ));
 		}
 
 		public bool GetBitAtDezimalwert( ulong Wert )

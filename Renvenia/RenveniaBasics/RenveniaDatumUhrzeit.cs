@@ -26,9 +26,9 @@ namespace Renvenia.RenveniaBasics
 			DatumUhrzeit = ConvertFromRenveniaStringTime( strRenveniaDatumUhrzeit );
 		}
 	
-		public RenveniaDatumUhrzeit( int iRenveniaMillisekundenZeit, bool bSekundenSeitRenveniaZeitbasis )
+		public RenveniaDatumUhrzeit( int iRenveniaSekundenZeit, bool bSekundenSeitRenveniaZeitbasis )
 		{
-			DatumUhrzeit = ConvertFromRenveniaSekundenWert( iRenveniaMillisekundenZeit, bSekundenSeitRenveniaZeitbasis );
+			DatumUhrzeit = ConvertFromRenveniaSekundenWert( iRenveniaSekundenZeit, bSekundenSeitRenveniaZeitbasis );
 		}
         
         public bool isValid

@@ -33,10 +33,10 @@ namespace Renvenia.RenveniaBasics
     }
 
     /// <summary>
-    /// Konstruktor, dem eine Millisekundenanzahl übergeben werden kann.
+    /// Konstruktor, dem eine Sekundenanzahl übergeben werden kann.
     /// </summary>
-    public RenveniaDeviceDatumUhrzeit(int iRenveniaMillisekundenZeit, bool bSekundenSeitRenveniaZeitbasis)
-      : base(iRenveniaMillisekundenZeit, bSekundenSeitRenveniaZeitbasis)
+    public RenveniaDeviceDatumUhrzeit(int iRenveniaSekundenZeit, bool bSekundenSeitRenveniaZeitbasis)
+      : base(iRenveniaSekundenZeit, bSekundenSeitRenveniaZeitbasis)
     {
     }
 
@@ -104,8 +104,7 @@ namespace Renvenia.RenveniaBasics
         default:
           break;
       }
-      string strTemp = String.Format(strDatumsFormat, this.DatumUhrzeit);     // Konvertierung
-      return strTemp;
+      return String.Format(strDatumsFormat, this.DatumUhrzeit);     // Konvertierung
     }
 
     /// <summary>
@@ -131,8 +130,7 @@ namespace Renvenia.RenveniaBasics
                               + "mm" + strTime
                               + "ss}";
 
-        string strTemp = String.Format(strZeitFormat, this.DatumUhrzeit);     // Konvertierung
-        return strTemp;
+        return String.Format(strZeitFormat, this.DatumUhrzeit);     // Konvertierung
       }
     }
 

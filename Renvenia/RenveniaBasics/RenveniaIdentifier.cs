@@ -251,12 +251,11 @@ namespace Renvenia.RenveniaBasics
 
 		public override int GetHashCode()
 		{
-			int hasValue=( m_Identifier.ModulAdresse
+			return ( m_Identifier.ModulAdresse
 						 + m_Identifier.FunktionsId
 						 + m_Identifier.FunktionsInstanz
 						 + m_Identifier.ObjektId
 						 + m_Identifier.ObjektInstanz);
-			return hasValue;
 		}
 
 		public override bool Equals( Object obj )

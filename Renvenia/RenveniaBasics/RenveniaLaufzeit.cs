@@ -91,8 +91,7 @@ namespace Renvenia.RenveniaBasics
     /// <returns>TimeSpan-Object.</returns>
     private static TimeSpan ConvertRenveniaIntegerTime(int iRenveniaSekundenZeit)
     {
-      TimeSpan laufzeit = new TimeSpan(0, 0, iRenveniaSekundenZeit);
-      return laufzeit;
+      return new TimeSpan(0, 0, iRenveniaSekundenZeit);
     }
 
     /// <summary>

@@ -351,14 +351,14 @@ namespace Renvenia.RenveniaBasics
         private static int AnzahlDigits(double dWert)
         {
             int tmpAnzahl;
-            double tmgWert=Math.Abs(dWert);
-            if (tmgWert == 0) 
+            double betrag=Math.Abs(dWert);
+            if (betrag == 0) 
             { 
                 tmpAnzahl = 1; 
             }
             else
             {
-                tmpAnzahl = (int)Math.Log10(tmgWert) + 1;
+                tmpAnzahl = (int)Math.Log10(betrag) + 1;
             }
             return tmpAnzahl;
         }
@@ -385,8 +385,7 @@ namespace Renvenia.RenveniaBasics
 
         protected static RenveniaTimeComponentT<string> RenveniaConvertInt2Timespan(RenveniaTimeComponentT<int> iWert)
         {
-            RenveniaLaufzeit tmpLZ = new RenveniaLaufzeit(iWert.Inhalt);
-            return new RenveniaTimeComponentT<string>(tmpLZ.getLaufzeitString(false), iWert.Zeitstempel);
+            return new RenveniaTimeComponentT<string>(new RenveniaLaufzeit(iWert.Inhalt).getLaufzeitString(false), iWert.Zeitstempel);
         }
 
         public RenveniaTimeComponentT<int> Timewert(int iObjektnummer)

@@ -7,7 +7,7 @@ namespace Renvenia.RenveniaBasics
     /// </summary>
     public abstract class RenveniaTimeComponentBase
     {
-        private static readonly TimeSpan VeraltetZeitspanne = TimeSpan.FromSeconds(10.0);
+        private static readonly TimeSpan VeraltetZeitspanne = RenveniaIdWertPaar.WertVeraltetZeitspanne;
 
         public RenveniaZeitstempel Zeitstempel { get; protected set; }
 

@@ -148,7 +148,7 @@ namespace Renvenia.RenveniaBasics
             }//if
         }
 
-        private void Each_TimerTick(object o, EventArgs sender)
+        private void Each_TimerTick(object sender, EventArgs e)
         {
             if (TimerTick != null)
             {

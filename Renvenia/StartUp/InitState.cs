@@ -96,7 +96,7 @@ namespace Renvenia.StartUp
 
             // Erstellung des RenveniaModuls LS600
             RenveniaModul ls600Modul = new RenveniaModul(2,
-                0x0AC7D8, "", HostSourceUrl, 2, 5, Zugriffsfunktionen.isDeviceProzesswert);
+                RenveniaDeviceModul.DeviceProduktcode, "", HostSourceUrl, 2, 5, Zugriffsfunktionen.isDeviceProzesswert);
             RenveniaModultabelle.Instance.addModul(ls600Modul);
 
             // Starten der Kommunikationsthreads
@@ -189,15 +189,14 @@ namespace Renvenia.StartUp
 
             if (rootPage != null)
             {
-                RenveniaVersionsNummer renveniaVersionsNummer = SystemProvider.Instance.SoftwareVersionOnlineVisualisierung;
-                rootPage.assemblyData.Text = renveniaVersionsNummer.FullVersionString;
+                rootPage.assemblyData.Text = SystemProvider.Instance.SoftwareVersionOnlineVisualisierung.FullVersionString;
             }
         }
 
         private static void EnableDebugWindow()
         {
-            var attributes = ((FrameworkElement)((MainPage)Application.Current.RootVisual).RenveniaDebugFenster).Resources.Values;
-            var debugViewModel = (RenveniaDebugViewModel)System.Linq.Enumerable.First(System.Linq.Enumerable.Cast<object>(attributes));
+            var ressourcen = ((MainPage)Application.Current.RootVisual).RenveniaDebugFenster.Resources.Values;
+            var debugViewModel = (RenveniaDebugViewModel)System.Linq.Enumerable.First(System.Linq.Enumerable.Cast<object>(ressourcen));
             debugViewModel.DebugModel.Visibility = Visibility.Visible;
         }
 

@@ -94,10 +94,9 @@ namespace Renvenia.StartUp
                             // Auslesen der empfangenen Daten aus dem match-Objekt
                             LinkedList<RenveniaModul> neueRenveniaModulListe = new LinkedList<RenveniaModul>();
                             Uri ipAdresseBasis = RenveniaDeviceModultabelle.IpAdresseDevice;
-                            String testText = match.Groups["Adresse"].Value;
-                            int moduleAdresse = Convert.ToInt32(testText);
+                            int moduleAdresse = Convert.ToInt32(match.Groups["Adresse"].Value);
                             RenveniaModul basisModul = new RenveniaModul(moduleAdresse,
-                                0x0AC7D8, "LS600_StartUp", ipAdresseBasis, moduleAdresse, 6 /* ab R3.53.00 werden alle API6-Register unterstützt */, Zugriffsfunktionen.isDeviceProzesswert);
+                                RenveniaDeviceModul.DeviceProduktcode, "LS600_StartUp", ipAdresseBasis, moduleAdresse, 6 /* ab R3.53.00 werden alle API6-Register unterstützt */, Zugriffsfunktionen.isDeviceProzesswert);
                             neueRenveniaModulListe.AddLast(basisModul);
 
                             ipAdresseBasis = RenveniaDeviceModultabelle.IpAdresseDevice;
